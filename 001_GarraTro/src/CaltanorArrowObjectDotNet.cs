@@ -1,0 +1,194 @@
+using System.Runtime.InteropServices;
+
+//-----------------------------------------------------------------------------------------------
+namespace GarraTro
+{
+    public class CaltanorArrowObjectDotNet : CaltanorGeoObjectDotNet
+    {
+        public unsafe CaltanorArrowObjectDotNet(CaltanorArrowObjectDllWrapper.CaltanorArrowObject* nativeArrowObject)
+        {
+            bool flag = false;
+            try
+            {
+                m_NativeCaltanorArrowObject = nativeArrowObject;
+                m_NativeObjectIsReferenced = true;
+
+                InitGeoObject((CaltanorArrowObjectDllWrapper.CaltanorGeoObject*)nativeArrowObject);
+                flag = true;
+            }
+            finally
+            {
+                if (!flag)
+                {
+                    base.Dispose(true);
+                }
+            }
+        }
+
+        public unsafe CaltanorArrowObjectDotNet()
+        {
+            bool flag = false;
+            try
+            {
+                CaltanorArrowObjectDllWrapper.CaltanorArrowObject* num2;
+                CaltanorArrowObjectDllWrapper.CaltanorArrowObject* num = (CaltanorArrowObjectDllWrapper.CaltanorArrowObject*)CaltanorMathAndGeomDllWrapper.new_(504);
+
+                bool flag2 = false;
+                try
+                {
+                    if (num != null)
+                    {
+                        num2 = CaltanorArrowObjectDllWrapper.CaltanorArrowObject_CaltanorArrowObject(num);
+                        flag2 = true;
+                    }
+                    else
+                    {
+                        num2 = null;
+                        flag2 = true;
+                    }
+                }
+                finally
+                {
+                    if (!flag2)
+                    {
+                        CaltanorMathAndGeomDllWrapper.delete(num);
+                    }
+                }
+
+                m_NativeCaltanorArrowObject = num2;
+                m_NativeObjectIsReferenced = false;
+
+                InitGeoObject((CaltanorArrowObjectDllWrapper.CaltanorGeoObject*)num2);
+                flag = true;
+            }
+            finally
+            {
+                if (!flag)
+                {
+                    base.Dispose(true);
+                }
+            }
+        }               
+
+        private void Destruct() 
+        {
+            Dispose_Impl();
+        }
+
+        private unsafe void Dispose_Impl()
+        {
+            if (!m_NativeObjectIsReferenced)
+            {
+                CaltanorArrowObjectDllWrapper.CaltanorArrowObject* nativeCaltanorArrowObject = m_NativeCaltanorArrowObject;
+                if (nativeCaltanorArrowObject != null)
+                {
+                    CaltanorArrowObjectDllWrapper.CaltanorArrowObject* ptr2 = nativeCaltanorArrowObject;
+                    CaltanorArrowObjectDllWrapper.CaltanorArrowObject_destructor(ptr2);
+                    CaltanorMathAndGeomDllWrapper.delete(ptr2);
+                }
+            }
+
+            m_NativeCaltanorArrowObject = null;
+            m_NativeCaltanorGeoObject = null;
+        }
+
+        public unsafe bool BothSides
+        {
+            get
+            {
+                return (*((byte*)(((byte*)m_NativeCaltanorArrowObject) + 0x1e8L)) != 0);
+            }
+            set
+            {
+                *((bool*)(((byte*)m_NativeCaltanorArrowObject) + 0x1e8L)) = value;
+            }
+        }
+
+        public unsafe double Height
+        {
+            get
+            {
+                return *((double*)(((byte*)m_NativeCaltanorArrowObject) + 0x1f0L));
+            }
+            set
+            {
+                *((double*)(((byte*)m_NativeCaltanorArrowObject) + 0x1f0L)) = value;
+            }
+        }        
+        
+        public unsafe int SetBoundary()
+        {
+            return CaltanorArrowObjectDllWrapper.CaltanorArrowObject_SetBoundary(m_NativeCaltanorArrowObject);
+        }
+
+        public unsafe int Transform(CaltanorUcsObjectDotNet cs, CaltanorArrowObjectDotNet result, EnumTransformDirectionDotNet dir)
+        {
+            if (result == null)
+            {
+                return 0;
+            }
+
+            if (cs == null)
+            {
+                CaltanorArrowObjectDllWrapper.CaltanorUcsObject* ptr2 = null;
+                return CaltanorArrowObjectDllWrapper.CaltanorArrowObject_Transform(m_NativeCaltanorArrowObject, ptr2, result.m_NativeCaltanorArrowObject, (CaltanorArrowObjectDllWrapper.EnumTransformDirection)dir);
+            }
+            return CaltanorArrowObjectDllWrapper.CaltanorArrowObject_Transform(m_NativeCaltanorArrowObject, cs.m_NativeCaltanorUcsObject, result.m_NativeCaltanorArrowObject, (CaltanorArrowObjectDllWrapper.EnumTransformDirection)dir);
+        }
+
+        public unsafe int Transform(CaltanorUcsObjectDotNet cs, EnumTransformDirectionDotNet dir)
+        {
+            if (cs == null)
+            {
+                return 0;
+            }
+
+            return CaltanorArrowObjectDllWrapper.CaltanorArrowObject_Transform(m_NativeCaltanorArrowObject, cs.m_NativeCaltanorUcsObject, (CaltanorArrowObjectDllWrapper.EnumTransformDirection)dir);
+        }
+
+        public unsafe int DefineAsArrowOn2Points(CaltanorUcsObjectDotNet currentCs, CaltanorPointObjectDotNet pnt1, CaltanorPointObjectDotNet pnt2, double ht, [MarshalAs(UnmanagedType.U1)] bool doubleSided)
+        {
+            if ((pnt1 != null) && (pnt2 != null))
+            {
+                if (currentCs == null)
+                {
+                    CaltanorArrowObjectDllWrapper.CaltanorUcsObject* ptr2 = null;
+                    return CaltanorArrowObjectDllWrapper.CaltanorArrowObject_DefineAsArrowOn2Points(m_NativeCaltanorArrowObject, ptr2, pnt1.m_NativeCaltanorPointObject, pnt2.m_NativeCaltanorPointObject, ht, doubleSided ? ((sbyte)1) : ((sbyte)0));
+                }
+                return CaltanorArrowObjectDllWrapper.CaltanorArrowObject_DefineAsArrowOn2Points(m_NativeCaltanorArrowObject, currentCs.m_NativeCaltanorUcsObject, pnt1.m_NativeCaltanorPointObject, pnt2.m_NativeCaltanorPointObject, ht, doubleSided ? ((sbyte)1) : ((sbyte)0));
+            }
+
+            return 0x0e3c;
+        }
+                        
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            if (disposing)
+            {
+                try
+                {
+                    Dispose_Impl();
+                }
+                finally
+                {
+                    base.Dispose(true);
+                }
+            }
+            else
+            {
+                try
+                {
+                    Dispose_Impl();
+                }
+                finally
+                {
+                    base.Dispose(false);
+                }
+            }
+        }
+        
+                        
+        internal unsafe CaltanorArrowObjectDllWrapper.CaltanorArrowObject* m_NativeCaltanorArrowObject;
+        private bool m_NativeObjectIsReferenced;
+    }
+}

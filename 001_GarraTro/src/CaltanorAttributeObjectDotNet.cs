@@ -1,0 +1,120 @@
+using System;
+using System.Runtime.InteropServices;
+
+//-----------------------------------------------------------------------------------------------
+namespace GarraTro
+{
+    public class CaltanorAttributeObjectDotNet : IDisposable
+    {        
+        
+        public unsafe CaltanorAttributeObjectDotNet(CaltanorAttributeObjectDllWrapper.CaltanorAttributeObject* nativeAttributeObject)
+        {
+            m_NativeCaltanorAttributeObject = nativeAttributeObject;
+            m_NativeObjectIsReferenced = true;
+        }
+
+        public unsafe CaltanorAttributeObjectDotNet()
+        {
+            CaltanorAttributeObjectDllWrapper.CaltanorAttributeObject* num = (CaltanorAttributeObjectDllWrapper.CaltanorAttributeObject*)CaltanorMathAndGeomDllWrapper.new_(40);
+            bool flag = false;
+            CaltanorAttributeObjectDllWrapper.CaltanorAttributeObject* objPtr1;
+            try
+            {
+                if (num != null)
+                {
+                    objPtr1 = CaltanorAttributeObjectDllWrapper.CaltanorAttributeObject_CaltanorAttributeObject(num);
+                    flag = true;
+                }
+                else
+                {
+                    objPtr1 = null;
+                    flag = true;
+                }
+            }
+            finally
+            {
+                if (!flag)
+                {
+                    CaltanorMathAndGeomDllWrapper.delete(num);
+                }
+            }
+            m_NativeCaltanorAttributeObject = objPtr1;
+            m_NativeObjectIsReferenced = false;
+        }       
+        
+        private unsafe void Destruct()
+        {
+            if (!m_NativeObjectIsReferenced)
+            {
+                CaltanorAttributeObjectDllWrapper.CaltanorAttributeObject* nativeCaltanorAttributeObject = m_NativeCaltanorAttributeObject;
+                if (nativeCaltanorAttributeObject != null)
+                {
+                    CaltanorAttributeObjectDllWrapper.CaltanorAttributeObject* ptr2 = nativeCaltanorAttributeObject;
+                    CaltanorAttributeObjectDllWrapper.CaltanorAttributeObject_destructor(ptr2);
+                    CaltanorMathAndGeomDllWrapper.delete(ptr2);
+                }
+            }
+            m_NativeCaltanorAttributeObject = null;
+        }
+
+        private unsafe void Dispose_Impl()
+        {
+            if (!m_NativeObjectIsReferenced)
+            {
+                CaltanorAttributeObjectDllWrapper.CaltanorAttributeObject* nativeCaltanorAttributeObject = m_NativeCaltanorAttributeObject;
+                if (nativeCaltanorAttributeObject != null)
+                {
+                    CaltanorAttributeObjectDllWrapper.CaltanorAttributeObject* ptr2 = nativeCaltanorAttributeObject;
+                    CaltanorAttributeObjectDllWrapper.CaltanorAttributeObject_destructor(ptr2);
+                    CaltanorMathAndGeomDllWrapper.delete(ptr2);
+                }
+            }
+            m_NativeCaltanorAttributeObject = null;
+        }
+        
+        public unsafe int CreateCopy(CaltanorAttributeObjectDotNet copy)
+        {
+            if (copy == null)
+            {
+                return 0x0e3c;
+            }
+
+            return CaltanorAttributeObjectDllWrapper.CaltanorAttributeObject_CreateCopy(m_NativeCaltanorAttributeObject, copy.m_NativeCaltanorAttributeObject);
+        }
+                
+        protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            if (disposing)
+            {
+                if (!m_NativeObjectIsReferenced)
+                {
+                    CaltanorAttributeObjectDllWrapper.CaltanorAttributeObject* nativeCaltanorAttributeObject = m_NativeCaltanorAttributeObject;
+                    if (nativeCaltanorAttributeObject != null)
+                    {
+                        CaltanorAttributeObjectDllWrapper.CaltanorAttributeObject* ptr2 = nativeCaltanorAttributeObject;
+                        CaltanorAttributeObjectDllWrapper.CaltanorAttributeObject_destructor(ptr2);
+                        CaltanorMathAndGeomDllWrapper.delete(ptr2);
+                    }
+                }
+                m_NativeCaltanorAttributeObject = null;
+            }
+            else
+            {
+                Dispose_Impl();
+            }
+        }
+
+        #region IDisposable Members
+
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+
+        #endregion
+
+        internal unsafe CaltanorAttributeObjectDllWrapper.CaltanorAttributeObject* m_NativeCaltanorAttributeObject;
+        private bool m_NativeObjectIsReferenced;
+    }
+}

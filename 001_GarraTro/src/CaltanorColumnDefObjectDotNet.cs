@@ -1,0 +1,121 @@
+using System;
+using System.Runtime.InteropServices;
+
+//-----------------------------------------------------------------------------------------------
+namespace GarraTro
+{
+    public class CaltanorColumnDefObjectDotNet:IDisposable
+    {        
+        public unsafe CaltanorColumnDefObjectDotNet(CaltanorColumnDefObjectDllWrapper.CaltanorColumnDefObject* nativeColumnDefObject)
+        {
+            m_NativeCaltanorColumnDefObject = nativeColumnDefObject;
+            m_NativeObjectIsReferenced = true;
+        }
+                        
+        public unsafe CaltanorColumnDefObjectDotNet()
+        {
+            CaltanorColumnDefObjectDllWrapper.CaltanorColumnDefObject* num = (CaltanorColumnDefObjectDllWrapper.CaltanorColumnDefObject*)CaltanorMathAndGeomDllWrapper.new_(0x10);
+            bool flag = false;
+            CaltanorColumnDefObjectDllWrapper.CaltanorColumnDefObject* objPtr1;
+            try
+            {
+                if (num != null)
+                {
+                    objPtr1 = CaltanorColumnDefObjectDllWrapper.CaltanorColumnDefObject_CaltanorColumnDefObject(num);
+                    flag = true;
+                }
+                else
+                {
+                    objPtr1 = null;
+                    flag = true;
+                }
+            }
+            finally
+            {
+                if (!flag)
+                {
+                    CaltanorMathAndGeomDllWrapper.delete(num);
+                }
+            }
+            m_NativeCaltanorColumnDefObject = objPtr1;
+            m_NativeObjectIsReferenced = false;
+        }
+        
+        private unsafe void Destruct()
+        {
+            if (!m_NativeObjectIsReferenced)
+            {
+                CaltanorColumnDefObjectDllWrapper.CaltanorColumnDefObject* nativeCaltanorColumnDefObject = m_NativeCaltanorColumnDefObject;
+                if (nativeCaltanorColumnDefObject != null)
+                {
+                    CaltanorColumnDefObjectDllWrapper.CaltanorColumnDefObject* ptr2 = nativeCaltanorColumnDefObject;
+                    CaltanorColumnDefObjectDllWrapper.CaltanorColumnDefObject_destructor(ptr2);
+                    CaltanorMathAndGeomDllWrapper.delete(ptr2);
+                }
+            }
+            m_NativeCaltanorColumnDefObject = null;
+        }
+
+        private unsafe void Dispose_Impl()
+        {
+            if (!m_NativeObjectIsReferenced)
+            {
+                CaltanorColumnDefObjectDllWrapper.CaltanorColumnDefObject* nativeCaltanorColumnDefObject = m_NativeCaltanorColumnDefObject;
+                if (nativeCaltanorColumnDefObject != null)
+                {
+                    CaltanorColumnDefObjectDllWrapper.CaltanorColumnDefObject* ptr2 = nativeCaltanorColumnDefObject;
+                    CaltanorColumnDefObjectDllWrapper.CaltanorColumnDefObject_destructor(ptr2);
+                    CaltanorMathAndGeomDllWrapper.delete(ptr2);
+                }
+            }
+            m_NativeCaltanorColumnDefObject = null;
+        }
+        
+        public unsafe int ErrorNumber
+        {
+            get
+            {
+                return *((int*)(((byte*)m_NativeCaltanorColumnDefObject) + 0xcL));
+            }
+            set
+            {
+                *((int*)(((byte*)m_NativeCaltanorColumnDefObject) + 0xcL)) = value;
+            }
+        }                                                
+
+        protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)]bool disposing)
+        {
+            if (disposing)
+            {
+                if (!m_NativeObjectIsReferenced)
+                {
+                    CaltanorColumnDefObjectDllWrapper.CaltanorColumnDefObject* nativeCaltanorColumnDefObject = m_NativeCaltanorColumnDefObject;
+                    if (nativeCaltanorColumnDefObject != null)
+                    {
+                        CaltanorColumnDefObjectDllWrapper.CaltanorColumnDefObject* ptr2 = nativeCaltanorColumnDefObject;
+                        CaltanorColumnDefObjectDllWrapper.CaltanorColumnDefObject_destructor(ptr2);
+                        CaltanorMathAndGeomDllWrapper.delete(ptr2);
+                    }
+                }
+                m_NativeCaltanorColumnDefObject = null;
+            }
+            else
+            {
+                Dispose_Impl();
+            }
+        }
+                
+        #region IDisposable Members
+
+        public void Dispose()
+        {            
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+
+        #endregion
+
+        internal unsafe CaltanorColumnDefObjectDllWrapper.CaltanorColumnDefObject* m_NativeCaltanorColumnDefObject;
+        private bool m_NativeObjectIsReferenced;
+    }
+}

@@ -1,0 +1,637 @@
+using System.Collections;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+
+//-----------------------------------------------------------------------------------------------
+namespace GarraTro
+{
+    public class CaltanorCurveObjectDotNet : CaltanorGeoObjectDotNet
+    {
+        public unsafe CaltanorCurveObjectDotNet(CaltanorCurveObjectDllWrapper.CaltanorCurveObject* nativeCurveObject)
+        {
+            bool flag = false;
+            try
+            {              
+                m_NativeCaltanorCurveObject = nativeCurveObject;
+                m_NativeObjectIsReferenced = true;
+
+                InitGeoObject((CaltanorCurveObjectDllWrapper.CaltanorGeoObject*)nativeCurveObject);
+                flag = true;
+            }
+            finally
+            {
+                if (!flag)
+                {
+                    base.Dispose(true);
+                }
+            }
+        }
+                        
+        public unsafe CaltanorCurveObjectDotNet()
+        {
+            bool flag = false;
+            try
+            {
+                CaltanorCurveObjectDllWrapper.CaltanorCurveObject* num2;
+                CaltanorCurveObjectDllWrapper.CaltanorCurveObject* num = (CaltanorCurveObjectDllWrapper.CaltanorCurveObject*)CaltanorMathAndGeomDllWrapper.new_(0x1e0);
+
+                bool flag2 = false;
+                try
+                {
+                    if (num != null)
+                    {
+                        num2 = CaltanorCurveObjectDllWrapper.CaltanorCurveObject_CaltanorCurveObject(num);
+                        flag2 = true;
+                    }
+                    else
+                    {
+                        num2 = null;
+                        flag2 = true;
+                    }
+                }
+                finally
+                {
+                    if (!flag2)
+                    {
+                        CaltanorMathAndGeomDllWrapper.delete(num);
+                    }
+                }
+
+                m_NativeCaltanorCurveObject = num2;
+                m_NativeObjectIsReferenced = false;
+
+                InitGeoObject((CaltanorCurveObjectDllWrapper.CaltanorGeoObject*)num2);
+                flag = true;
+            }
+            finally
+            {
+                if (!flag)
+                {
+                    base.Dispose(true);
+                }
+            }
+        }                
+
+        private void Destruct()
+        {
+            Dispose_Impl();
+        }
+
+        private unsafe void Dispose_Impl()
+        {
+            if (!m_NativeObjectIsReferenced)
+            {
+                CaltanorCurveObjectDllWrapper.CaltanorCurveObject* nativeCaltanorCurveObject = m_NativeCaltanorCurveObject;
+                if (nativeCaltanorCurveObject != null)
+                {
+                    CaltanorCurveObjectDllWrapper.CaltanorCurveObject* ptr2 = nativeCaltanorCurveObject;
+                    CaltanorCurveObjectDllWrapper.CaltanorCurveObject_destructor(ptr2);
+                    CaltanorMathAndGeomDllWrapper.delete(ptr2);
+                }
+            }
+            m_NativeCaltanorCurveObject = null;
+            m_NativeCaltanorGeoObject = null;
+        }
+
+        
+        public unsafe float ArcPrecision
+        {
+            get
+            {
+                return *((float*)(((byte*)m_NativeCaltanorCurveObject) + 0x1bcL));
+            }
+            set
+            {
+                *((float*)(((byte*)m_NativeCaltanorCurveObject) + 0x1bcL)) = value;
+            }
+        }
+        
+        public unsafe int ArcPrecisionMin
+        {
+            get
+            {
+                return *((int*)(((byte*)m_NativeCaltanorCurveObject) + 0x1c0L));
+            }
+            set
+            {
+                *((int*)(((byte*)m_NativeCaltanorCurveObject) + 0x1c0L)) = value;
+            }
+        }
+        
+        public unsafe double Precision
+        {
+            get
+            {
+                return *((double*)(((byte*)m_NativeCaltanorCurveObject) + 0x1c8L));
+            }
+            set
+            {
+                *((double*)(((byte*)m_NativeCaltanorCurveObject) + 0x1c8L)) = value;
+            }
+        }
+        
+        public unsafe int Steadiness
+        {
+            get
+            {
+                return *((int*)(((byte*)m_NativeCaltanorCurveObject) + 0x1d0L));
+            }
+            set
+            {
+                *((int*)(((byte*)m_NativeCaltanorCurveObject) + 0x1d0L)) = value;
+            }
+        }
+        
+        public unsafe ArrayList CanonicalEntities
+        {
+            get
+            {
+                ArrayList list = new ArrayList();
+
+                CaltanorCurveObjectDllWrapper.CaltanorContainerObject* containerPtr = (CaltanorCurveObjectDllWrapper.CaltanorContainerObject*)(((byte*)m_NativeCaltanorCurveObject) + 0x1d4L);
+                CaltanorCurveObjectDllWrapper.CaltanorContainerObject_reset(containerPtr);
+                int index = 0;
+                if (0 < CaltanorCurveObjectDllWrapper.CaltanorContainerObject_getSize(containerPtr))
+                {
+                    do
+                    {
+                        CaltanorCurveObjectDllWrapper.EnumCurveEntityType type = CaltanorCurveObjectDllWrapper.CaltanorContainerObject_getEntityType(containerPtr);
+                        CaltanorCurveObjectDllWrapper.CALTANOR_ARC_STRUCT_REC* recPtr;
+                        if (type == CaltanorCurveObjectDllWrapper.EnumCurveEntityType.CurveLine)
+                        {
+                            CaltanorLineStructDotNet item = new CaltanorLineStructDotNet();
+                            CaltanorCurveObjectDllWrapper.CALTANOR_LINE_STRUCT_REC* recPtr2 = (CaltanorCurveObjectDllWrapper.CALTANOR_LINE_STRUCT_REC*)CaltanorCurveObjectDllWrapper.CaltanorContainerObject_getNext(containerPtr);
+                            if (recPtr2 != null)
+                            {
+                                item.SX = recPtr2->sx;
+                                item.EX = recPtr2->ex;
+                                item.SY = recPtr2->sy;
+                                item.EY = recPtr2->ey;
+                                item.SZ = recPtr2->sz;
+                                item.EZ = recPtr2->ez;
+                                list.Add(item);
+                            }
+                        }
+                        else if (type == CaltanorCurveObjectDllWrapper.EnumCurveEntityType.CurveArc)
+                        {
+                            recPtr = (CaltanorCurveObjectDllWrapper.CALTANOR_ARC_STRUCT_REC*)CaltanorCurveObjectDllWrapper.CaltanorContainerObject_getNext(containerPtr);
+                            if (recPtr != null)
+                            {
+                                CaltanorArcStructDotNet arcObj = new CaltanorArcStructDotNet();
+                                arcObj.CX = recPtr->cx;
+                                arcObj.CY = recPtr->cy;
+                                arcObj.CZ = recPtr->cz;
+                                arcObj.Radius = recPtr->radius;
+                                arcObj.SA = recPtr->sa;
+                                arcObj.EA = recPtr->ea;
+                                CaltanorPointStructDotNet pX = arcObj.PX;
+                                pX.X = recPtr->px.x;
+                                CaltanorPointStructDotNet pY = arcObj.PY;
+                                pX.Y = recPtr->px.y;
+                                pX.Z = recPtr->px.z;
+                                pY.X = recPtr->py.x;
+                                pY.Y = recPtr->py.y;
+                                pY.Z = recPtr->py.z;
+                                CaltanorPointStructDotNet pZ = arcObj.PZ;
+                                pZ.X = recPtr->pz.x;
+                                pZ.Y = recPtr->pz.y;
+                                pZ.Z = recPtr->pz.z;
+                                CaltanorPointStructDotNet sP = arcObj.SP;
+                                sP.X = recPtr->sp.x;
+                                sP.Y = recPtr->sp.y;
+                                sP.Z = recPtr->sp.z;
+                                CaltanorPointStructDotNet ePT = arcObj.EP;
+                                ePT.X = recPtr->ep.x;
+                                ePT.Y = recPtr->ep.y;
+                                ePT.Z = recPtr->ep.z;
+                                arcObj.ArcPrecision = recPtr->arcPrecision;
+                                arcObj.ArcPrecisionMin = recPtr->arcPrecisionMin;
+                                list.Add(arcObj);
+                            }
+                        }
+                        CaltanorCurveObjectDllWrapper.CaltanorContainerObject_incCursor(containerPtr);
+                        index++;
+                    }
+                    while (index < CaltanorCurveObjectDllWrapper.CaltanorContainerObject_getSize(containerPtr));
+                }
+                return list;
+            }
+        }
+
+        
+        public unsafe int SetBoundary()
+        {
+            return CaltanorCurveObjectDllWrapper.CaltanorCurveObject_SetBoundary(m_NativeCaltanorCurveObject);
+        }
+        
+        public unsafe int Transform(CaltanorUcsObjectDotNet cs, CaltanorCurveObjectDotNet result, EnumTransformDirectionDotNet dir)
+        {
+            if (result == null)
+            {
+                return 0;
+            }
+
+            if (cs == null)
+            {
+                CaltanorCurveObjectDllWrapper.CaltanorUcsObject* ptr2 = null;
+                return CaltanorCurveObjectDllWrapper.CaltanorCurveObject_Transform(m_NativeCaltanorCurveObject, ptr2, result.m_NativeCaltanorCurveObject, (CaltanorCurveObjectDllWrapper.EnumTransformDirection)dir);
+            }
+            return CaltanorCurveObjectDllWrapper.CaltanorCurveObject_Transform(m_NativeCaltanorCurveObject, cs.m_NativeCaltanorUcsObject, result.m_NativeCaltanorCurveObject, (CaltanorCurveObjectDllWrapper.EnumTransformDirection)dir);
+        }
+                
+        public unsafe int Transform(CaltanorUcsObjectDotNet cs, EnumTransformDirectionDotNet dir)
+        {
+            if (cs == null)
+            {
+                return 0;
+            }
+
+            return CaltanorCurveObjectDllWrapper.CaltanorCurveObject_Transform(m_NativeCaltanorCurveObject, cs.m_NativeCaltanorUcsObject, (CaltanorCurveObjectDllWrapper.EnumTransformDirection)dir);
+        }
+        
+        public unsafe int DefineFromPointObjects(CaltanorUcsObjectDotNet currentCs, List<CaltanorPointObjectDotNet> points, [MarshalAs(UnmanagedType.U1)] bool append)
+        {
+            if (points == null)
+            {
+                return 0x0e3c;
+            }
+
+            if (points.Count == 0)
+            {
+                return 0x0e3e;
+            }
+
+            CaltanorCurveObjectDllWrapper.CaltanorContainerObject* listPtr;
+            CaltanorCurveObjectDllWrapper.CaltanorContainerObject* num = (CaltanorCurveObjectDllWrapper.CaltanorContainerObject*)CaltanorMathAndGeomDllWrapper.new_(8);
+            bool flag = false;
+            try
+            {
+                if (num != null)
+                {
+                    listPtr = CaltanorCurveObjectDllWrapper.CaltanorContainerObject_CaltanorContainerObject(num);
+                    flag = true;
+                }
+                else
+                {
+                    listPtr = null;
+                    flag = true;
+                }
+            }
+            finally
+            {
+                if (!flag)
+                {
+                    CaltanorMathAndGeomDllWrapper.delete(num);
+                }
+            }                        
+            foreach (CaltanorPointObjectDotNet obj2 in points)
+            {
+
+                if (obj2 != null)
+                {
+                    CaltanorCurveObjectDllWrapper.CaltanorContainerObject_addObject(listPtr, obj2.m_NativeCaltanorPointObject, 0u, CaltanorCurveObjectDllWrapper.EnumContainerPosition.CaltanorTo);
+                }
+            }
+
+            int retVal;
+            if (currentCs == null)
+            {
+                CaltanorCurveObjectDllWrapper.CaltanorUcsObject* ptr2 = null;
+                retVal = CaltanorCurveObjectDllWrapper.CaltanorCurveObject_DefineFromPointObjects(m_NativeCaltanorCurveObject, ptr2, listPtr, append ? ((sbyte)1) : ((sbyte)0));
+            }                        
+            else
+            {
+                retVal = CaltanorCurveObjectDllWrapper.CaltanorCurveObject_DefineFromPointObjects(m_NativeCaltanorCurveObject, currentCs.m_NativeCaltanorUcsObject, listPtr, append ? ((sbyte)1) : ((sbyte)0));
+            }
+
+            if (listPtr != null)
+            {
+                CaltanorCurveObjectDllWrapper.CaltanorContainerObject* ptr7 = listPtr;
+                CaltanorCurveObjectDllWrapper.CaltanorContainerObject_emptyContainer(ptr7);
+                CaltanorMathAndGeomDllWrapper.delete(ptr7);
+            }
+            return retVal;
+        }
+        
+        public unsafe int DefineFromSolidEdges(CaltanorModellerInterfaceDotNet modeller, CaltanorUcsObjectDotNet currentCs, CaltanorSolidObjectDotNet solid, ArrayList facesAndEdges)
+        {
+            if (modeller == null)
+            {
+                return 0x0e3c;
+            }
+
+            if (solid == null)
+            {
+                return 0x0e3c;
+            }
+
+            if (facesAndEdges == null)
+            {
+                return 0x0e3c;
+            }
+
+            if (facesAndEdges.Count == 0)
+            {
+                return 0x0e3e;
+            }
+
+            CaltanorCurveObjectDllWrapper.CaltanorContainerObject* listPtr;
+            CaltanorCurveObjectDllWrapper.CaltanorContainerObject* num = (CaltanorCurveObjectDllWrapper.CaltanorContainerObject*)CaltanorMathAndGeomDllWrapper.new_(8);
+            bool flag = false;
+            try
+            {
+                if (num != null)
+                {
+                    listPtr = CaltanorCurveObjectDllWrapper.CaltanorContainerObject_CaltanorContainerObject(num);
+                    flag = true;
+                }
+                else
+                {
+                    listPtr = null;
+                    flag = true;
+                }
+            }
+            finally
+            {
+                if (!flag)
+                {
+                    CaltanorMathAndGeomDllWrapper.delete(num);
+                }
+            }            
+            foreach(object obj2 in facesAndEdges)
+            {
+                if (obj2 != null)
+                {
+                    if (obj2.GetType() == typeof(CaltanorFaceObjectDotNet))
+                    {
+                        CaltanorFaceObjectDotNet faceObj = (CaltanorFaceObjectDotNet)obj2;
+                        CaltanorCurveObjectDllWrapper.CaltanorContainerObject_addObject(listPtr, faceObj.m_NativeCaltanorFaceObject, 8u, CaltanorCurveObjectDllWrapper.EnumContainerPosition.CaltanorTo);
+                    }
+                    else if (obj2.GetType() == typeof(CaltanorEdgeObjectDotNet))
+                    {
+                        CaltanorEdgeObjectDotNet edgeObj = (CaltanorEdgeObjectDotNet)obj2;
+                        CaltanorCurveObjectDllWrapper.CaltanorContainerObject_addObject(listPtr, edgeObj.m_NativeCaltanorEdgeObject, 7u, CaltanorCurveObjectDllWrapper.EnumContainerPosition.CaltanorTo);
+                    }
+                }                
+            }
+
+            int retVal;
+            if (currentCs == null)
+            {
+                CaltanorCurveObjectDllWrapper.CaltanorUcsObject* ptr2 = null;
+                retVal = CaltanorCurveObjectDllWrapper.CaltanorCurveObject_DefineFromSolidEdges(m_NativeCaltanorCurveObject, modeller.m_NativeCaltanorModellerInterface, ptr2, solid.m_NativeCaltanorSolidObject, listPtr);
+            }
+            else
+            {
+                retVal = CaltanorCurveObjectDllWrapper.CaltanorCurveObject_DefineFromSolidEdges(m_NativeCaltanorCurveObject, modeller.m_NativeCaltanorModellerInterface, currentCs.m_NativeCaltanorUcsObject, solid.m_NativeCaltanorSolidObject, listPtr);
+            }
+
+            if (listPtr != null)
+            {
+                CaltanorCurveObjectDllWrapper.CaltanorContainerObject* ptr9 = listPtr;
+                CaltanorCurveObjectDllWrapper.CaltanorContainerObject_emptyContainer(ptr9);
+                CaltanorMathAndGeomDllWrapper.delete(ptr9);
+            }
+            return retVal;
+        }
+        
+        public unsafe int DefineFromUcsSection(CaltanorModellerInterfaceDotNet modeller, CaltanorUcsObjectDotNet currentCs, CaltanorGeoObjectDotNet solidOrFace, CaltanorUcsObjectDotNet sectCs)
+        {
+            if (modeller == null)
+            {
+                return 0x0e3c;
+            }
+
+            if (solidOrFace == null)
+            {
+                return 0x0e3c;
+            }
+
+            if (sectCs == null)
+            {
+                return 0x0e3c;
+            }
+
+            int retVal;
+            if (currentCs == null)
+            {
+                CaltanorCurveObjectDllWrapper.CaltanorUcsObject* ptr2 = null;
+                retVal = CaltanorCurveObjectDllWrapper.CaltanorCurveObject_DefineFromUcsSection(m_NativeCaltanorCurveObject, modeller.m_NativeCaltanorModellerInterface, ptr2, solidOrFace.m_NativeCaltanorGeoObject, sectCs.m_NativeCaltanorUcsObject);
+            }
+            else
+            {
+                retVal = CaltanorCurveObjectDllWrapper.CaltanorCurveObject_DefineFromUcsSection(m_NativeCaltanorCurveObject, modeller.m_NativeCaltanorModellerInterface, currentCs.m_NativeCaltanorUcsObject, solidOrFace.m_NativeCaltanorGeoObject, sectCs.m_NativeCaltanorUcsObject);
+            }
+            return retVal;
+        }
+                
+        public unsafe int DefineAsOffsetCurve(CaltanorUcsObjectDotNet currentCs, ArrayList geoObjects, double distance)
+        {
+            if (geoObjects == null)
+            {
+                return 0x0e3c;
+            }
+
+            if (geoObjects.Count == 0)
+            {
+                return 0x0e3e;
+            }
+
+            CaltanorCurveObjectDllWrapper.CaltanorContainerObject* listPtr;
+            CaltanorCurveObjectDllWrapper.CaltanorContainerObject* num = (CaltanorCurveObjectDllWrapper.CaltanorContainerObject*)CaltanorMathAndGeomDllWrapper.new_(8);
+            bool flag = false;
+            try
+            {
+                if (num != null)
+                {
+                    listPtr = CaltanorCurveObjectDllWrapper.CaltanorContainerObject_CaltanorContainerObject(num);
+                    flag = true;
+                }
+                else
+                {
+                    listPtr = null;
+                    flag = true;
+                }
+            }
+            finally
+            {
+                if (!flag)
+                {
+                    CaltanorMathAndGeomDllWrapper.delete(num);
+                }
+            }            
+            foreach (object obj2 in geoObjects)
+            {
+                if (obj2 != null)
+                {
+                    if (obj2.GetType() == typeof(CaltanorLineObjectDotNet))
+                    {
+                        CaltanorLineObjectDotNet lineObj = (CaltanorLineObjectDotNet)obj2;
+                        CaltanorCurveObjectDllWrapper.CaltanorContainerObject_addObject(listPtr, lineObj.m_NativeCaltanorLineObject, 1u, CaltanorCurveObjectDllWrapper.EnumContainerPosition.CaltanorTo);
+                    }
+                    else if (obj2.GetType() == typeof(CaltanorArcObjectDotNet))
+                    {
+                        CaltanorArcObjectDotNet arcObj = (CaltanorArcObjectDotNet)obj2;
+                        CaltanorCurveObjectDllWrapper.CaltanorContainerObject_addObject(listPtr, arcObj.m_NativeCaltanorArcObject, 2u, CaltanorCurveObjectDllWrapper.EnumContainerPosition.CaltanorTo);
+                    }
+                }
+            }
+
+            int retVal;
+            if (currentCs == null)
+            {
+                CaltanorCurveObjectDllWrapper.CaltanorUcsObject* ptr2 = null;
+                retVal = CaltanorCurveObjectDllWrapper.CaltanorCurveObject_DefineAsOffsetCurve(m_NativeCaltanorCurveObject, ptr2, listPtr, distance);
+            }                        
+            else
+            {
+                retVal = CaltanorCurveObjectDllWrapper.CaltanorCurveObject_DefineAsOffsetCurve(m_NativeCaltanorCurveObject, currentCs.m_NativeCaltanorUcsObject, listPtr, distance);
+            }
+            if (listPtr != null)
+            {
+                CaltanorCurveObjectDllWrapper.CaltanorContainerObject* ptr7 = listPtr;
+                CaltanorCurveObjectDllWrapper.CaltanorContainerObject_emptyContainer(ptr7);
+                CaltanorMathAndGeomDllWrapper.delete(ptr7);
+            }
+            return retVal;
+        }
+                        
+        public unsafe int DefineAsRectangleCurve(CaltanorUcsObjectDotNet currentCs, CaltanorPointObjectDotNet pnt1, CaltanorPointObjectDotNet pnt2, double radius)
+        {
+            if ((pnt1 != null) && (pnt2 != null))
+            {
+                if (currentCs == null)
+                {
+                    CaltanorCurveObjectDllWrapper.CaltanorUcsObject* ptr2 = null;
+                    return CaltanorCurveObjectDllWrapper.CaltanorCurveObject_DefineAsRectangleCurve(m_NativeCaltanorCurveObject, ptr2, pnt1.m_NativeCaltanorPointObject, pnt2.m_NativeCaltanorPointObject, radius, unchecked((sbyte)1));
+                }
+                return CaltanorCurveObjectDllWrapper.CaltanorCurveObject_DefineAsRectangleCurve(m_NativeCaltanorCurveObject, currentCs.m_NativeCaltanorUcsObject, pnt1.m_NativeCaltanorPointObject, pnt2.m_NativeCaltanorPointObject, radius, unchecked((sbyte)1));
+            }
+
+            return 0x0e3c;
+        }                
+
+        
+        public unsafe int DefineAsPolygonCurve(CaltanorUcsObjectDotNet currentCs, CaltanorPointObjectDotNet centerPnt, uint nrOfEdges, double circRad, double startAngle)
+        {
+            if (centerPnt == null)
+            {
+                return 0x0e3c;
+            }
+
+            if (currentCs == null)
+            {
+                CaltanorCurveObjectDllWrapper.CaltanorUcsObject* ptr2 = null;
+                return CaltanorCurveObjectDllWrapper.CaltanorCurveObject_DefineAsPolygonCurve(m_NativeCaltanorCurveObject, ptr2, centerPnt.m_NativeCaltanorPointObject, nrOfEdges, circRad, startAngle);
+            }
+            return CaltanorCurveObjectDllWrapper.CaltanorCurveObject_DefineAsPolygonCurve(m_NativeCaltanorCurveObject, currentCs.m_NativeCaltanorUcsObject, centerPnt.m_NativeCaltanorPointObject, nrOfEdges, circRad, startAngle);
+        }
+        
+        public unsafe int DefineAsPolygonFromPointObjects(CaltanorUcsObjectDotNet currentCs, List<CaltanorPointObjectDotNet> points, [MarshalAs(UnmanagedType.U1)] bool create3DCurve)
+        {
+            if (points == null)
+            {
+                return 0x0e3c;
+            }
+
+            if (points.Count == 0)
+            {
+                return 0x0e3e;
+            }
+
+            CaltanorCurveObjectDllWrapper.CaltanorContainerObject* listPtr;
+            CaltanorCurveObjectDllWrapper.CaltanorContainerObject* num = (CaltanorCurveObjectDllWrapper.CaltanorContainerObject*)CaltanorMathAndGeomDllWrapper.new_(8);
+            bool flag = false;
+            try
+            {
+                if (num != null)
+                {
+                    listPtr = CaltanorCurveObjectDllWrapper.CaltanorContainerObject_CaltanorContainerObject(num);
+                    flag = true;
+                }
+                else
+                {
+                    listPtr = null;
+                    flag = true;
+                }
+            }
+            finally
+            {
+                if (!flag)
+                {
+                    CaltanorMathAndGeomDllWrapper.delete(num);
+                }
+            }            
+            foreach (CaltanorPointObjectDotNet obj2 in points)
+            {
+                if (obj2 != null)
+                {
+                    CaltanorCurveObjectDllWrapper.CaltanorContainerObject_addObject(listPtr, obj2.m_NativeCaltanorPointObject, 0u, CaltanorCurveObjectDllWrapper.EnumContainerPosition.CaltanorTo);
+                }
+            }
+
+            int retVal;
+            if (currentCs == null)
+            {
+                CaltanorCurveObjectDllWrapper.CaltanorUcsObject* ptr2 = null;
+                retVal = CaltanorCurveObjectDllWrapper.CaltanorCurveObject_DefineAsPolygonFromPointObjects(m_NativeCaltanorCurveObject, ptr2, listPtr, create3DCurve ? ((sbyte)1) : ((sbyte)0));
+            }                        
+            else
+            {
+                retVal = CaltanorCurveObjectDllWrapper.CaltanorCurveObject_DefineAsPolygonFromPointObjects(m_NativeCaltanorCurveObject, currentCs.m_NativeCaltanorUcsObject, listPtr, create3DCurve ? ((sbyte)1) : ((sbyte)0));
+            }
+
+            if (listPtr != null)
+            {
+                CaltanorCurveObjectDllWrapper.CaltanorContainerObject* ptr7 = listPtr;
+                CaltanorCurveObjectDllWrapper.CaltanorContainerObject_emptyContainer(ptr7);
+                CaltanorMathAndGeomDllWrapper.delete(ptr7);
+            }
+            return retVal;
+        }
+        
+        public unsafe int DefineAsEllipticCurve(CaltanorUcsObjectDotNet currentCs, CaltanorPointObjectDotNet centerPnt, double width, double height, double angle)
+        {
+            if (centerPnt == null)
+            {
+                return 0x0e3c;
+            }
+
+            if (currentCs == null)
+            {
+                CaltanorCurveObjectDllWrapper.CaltanorUcsObject* ptr2 = null;
+                return CaltanorCurveObjectDllWrapper.CaltanorCurveObject_DefineAsEllipticCurve(m_NativeCaltanorCurveObject, ptr2, centerPnt.m_NativeCaltanorPointObject, width, height, angle);
+            }
+            return CaltanorCurveObjectDllWrapper.CaltanorCurveObject_DefineAsEllipticCurve(m_NativeCaltanorCurveObject, currentCs.m_NativeCaltanorUcsObject, centerPnt.m_NativeCaltanorPointObject, width, height, angle);
+        }                        
+               
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)]bool disposing)
+        {
+            if (disposing)
+            {
+                try
+                {
+                    Dispose_Impl();
+                }
+                finally
+                {
+                    base.Dispose(true);
+                }
+            }
+            else
+            {
+                try
+                {
+                    Dispose_Impl();
+                }
+                finally
+                {
+                    base.Dispose(false);
+                }
+            }
+        }                
+
+        internal unsafe CaltanorCurveObjectDllWrapper.CaltanorCurveObject* m_NativeCaltanorCurveObject;
+        private bool m_NativeObjectIsReferenced;
+    }
+}

@@ -1,0 +1,9 @@
+namespace GarraTro
+{
+public class CaltanorObjectApiRegistrationDotNet
+{
+	public CaltanorObjectApiRegistrationDotNet()
+	{
+	}
+}
+}

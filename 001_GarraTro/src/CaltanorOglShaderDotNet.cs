@@ -1,0 +1,344 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+
+namespace GarraTro
+{
+public class CaltanorOglShaderDotNet : IDisposable
+{
+	private List<CaltanorOglShaderParameterDotNet> parameterContainer;
+
+	private List<CaltanorOglShaderParameterDotNet> dynamicParameterContainer;
+
+	private ArrayList drawnObjectsContainer;
+
+	private CaltanorOglShaderDefinitionDotNet m_ShaderDefinition;
+
+	private bool m_NativeObjectIsReferenced;
+
+	internal unsafe CaltanorOglShader* m_NativeCaltanorOglShader;
+
+	[DllImport("CALTANORInterface.dll")]
+	internal unsafe static extern CaltanorOglShader* awu([In] CaltanorOglShader* ptr, [In] CaltanorOglShaderDefinition* shaderDefinition);
+
+	[DllImport("CALTANORInterface.dll")]
+	internal unsafe static extern void awv([In] CaltanorOglShader* ptr);
+
+	[DllImport("CALTANORInterface.dll")]
+	internal unsafe static extern CaltanorContainerObject* aww([In] CaltanorOglShader* ptr);
+
+	[DllImport("CALTANORInterface.dll")]
+	internal unsafe static extern CaltanorContainerObject* awx([In] CaltanorOglShader* ptr);
+
+	[DllImport("CALTANORInterface.dll")]
+	internal unsafe static extern CaltanorContainerObject* awy([In] CaltanorOglShader* ptr);
+
+	[DllImport("CALTANORInterface.dll")]
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static extern bool awz([In] CaltanorOglShader* ptr);
+
+	[DllImport("CALTANORInterface.dll")]
+	internal unsafe static extern float axa([In] CaltanorOglShader* ptr);
+
+	[DllImport("CALTANORInterface.dll")]
+	internal unsafe static extern int axb([In] CaltanorOglShader* ptr);
+
+	[DllImport("CALTANORInterface.dll")]
+	internal unsafe static extern int axc([In] CaltanorOglShader* ptr);
+
+	[DllImport("CALTANORInterface.dll")]
+	internal unsafe static extern void axd([In] CaltanorOglShader* ptr);
+
+	[DllImport("CALTANORInterface.dll")]
+	internal unsafe static extern uint aef([In] CaltanorContainerObject* ptr);
+
+	[DllImport("CALTANORInterface.dll")]
+	internal unsafe static extern void aeg([In] CaltanorContainerObject* ptr);
+
+	[DllImport("CALTANORInterface.dll")]
+	internal unsafe static extern void aeh([In] CaltanorContainerObject* ptr);
+
+	[DllImport("CALTANORInterface.dll")]
+	internal unsafe static extern void* aei([In] CaltanorContainerObject* ptr);
+
+	[DllImport("CALTANORInterface.dll")]
+	internal unsafe static extern int aej([In] CaltanorContainerObject* ptr);
+
+	public unsafe CaltanorOglShaderDotNet(CaltanorOglShader* nativeOglShader)
+	{
+		parameterContainer = new List<CaltanorOglShaderParameterDotNet>();
+		dynamicParameterContainer = new List<CaltanorOglShaderParameterDotNet>();
+		drawnObjectsContainer = new ArrayList();
+		m_ShaderDefinition = null;
+		m_NativeCaltanorOglShader = nativeOglShader;
+		m_NativeObjectIsReferenced = true;
+	}
+
+	public unsafe CaltanorOglShaderDotNet(CaltanorOglShaderDefinitionDotNet shaderDefinition)
+	{
+		parameterContainer = new List<CaltanorOglShaderParameterDotNet>();
+		dynamicParameterContainer = new List<CaltanorOglShaderParameterDotNet>();
+		drawnObjectsContainer = new ArrayList();
+		if (shaderDefinition != null)
+		{
+			m_ShaderDefinition = shaderDefinition;
+			CaltanorOglShader* ptr = (CaltanorOglShader*)(void*)CaltanorBase.@new(28u);
+			CaltanorOglShader* ptr2;
+			try
+			{
+				ptr2 = ((ptr != null) ? awu(ptr, (CaltanorOglShaderDefinition*)(void*)shaderDefinition.m_NativeCaltanorOglShaderDefinition) : null);
+			}
+			catch
+			{
+				CaltanorBase.delete(ptr);
+				throw;
+			}
+			m_NativeCaltanorOglShader = ptr2;
+			m_NativeObjectIsReferenced = false;
+		}
+	}
+
+	private void DestroyManaged()
+	{
+		ReleaseNativeObject();
+	}
+
+	private unsafe void ReleaseNativeObject()
+	{
+		foreach (CaltanorOglShaderParameterDotNet item in parameterContainer)
+		{
+			if (item != null)
+			{
+				item.m_NativeCaltanorOglShaderParameter = null;
+			}
+		}
+		foreach (CaltanorOglShaderParameterDotNet item2 in dynamicParameterContainer)
+		{
+			if (item2 != null)
+			{
+				item2.m_NativeCaltanorOglShaderParameter = null;
+			}
+		}
+		IEnumerator enumerator = drawnObjectsContainer.GetEnumerator();
+		try
+		{
+			while (enumerator.MoveNext())
+			{
+				object current = enumerator.Current;
+				if (current != null)
+				{
+					if (current.GetType() == typeof(CaltanorSolidObjectDotNet))
+					{
+						((CaltanorSolidObjectDotNet)current).m_NativeCaltanorSolidObject = null;
+					}
+					else if (current.GetType() == typeof(CaltanorGrepObjectDotNet))
+					{
+						((CaltanorGrepObjectDotNet)current).m_NativeCaltanorGrepObject = null;
+					}
+				}
+			}
+		}
+		finally
+		{
+			IDisposable disposable = enumerator as IDisposable;
+			if (disposable != null)
+			{
+				disposable.Dispose();
+			}
+		}
+		parameterContainer.Clear();
+		dynamicParameterContainer.Clear();
+		drawnObjectsContainer.Clear();
+		if (!m_NativeObjectIsReferenced)
+		{
+			CaltanorOglShader* ptr = m_NativeCaltanorOglShader;
+			if (ptr != null)
+			{
+				CaltanorOglShader* ptr2 = ptr;
+				awv(ptr2);
+				CaltanorBase.delete(ptr2);
+			}
+		}
+		m_NativeCaltanorOglShader = null;
+	}
+
+	public unsafe List<CaltanorOglShaderParameterDotNet> Parameters
+	{
+		get
+		{
+			CaltanorContainerObject* ptr = aww(m_NativeCaltanorOglShader);
+			foreach (CaltanorOglShaderParameterDotNet item in parameterContainer)
+			{
+				if (item != null)
+				{
+					item.m_NativeCaltanorOglShaderParameter = null;
+				}
+			}
+			parameterContainer.Clear();
+			aeg(ptr);
+			int num = 0;
+			if (0 < (int)aef(ptr))
+			{
+				do
+				{
+					CaltanorOglShaderParameter* arbParam = (CaltanorOglShaderParameter*)aei(ptr);
+					if (arbParam != null)
+					{
+						CaltanorOglShaderParameterDotNet item2 = new CaltanorOglShaderParameterDotNet(arbParam);
+						parameterContainer.Add(item2);
+					}
+					aeh(ptr);
+					num++;
+				}
+				while (num < (int)aef(ptr));
+			}
+			return parameterContainer;
+		}
+	}
+
+	public unsafe List<CaltanorOglShaderParameterDotNet> DynamicParameters
+	{
+		get
+		{
+			CaltanorContainerObject* ptr = awx(m_NativeCaltanorOglShader);
+			foreach (CaltanorOglShaderParameterDotNet parameter in dynamicParameterContainer)
+			{
+				if (parameter != null)
+				{
+					parameter.m_NativeCaltanorOglShaderParameter = null;
+				}
+			}
+			dynamicParameterContainer.Clear();
+			aeg(ptr);
+			int num = 0;
+			if (0 < (int)aef(ptr))
+			{
+				do
+				{
+					CaltanorOglShaderParameter* arbParam = (CaltanorOglShaderParameter*)aei(ptr);
+					if (arbParam != null)
+					{
+						CaltanorOglShaderParameterDotNet item = new CaltanorOglShaderParameterDotNet(arbParam);
+						dynamicParameterContainer.Add(item);
+					}
+					aeh(ptr);
+					num++;
+				}
+				while (num < (int)aef(ptr));
+			}
+			return dynamicParameterContainer;
+		}
+	}
+
+	public unsafe ArrayList DrawnObjects
+	{
+		get
+		{
+			CaltanorContainerObject* ptr = awy(m_NativeCaltanorOglShader);
+			IEnumerator enumerator = drawnObjectsContainer.GetEnumerator();
+			try
+			{
+				while (enumerator.MoveNext())
+				{
+					object current = enumerator.Current;
+					if (current != null)
+					{
+						if (current.GetType() == typeof(CaltanorSolidObjectDotNet))
+						{
+							((CaltanorSolidObjectDotNet)current).m_NativeCaltanorSolidObject = null;
+						}
+						else if (current.GetType() == typeof(CaltanorGrepObjectDotNet))
+						{
+							((CaltanorGrepObjectDotNet)current).m_NativeCaltanorGrepObject = null;
+						}
+					}
+				}
+			}
+			finally
+			{
+				IDisposable disposable = enumerator as IDisposable;
+				if (disposable != null)
+				{
+					disposable.Dispose();
+				}
+			}
+			drawnObjectsContainer.Clear();
+			aeg(ptr);
+			int num = 0;
+			if (0 < (int)aef(ptr))
+			{
+				do
+				{
+					if (aej(ptr) == 6)
+					{
+						CaltanorSolidObject* ptr2 = (CaltanorSolidObject*)aei(ptr);
+						if (ptr2 != null)
+						{
+							CaltanorSolidObjectDotNet value = new CaltanorSolidObjectDotNet(ptr2);
+							drawnObjectsContainer.Add(value);
+						}
+					}
+					else if (aej(ptr) == 19)
+					{
+						CaltanorGrepObject* ptr3 = (CaltanorGrepObject*)aei(ptr);
+						if (ptr3 != null)
+						{
+							CaltanorGrepObjectDotNet value2 = new CaltanorGrepObjectDotNet(ptr3);
+							drawnObjectsContainer.Add(value2);
+						}
+					}
+					aeh(ptr);
+					num++;
+				}
+				while (num < (int)aef(ptr));
+			}
+			return drawnObjectsContainer;
+		}
+	}
+
+	public unsafe bool IsUsable
+	{
+		[return: MarshalAs(UnmanagedType.U1)]
+		get
+		{
+			return awz(m_NativeCaltanorOglShader);
+		}
+	}
+
+	public unsafe float ElapsedTime => axa(m_NativeCaltanorOglShader);
+
+	public CaltanorOglShaderDefinitionDotNet ShaderDefinition => m_ShaderDefinition;
+
+	public unsafe int Init()
+	{
+		return axb(m_NativeCaltanorOglShader);
+	}
+
+	public unsafe int Rebuild()
+	{
+		return axc(m_NativeCaltanorOglShader);
+	}
+
+	public unsafe void Cleanup()
+	{
+		axd(m_NativeCaltanorOglShader);
+	}
+
+	protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+	{
+		if (disposing)
+		{
+			ReleaseNativeObject();
+			return;
+		}
+		ReleaseNativeObject();
+	}
+
+	public void Dispose()
+	{
+		Dispose(disposing: true);
+		GC.SuppressFinalize(this);
+	}
+}
+}

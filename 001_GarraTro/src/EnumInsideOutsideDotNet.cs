@@ -1,0 +1,8 @@
+namespace GarraTro
+{
+    public enum EnumInsideOutsideDotNet
+    {
+        Outside = 2417,
+        Inside = 2416,
+    }
+}

@@ -1,0 +1,8 @@
+namespace GarraTro
+{
+    public enum EnumMaskTypeDotNet
+    {
+        BlackMask = 1702,
+        NoMask = 1704,
+    }
+}

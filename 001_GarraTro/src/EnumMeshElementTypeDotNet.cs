@@ -1,0 +1,8 @@
+namespace GarraTro
+{
+    public enum EnumMeshElementTypeDotNet
+    {
+        Tetrahedron = 2,
+        Triangle = 1,
+    }
+}

@@ -1,0 +1,8 @@
+namespace GarraTro
+{
+    public enum EnumUiButtonTypeDotNet
+    {
+        SwitchButton = 2,
+        PushButton = 1,
+    }
+}

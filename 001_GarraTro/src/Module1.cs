@@ -1,0 +1,107 @@
+/*
+ * Keeps linked-list records in unmanaged memory and converts UTF-8 text into a caller's
+ * wide-character buffer. A list is made by CreateLinkedList, reset by InitLinkedList, filled
+ * through Add2LinkedList, walked by position and released by DeleteLinkedList.
+ */
+using System;
+using System.Security.Cryptography;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+internal partial class Module1
+{
+	internal static unsafe LinkedListRec* CreateLinkedList()
+	{
+		// On allocation failure the caller gets a null pointer instead of a record.
+		LinkedListRec* array = (LinkedListRec*)malloc(16U);
+		LinkedListRec* result;
+		if (array == null)
+		{
+			System.IntPtr zero = System.IntPtr.Zero;
+			result = (LinkedListRec*)((void*)zero);
+		}
+		else
+		{
+			// No head and a zero count are what PositionInListAbsolut treats as an empty list.
+			array->head_fd = 0;
+			array->cur_fd = 0;
+			array->type_fd = 0;
+			array->itemNumber_fd = 0;
+			result = array;
+		}
+		return result;
+	}
+
+	internal static unsafe void InitLinkedList(LinkedListRec* list)
+	{
+		if (list != null)
+		{
+			list->head_fd = 0;
+			list->cur_fd = 0;
+			list->type_fd = 0;
+			list->itemNumber_fd = 0;
+		}
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe bool Add2LinkedList(LinkedListRec* list, ListPosition Pos, void* data, int datatype)
+	{
+		return Add2LinkedListPlusOptData(list, Pos, data, null, datatype);
+	}
+
+	internal static unsafe int GetListItemNumbers(LinkedListRec* list)
+	{
+		return list->itemNumber_fd;
+	}
+
+	/// <summary>
+	/// Counts from 1 by stepping forward from the start. Pos 0 or 1 gives the first item, Pos 3
+	/// steps twice, and Pos above the count jumps to the end.
+	/// </summary>
+	internal static unsafe ListPosition PositionInListAbsolut(LinkedListRec* list, uint Pos)
+	{
+		if (list == null)
+		{
+			return ListPosition.ListEnd;
+		}
+		if (list->head_fd == 0)
+		{
+			return ListPosition.ListEnd;
+		}
+		ListPosition result = PositionInList(list, ListPosition.ListStart);
+		if (Pos > (uint)list->itemNumber_fd)
+		{
+			return PositionInList(list, ListPosition.ListEnd);
+		}
+		if (2U <= Pos)
+		{
+			uint num = Pos - 1U;
+			do
+			{
+				result = PositionInList(list, ListPosition.Forward);
+				num -= 1U;
+			}
+			while (num > 0U);
+		}
+		return result;
+	}
+
+	internal static unsafe void DeleteLinkedList(LinkedListRec* list)
+	{
+		free(list);
+	}
+
+	internal static unsafe int ConvertUtf8ToWideChar(sbyte* utf8, char* wcharString, int wcharLen)
+	{
+		// A null buffer with length 0 asks only for the needed length, terminator included.
+		int num = MultiByteToWideChar(65001U, 0U, utf8, -1, null, 0);
+		if (num > wcharLen)
+		{
+			// For example, needing 10 with wcharLen 8 gives 7.
+			num = wcharLen - 1;
+		}
+		MultiByteToWideChar(65001U, 0U, utf8, -1, wcharString, num);
+		return 0;
+	}
+
+}
