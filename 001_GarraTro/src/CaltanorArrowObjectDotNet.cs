@@ -13,7 +13,7 @@ namespace GarraTro
                 m_NativeCaltanorArrowObject = nativeArrowObject;
                 m_NativeObjectIsReferenced = true;
 
-                InitGeoObject((CaltanorArrowObjectDllWrapper.CaltanorGeoObject*)nativeArrowObject);
+                InitGeoObject((CaltanorGeoObject*)(CaltanorArrowObjectDllWrapper.CaltanorGeoObject*)nativeArrowObject);
                 flag = true;
             }
             finally
@@ -58,7 +58,7 @@ namespace GarraTro
                 m_NativeCaltanorArrowObject = num2;
                 m_NativeObjectIsReferenced = false;
 
-                InitGeoObject((CaltanorArrowObjectDllWrapper.CaltanorGeoObject*)num2);
+                InitGeoObject((CaltanorGeoObject*)(CaltanorArrowObjectDllWrapper.CaltanorGeoObject*)num2);
                 flag = true;
             }
             finally

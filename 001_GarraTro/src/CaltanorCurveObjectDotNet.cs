@@ -15,7 +15,7 @@ namespace GarraTro
                 m_NativeCaltanorCurveObject = nativeCurveObject;
                 m_NativeObjectIsReferenced = true;
 
-                InitGeoObject((CaltanorCurveObjectDllWrapper.CaltanorGeoObject*)nativeCurveObject);
+                InitGeoObject((CaltanorGeoObject*)(CaltanorCurveObjectDllWrapper.CaltanorGeoObject*)nativeCurveObject);
                 flag = true;
             }
             finally
@@ -60,7 +60,7 @@ namespace GarraTro
                 m_NativeCaltanorCurveObject = num2;
                 m_NativeObjectIsReferenced = false;
 
-                InitGeoObject((CaltanorCurveObjectDllWrapper.CaltanorGeoObject*)num2);
+                InitGeoObject((CaltanorGeoObject*)(CaltanorCurveObjectDllWrapper.CaltanorGeoObject*)num2);
                 flag = true;
             }
             finally

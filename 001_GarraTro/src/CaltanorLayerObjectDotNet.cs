@@ -14,6 +14,11 @@ m_NativeCaltanorLayerObject = nativeLayerObject;
 m_NativeObjectIsReferenced = true;            
         }
 
+        public CaltanorLayerObjectDotNet(uint layerId)
+            : this(Module1.CaltanorLayerObject_FindById(layerId))
+        {
+        }
+
        public CaltanorLayerObjectDotNet()
         {
             CaltanorLayerObject* nativeLayerObject;

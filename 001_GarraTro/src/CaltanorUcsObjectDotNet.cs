@@ -120,7 +120,7 @@ namespace GarraTro {
 
 		public Matrix44DotNet InvMatrix {
 			get {
-				double* m = cs.U_TransMatrix(this.m_NativeCaltanorUcsObject);
+				double* m = cs.U_InvMatrix(this.m_NativeCaltanorUcsObject);
 				Matrix44DotNet retMatrix = new Matrix44DotNet();
 				for (int i=0; i < 4; i++) {
 					for (int j=0; j < 4; j++) {
@@ -247,7 +247,7 @@ namespace GarraTro {
 		}
 
 		public int ModifyByRotation(double xAngle, double yAngle, double zAngle) {
-			return cs.U_ModifyByTranslation(this.m_NativeCaltanorUcsObject, xAngle, yAngle, zAngle);
+			return cs.U_ModifyByRotation(this.m_NativeCaltanorUcsObject, xAngle, yAngle, zAngle);
 		}
 
 		protected override void Dispose(bool disposing) {
