@@ -41,6 +41,7 @@ void delete(void *p);
 #define TEXT_ALIGN(r) (*(int32_t *)((char *)(r) + 600))
 #define TEXT_MIRROR(r) (*(int32_t *)((char *)(r) + 604))
 #define ARROW_SIZE 504
+#define SYMBOL_SIZE 560     /* roughness symbols and tolerance frames: room as for a tolerance base */
 #define ARROW_BOTH(r) (*(uint8_t *)((char *)(r) + 0x1e8))
 #define ARROW_HEIGHT(r) (*(double *)((char *)(r) + 0x1f0))
 
@@ -349,7 +350,7 @@ void *StandIn_Annotation(int32_t type, void *font, const double *points, int32_t
     case TYPE_DIMENSION: r = CaltanorDimensionObject_Construct(new(sizeof(CaltanorDimensionObject)), font); break;
     case TYPE_LABEL: r = CaltanorLabelObject_Construct(new(sizeof(CaltanorLabelObject)), font); break;
     case TYPE_FPOSBASE: r = CaltanorFposBaseObject_Construct(new(sizeof(CaltanorFposBaseObject)), font); break;
-    case TYPE_RAWSYM: case TYPE_FPOSTOL: r = new(sizeof(CaltanorFposBaseObject)); annot_init(r, type, font); break;
+    case TYPE_RAWSYM: case TYPE_FPOSTOL: r = new(SYMBOL_SIZE); annot_init(r, type, font); break;
     default: return NULL;
     }
     Annot *a = annot(r);

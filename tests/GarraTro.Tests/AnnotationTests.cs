@@ -193,5 +193,101 @@ namespace GarraTro.Tests
             foreach (var p in new[] { baseNative, tolNative, symNative, symResult })
                 EngineDelete(p);
         }
+
+        [Fact]
+        public void NullArgumentsGiveTheWrappersResultCodes()
+        {
+            IntPtr native = Engine(Text, "AB", 0, 0, 0);
+            using (var text = new CaltanorTextObjectDotNet((CaltanorTextObject*)native))
+            using (var arrow = new CaltanorArrowObjectDotNet())
+            using (var p = new CaltanorPointObjectDotNet())
+            using (var ucs = Ucs(10, 0))
+            {
+                Assert.Equal(3628, text.Transform(ucs, null, Up));
+                Assert.Equal(3628, text.Transform(null, Up));
+                Assert.Equal(0x0e3c, arrow.DefineAsArrowOn2Points(null, p, null, 1, true));
+                Assert.Equal(0x0e3c, arrow.DefineAsArrowOn2Points(ucs, null, p, 1, true));
+                Assert.False(arrow.BothSides);
+            }
+            EngineDelete(native);
+
+            Assert.Equal(3628, Font().PrepareRendering(null));
+            var none = new CaltanorFontObjectDotNet(null);
+            Assert.Equal(3628, none.PrepareRendering("A"));
+            Assert.Equal(0u, none.GetCharacterDisplayList('A'));
+            Assert.Equal(new[] { 0.0, 0.0 }, new[] { none.GetCharacterLength('A'), none.GetCharacterHeight('A') });
+            none.DeleteOpenGLRessources();
+        }
+
+        // Without a coordinate system the wrappers hand the engine none: the result is a copy.
+        [Fact]
+        public void TransformWithoutCoordinateSystemCopiesIntoTheResult()
+        {
+            IntPtr text = Engine(Text, "ABC", 1, 0, 0), label = Engine(Label, "AB", 1, 0, 0), fposBase = Engine(FposBase, "A", 1, 0, 0);
+            IntPtr tol = Engine(FposTol, "1", 1, 0, 0), tolCopy = Engine(FposTol, null, 0, 0, 0), sym = Engine(RawSym, null, 1, 0, 0), symCopy = Engine(RawSym, null, 0, 0, 0);
+            using (var t = new CaltanorTextObjectDotNet((CaltanorTextObject*)text) { Height = 2 })
+            using (var tCopy = new CaltanorTextObjectDotNet(Font()))
+            using (var l = new CaltanorLabelObjectDotNet((CaltanorLabelObject*)label) { Height = 2 })
+            using (var lCopy = new CaltanorLabelObjectDotNet(Font()))
+            using (var b = new CaltanorFposBaseObjectDotNet((CaltanorFposBaseObject*)fposBase) { Height = 2 })
+            using (var bCopy = new CaltanorFposBaseObjectDotNet(Font()))
+            using (var f = new CaltanorFposTolObjectDotNet((CaltanorFposTolObject*)tol) { Height = 2 })
+            using (var fCopy = new CaltanorFposTolObjectDotNet((CaltanorFposTolObject*)tolCopy))
+            using (var s = new CaltanorRawSymObjectDotNet((CaltanorRawSymObject*)sym) { Height = 2 })
+            using (var sCopy = new CaltanorRawSymObjectDotNet((CaltanorRawSymObject*)symCopy))
+            using (var p1 = new CaltanorPointObjectDotNet())
+            using (var p2 = new CaltanorPointObjectDotNet())
+            using (var a = new CaltanorArrowObjectDotNet())
+            using (var aCopy = new CaltanorArrowObjectDotNet())
+            {
+                Assert.Equal(0, t.Transform(null, tCopy, Up));
+                Assert.Equal(3.0, tCopy.Lenght);
+                Assert.Equal(0, l.Transform(null, lCopy, Up));
+                Assert.Equal(2.0, lCopy.Lenght);
+                Assert.Equal(0, b.Transform(null, bCopy, Up));
+                Assert.Equal(2.0, bCopy.Height);
+                Assert.Equal(0, f.Transform(null, fCopy, Up));
+                Assert.Equal(0, s.Transform(null, sCopy, Up));
+                Assert.Equal(2.0, sCopy.Height);
+                p2.DefineAsPnt3D(null, 3, 0, 0);
+                a.DefineAsArrowOn2Points(null, p1, p2, 2, true);
+                Assert.Equal(0, a.Transform(null, aCopy, Up));
+                Assert.Equal((true, 2.0), (aCopy.BothSides, aCopy.Height));
+                tCopy.SetBoundary();
+                AssertBox(tCopy, 1, 0, 4, 2);
+                fCopy.SetBoundary();
+                AssertBox(fCopy, 1, 0, 4, 2);
+                aCopy.SetBoundary();
+                AssertBox(aCopy, 0, 0, 3, 0);
+            }
+            foreach (var p in new[] { text, label, fposBase, tol, tolCopy, sym, symCopy })
+                EngineDelete(p);
+        }
+
+        // The engine's records and fonts stay the engine's: a wrapper that only references one
+        // leaves it intact when disposed.
+        [Fact]
+        public void DisposingReferencingWrappersLeavesTheEnginesRecords()
+        {
+            Font().Dispose();
+            Assert.Equal(0.2, Font().Depth);
+            Assert.Equal(0.5, Font().GetCharacterLength('A'));
+
+            IntPtr text = Engine(Text, "ABCD", 0, 0, 0), dim = Engine(Dimension, null, 0, 0, 0, 3, 4, 0), sym = Engine(RawSym, null, 0, 0, 0);
+            new CaltanorTextObjectDotNet((CaltanorTextObject*)text) { Height = 1 }.Dispose();
+            new CaltanorDimensionObjectDotNet((CaltanorDimensionObject*)dim).Dispose();
+            new CaltanorRawSymObjectDotNet((CaltanorRawSymObject*)sym) { Height = 3 }.Dispose();
+            using (var t = new CaltanorTextObjectDotNet((CaltanorTextObject*)text))
+            using (var d = new CaltanorDimensionObjectDotNet((CaltanorDimensionObject*)dim))
+            using (var s = new CaltanorRawSymObjectDotNet((CaltanorRawSymObject*)sym))
+            {
+                Assert.Equal(2.0, t.Lenght);
+                Assert.Equal(5.0, d.DimValue);
+                s.SetBoundary();
+                AssertBox(s, 0, 0, 3, 3);
+            }
+            foreach (var p in new[] { text, dim, sym })
+                EngineDelete(p);
+        }
     }
 }
