@@ -59,6 +59,7 @@ namespace GarraTro
 
     public enum EnumCaltanorEntityTypesDotNet
     {
+        CaltanorCommandDef0EnumType = 0x44, 
         CmitypeShaderProg = 0x43, 
         CmitypeShaderSource = 0x42, 
         CmitypeShaderParam = 0x41, 

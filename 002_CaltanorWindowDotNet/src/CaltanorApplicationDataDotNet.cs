@@ -1716,7 +1716,7 @@ namespace CaltanorWindowDotNet
         {
             get
             {
-                return new string((sbyte*)m_CaltanorAppData->DimLeaderLinesIni);
+                return new string((sbyte*)m_CaltanorAppData->DimHposIni);
             }
         }
 
@@ -1911,6 +1911,10 @@ namespace CaltanorWindowDotNet
             {
                 return new string((sbyte*)&(m_CaltanorAppData->Language[0]));
             }
+            set
+            {
+                StringToRecordText(value, m_CaltanorAppData->Language, 8);
+            }
         }
 
         public unsafe string ColorScheme
@@ -1918,6 +1922,10 @@ namespace CaltanorWindowDotNet
             get
             {
                 return new string((sbyte*)&(m_CaltanorAppData->ColorScheme[0]));
+            }
+            set
+            {
+                StringToRecordText(value, m_CaltanorAppData->ColorScheme, 32);
             }
         }
 
