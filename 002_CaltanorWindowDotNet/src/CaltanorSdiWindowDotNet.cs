@@ -49,6 +49,21 @@ namespace CaltanorWindowDotNet
             m_WindowHandle = (HWND__*)h.ToPointer();
         }
 
+        /// <summary>
+        /// The engine posts its notifications to its window as WM_COMMAND with the notification id
+        /// (CaltanorWindowNotificationType) and its number in lParam: raise CaltanorNotification, then go on.
+        /// </summary>
+        [System.Security.Permissions.PermissionSetAttribute(System.Security.Permissions.SecurityAction.Demand, Name = "FullTrust")]
+        protected override void WndProc(ref System.Windows.Forms.Message m)
+        {
+            int id = (int)((long)m.WParam & 0xFFFF);
+            if (m.Msg == 0x111 && Enum.IsDefined(typeof(CaltanorWindowNotificationType), id))
+            {
+                OnCaltanorNotification(new CaltanorWindowNotificationEventArgs((CaltanorWindowNotificationType)id, m_CaltanorAppData.ResultString, (int)(long)m.LParam));
+            }
+            base.WndProc(ref m);
+        }
+
         public CaltanorSdiWindowDotNet(IntPtr parentHandle, CaltanorApplicationDataDotNet appData, int left, int top, int width, int height, long hInst)
         {
             m_IsInit = false;
