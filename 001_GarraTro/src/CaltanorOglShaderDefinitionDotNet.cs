@@ -225,7 +225,7 @@ namespace GarraTro
         {
             get
             {
-                CaltanorContainerObject* pCaltanorContainerObject = NativeMethods.CaltanorOglShaderDefinitionVertexShadersF(this.m_NativeCaltanorOglShaderDefinition);
+                CaltanorContainerObject* pCaltanorContainerObject = NativeMethods.CaltanorOglShaderDefinitionGeometryShadersF(this.m_NativeCaltanorOglShaderDefinition);
                 geometryShaderContainer.Clear();
 
                 NativeMethods.CaltanorContainerObjectF(pCaltanorContainerObject);

@@ -48,6 +48,9 @@ internal unsafe partial class NativeMethods
 	internal static extern CaltanorContainerObject* CaltanorOglShaderDefinitionFragmentShadersF([In] CaltanorOglShaderDefinition* ptr);
 
 	[DllImport("CALTANORInterface.dll")]
+	internal static extern CaltanorContainerObject* CaltanorOglShaderDefinitionGeometryShadersF([In] CaltanorOglShaderDefinition* ptr);
+
+	[DllImport("CALTANORInterface.dll")]
 	internal static extern void CaltanorOglShaderDefinitionInitRenderingF([In] CaltanorOglShaderDefinition* ptr, uint a1);
 
 	[DllImport("CALTANORInterface.dll")]

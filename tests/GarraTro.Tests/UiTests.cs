@@ -1,0 +1,66 @@
+using System.Runtime.InteropServices;
+using GarraTro;
+using Xunit;
+
+namespace GarraTro.Tests
+{
+    public unsafe class UiTests
+    {
+        /// <summary>The engine makes its fonts; a caller gets one from it.</summary>
+        [DllImport("CALTANORInterface.dll")]
+        private static extern CaltanorFontObject* StandInUiFont();
+
+        [Fact]
+        public void ButtonKeepsPlaceSizeAndActivationUntilReset()
+        {
+            using (var button = new CaltanorUiButtonObjectDotNet())
+            {
+                button.X = 10; button.Y = 20; button.Z = 1; button.Width = 100; button.Height = 40;
+                button.Activated = true;
+                Assert.Equal(new object[] { (ushort)10, (ushort)20, (ushort)1, (ushort)100, (ushort)40, true },
+                    new object[] { button.X, button.Y, button.Z, button.Width, button.Height, button.Activated });
+                Assert.Equal(EnumCaltanorEntityTypesDotNet.CmitypeUiButton, button.UiControlType);
+                Assert.Equal(EnumUiButtonTypeDotNet.PushButton, button.ButtonType);
+                Assert.Equal(EnumMaskTypeDotNet.NoMask, button.Mask);
+
+                var center = new CaltanorPointStructDotNet();
+                button.GetBdryCenterPoint(center);
+                Assert.Equal(new[] { 60.0, 40.0, 1.0 }, new[] { center.X, center.Y, center.Z });
+
+                button.DeleteOpenGLRessources();
+                button.Reset();
+                Assert.Equal(new object[] { (ushort)0, (ushort)0, false, EnumCaltanorEntityTypesDotNet.CmitypeUiButton },
+                    new object[] { button.X, button.Width, button.Activated, button.UiControlType });
+            }
+        }
+
+        [Fact]
+        public void ImageAndTextAreControlsOfTheirOwnKind()
+        {
+            using (var image = new CaltanorUiImageObjectDotNet())
+            using (var text = new CaltanorUiTextObjectDotNet(new CaltanorFontObjectDotNet(StandInUiFont())))
+            {
+                Assert.Equal(EnumCaltanorEntityTypesDotNet.CmitypeUiBitmap, image.UiControlType);
+                Assert.Equal(EnumMaskTypeDotNet.NoMask, image.Mask);
+                Assert.Equal(EnumCaltanorEntityTypesDotNet.CmitypeUiText, text.UiControlType);
+
+                CaltanorUiControlObjectDotNet control = text;
+                control.Width = 80;
+                text.DeleteOpenGLRessources();
+                image.DeleteOpenGLRessources();
+                Assert.Equal((ushort)80, text.Width);
+                Assert.Equal(0u, text.DisplayList);
+            }
+        }
+
+        [Fact]
+        public void DisplayListHelpersReachOpenGlAndResetTheList()
+        {
+            uint font = 5, symbols = 9, none = 0;
+            Assert.Equal(0, CaltanorOpenGLHelpersDotNet.DeleteOpenGLWindowsStandardFontRessources(ref font));
+            Assert.Equal(0, CaltanorOpenGLHelpersDotNet.DeleteOpenGLCaltanorSymbolRessources(ref symbols));
+            Assert.Equal(0, CaltanorOpenGLHelpersDotNet.DeleteOpenGLCaltanorSymbolRessources(ref none));
+            Assert.Equal(new[] { 0u, 0u, 0u }, new[] { font, symbols, none });
+        }
+    }
+}
