@@ -187,7 +187,7 @@ public class CaltanorImportObjectDotNet : IDisposable
 		m_NativeCaltanorImportObject = null;
 	}
 
-	public ArrayList ImportedCaltanorObjects => m_ImportedCaltanorObjects;
+	public ArrayList ImportedCaltanorObjects { get { ClearDotNetImportList(); BuildDotNetImportList(); return m_ImportedCaltanorObjects; } }
 
 	protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
