@@ -185,7 +185,6 @@ typedef struct {
     int32_t projection;
     double angle, scaleX, scaleY, shaderScale;
     float bump;
-    void *shader;
     CALTANOR_POINT_STRUCT_REC projDir, wmin, wmax;
 } Grep;
 
@@ -241,8 +240,6 @@ double CaltanorGrepObject_ShaderTextureScale(void *grep) { return grep_of(grep)-
 void CaltanorGrepObject_ShaderTextureScale_1(void *grep, double s) { grep_of(grep)->shaderScale = s; }
 float CaltanorGrepObject_BumpFactor(void *grep) { return grep_of(grep)->bump; }
 void CaltanorGrepObject_BumpFactor_1(void *grep, float b) { grep_of(grep)->bump = b; }
-void *CaltanorGrepObject_OglShader(void *grep) { return grep_of(grep)->shader; }
-void CaltanorGrepObject_OglShader_1(void *grep, void *shader) { grep_of(grep)->shader = shader; }
 CALTANOR_POINT_STRUCT_REC *CaltanorGrepObject_TextureProjectionDir(void *grep) { return &grep_of(grep)->projDir; }
 
 CALTANOR_POINT_STRUCT_REC *CaltanorGrepObject_Wmin(void *grep)
