@@ -3,7 +3,9 @@
  * and the coordinate system on two lines. A line keeps its start and end point, an arc its
  * centre, radius, start and end angle (degrees) and its plane (three unit axes), all in world
  * values. Where the engine would compute geometry (tangents, fillets, chamfers, offset curves,
- * ellipses, sections of solids) the stand-in keeps what it is given and returns the status. */
+ * ellipses, sections of solids) the stand-in keeps what it is given (an arc its radius and
+ * angles) and returns the status; the tangent and chamfer lines, offset and elliptic curves and
+ * curves from solids are left to the defaults (defaults.c), which change nothing. */
 #include "geom.h"
 #include <math.h>
 
@@ -206,7 +208,13 @@ static int32_t arc_store(void *a, const double c[3], const Frame *f, double r, d
 /* Turns a frame over its X axis: the angles about the new Z run the other way (a mirrored arc). */
 static void frame_mirror(Frame *f) { for (int i = 0; i < 3; i++) { f->y[i] = -f->y[i]; f->z[i] = -f->z[i]; } }
 
-static double normalized(double a) { a = fmod(a, 360); return a < 0 ? a + 360 : a; }
+/* An angle in [0, 360); a hair below a full turn (rounding) is 0. */
+static double normalized(double a)
+{
+    a = fmod(a, 360);
+    if (a < 0) a += 360;
+    return a > 360 - 1e-9 ? 0 : a;
+}
 
 void *aem(CaltanorArcObject *a)
 {

@@ -220,6 +220,16 @@ namespace GarraTro.Tests
                 Near(new[] { 10.0, 1, 1, 0, 90 }, arcResult.CX, arcResult.CY, arcResult.Radius, arcResult.SA, arcResult.EA);
                 Assert.Equal(1.0, arc.CX, 9);
                 Assert.Equal(1.0, arcResult.LocalCsTransMatrix.Values[1, 0], 9);
+
+                using (var inner = Ucs(1, 0, 0))
+                using (var ucsResult = new CaltanorUcsObjectDotNet())
+                {
+                    Assert.Equal(0, inner.Transform(ucs, ucsResult, Up));
+                    Near(new[] { 10.0, 1, 1 }, ucsResult.X, ucsResult.Y, inner.X);
+                    Assert.Equal(0, inner.Transform(null, Up));
+                    Assert.Equal(0, inner.Transform(ucs, Up));
+                    Near(new[] { 10.0, 1 }, inner.X, inner.Y);
+                }
             }
         }
 
@@ -236,6 +246,8 @@ namespace GarraTro.Tests
                 Near(new[] { -1.0, 9, 0, 1, 0, -1, 0, 0, 0, 0, 1 }, arc.CX, arc.CY,
                     arc.PX.X, arc.PX.Y, arc.PX.Z, arc.PY.X, arc.PY.Y, arc.PY.Z, arc.PZ.X, arc.PZ.Y, arc.PZ.Z);
                 Assert.Equal(9.0, ((CaltanorArcStructDotNet)curve.CanonicalEntities[1]).CX, 9);
+                Assert.Equal(0, curve.Transform(turn, Up));
+                Assert.Equal(-1.0, ((CaltanorArcStructDotNet)curve.CanonicalEntities[1]).CX, 9);
 
                 Assert.Equal(0, curve.DefineAsPolygonCurve(null, Pnt(0, 0), 4, 2, 0));
                 ArrayList square = curve.CanonicalEntities;
