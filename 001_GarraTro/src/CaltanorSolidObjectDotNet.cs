@@ -60,6 +60,7 @@ namespace GarraTro
 				if (tmpFace != null)
 				{
 					CaltanorFaceObjectDotNet t = new CaltanorFaceObjectDotNet(tmpFace);
+					t.m_Solid = this;
 					faceContainer.Add(t);
 				}
 				Outlined.CaltanorContainerObjectNext(tmpFacesContainer);
@@ -74,6 +75,7 @@ namespace GarraTro
 				if (tmpEdge != null)
 				{
 					CaltanorEdgeObjectDotNet t = new CaltanorEdgeObjectDotNet(tmpEdge);
+					t.m_Solid = this;
 					edgeContainer.Add(t);
 				}
 				Outlined.CaltanorContainerObjectNext(tmpEdgesContainer);
@@ -88,6 +90,7 @@ namespace GarraTro
 				if (tmpVertex != null)
 				{
 					CaltanorVertexObjectDotNet t = new CaltanorVertexObjectDotNet(tmpVertex);
+					t.m_Solid = this;
 					vertexContainer.Add(t);
 				}
 				Outlined.CaltanorContainerObjectNext(tmpVerticesContainer);
@@ -1953,7 +1956,7 @@ namespace GarraTro
 				return 3628;
 			if (solids.Count == 0)
 				return 3630;
-			m_UpdateContainers = true;
+			result.m_UpdateContainers = true;
 			CaltanorContainerObject* cont1 = CreateNativeCaltanorContainerObject();
 			foreach (CaltanorSolidObjectDotNet t in solids)
 			{
@@ -2003,7 +2006,7 @@ namespace GarraTro
 				return 3628;
 			if (solids.Count == 0)
 				return 3630;
-			m_UpdateContainers = true;
+			result.m_UpdateContainers = true;
 			CaltanorContainerObject* cont1 = CreateNativeCaltanorContainerObject();
 			foreach (CaltanorSolidObjectDotNet t in solids)
 			{
