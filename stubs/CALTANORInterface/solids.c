@@ -54,7 +54,6 @@ typedef struct {
     double volume;
     int32_t texMode, texCombine;
     Texture tex;
-    void *shader;
     uint8_t displayCalculated, boundaryCalculated;
 } Solid;
 
@@ -552,8 +551,6 @@ void SetShaderTextureScale(void *s, double v) { solid_of(s)->tex.shaderScale = v
 float GetBumpMappingParameter(void *s) { return solid_of(s)->tex.bump; }
 void SetBumpMappingParameter(void *s, float v) { solid_of(s)->tex.bump = v; }
 CALTANOR_POINT_STRUCT_REC *GetTextureProjectionDir(void *s) { return &solid_of(s)->tex.dir; }
-void *GetOglShader(void *s) { return solid_of(s)->shader; }
-void SetOglShader(void *s, void *shader) { solid_of(s)->shader = shader; }
 
 /* The solid's texture settings handed on to its faces; its colour too where asked to. */
 int32_t CaltanorSolidUpdateFaceSettings(void *solid, uint8_t overrideFixedFaceColors)
