@@ -194,7 +194,7 @@ namespace WebGL_Publisher
         /// </summary>
         private void buttonUpdateGraphics_Click(object sender, RoutedEventArgs e)
         {
-            m_CaltanorWindow.SendCadmaiCommandString("delete_actions_from(" + (m_CurrentProject.NativeActionCount + 1).ToString() + ")");
+            m_CaltanorWindow.SendRalrenixCommandString("delete_actions_from(" + (m_CurrentProject.NativeActionCount + 1).ToString() + ")");
             // The total over all six lists only decides whether the two global settings and the
             // records are sent at all.
             int actionCount = m_CurrentProject.ColorActions.Count +
@@ -212,37 +212,37 @@ namespace WebGL_Publisher
                                                             Convert.ToString(m_CurrentProject.TextureProjectionY, m_EnCult) + "," +
                                                             Convert.ToString(m_CurrentProject.TextureProjectionZ, m_EnCult) +
                                                             ")";
-                m_CaltanorWindow.SendCadmaiCommandString(command);
+                m_CaltanorWindow.SendRalrenixCommandString(command);
                 command = "set_shader_texturescale(" + Convert.ToString(m_CurrentProject.ShaderTextureScale, m_EnCult) + ")";
-                m_CaltanorWindow.SendCadmaiCommandString(command);
+                m_CaltanorWindow.SendRalrenixCommandString(command);
 
                 // Records are sent one category at a time in a fixed order: colour, transparency,
                 // texture, preset shader, generic shader, selection. Within a category the list
                 // order is kept, so a later entry for the same entities is sent after an earlier
                 // one.
                 foreach (string record in m_CurrentProject.ColorActions)
-                    m_CaltanorWindow.SendCadmaiCommandString(record);
+                    m_CaltanorWindow.SendRalrenixCommandString(record);
 
                 foreach (string record in m_CurrentProject.TransparencyActions)
-                    m_CaltanorWindow.SendCadmaiCommandString(record);
+                    m_CaltanorWindow.SendRalrenixCommandString(record);
 
                 foreach (string record in m_CurrentProject.TextureActions)
-                    m_CaltanorWindow.SendCadmaiCommandString(record);
+                    m_CaltanorWindow.SendRalrenixCommandString(record);
 
                 foreach (string record in m_CurrentProject.ShaderActions)
-                    m_CaltanorWindow.SendCadmaiCommandString(record);
+                    m_CaltanorWindow.SendRalrenixCommandString(record);
 
                 foreach (string record in m_CurrentProject.GenericShaderActions)
-                    m_CaltanorWindow.SendCadmaiCommandString(record);
+                    m_CaltanorWindow.SendRalrenixCommandString(record);
 
                 foreach (string record in m_CurrentProject.SelectionActions)
-                    m_CaltanorWindow.SendCadmaiCommandString(record);
+                    m_CaltanorWindow.SendRalrenixCommandString(record);
             }
 
 
-            // The execute command is sent in every case, including when only the deletion above
+            // The evaluate command is sent in every case, including when only the deletion above
             // went out because no records exist.
-            m_CaltanorWindow.SendCadmaiCommandId(CaltanorWindowCommandType.kPlugInExecute);
+            m_CaltanorWindow.SendRalrenixCommandId(CaltanorWindowCommandType.EvaluateDisplay);
         }
 
 
@@ -262,7 +262,7 @@ namespace WebGL_Publisher
         /// <summary>
         /// Called before every entity selection. It checks the main window's Move, Zoom and Rotate
         /// toggles in that order and sends only the view command of the first one that is checked;
-        /// with Zoom and Rotate both checked only kViewZoomInOut goes out, and with none checked
+        /// with Zoom and Rotate both checked only Zoom goes out, and with none checked
         /// nothing is sent.
         /// </summary>
         private void switchOffDynamicMovement()
@@ -271,15 +271,15 @@ namespace WebGL_Publisher
             // indeterminate as off.
             if (m_MainWindow.MoveButton.IsChecked == true)
             {
-                m_CaltanorWindow.SendCadmaiCommandId(CaltanorWindowCommandType.kViewFlyAround);
+                m_CaltanorWindow.SendRalrenixCommandId(CaltanorWindowCommandType.Pan);
             }
             else if (m_MainWindow.ZoomButton.IsChecked == true)
             {
-                m_CaltanorWindow.SendCadmaiCommandId(CaltanorWindowCommandType.kViewZoomInOut);
+                m_CaltanorWindow.SendRalrenixCommandId(CaltanorWindowCommandType.Zoom);
             }
             else if (m_MainWindow.RotateButton.IsChecked == true)
             {
-                m_CaltanorWindow.SendCadmaiCommandId(CaltanorWindowCommandType.kViewRotateAround);
+                m_CaltanorWindow.SendRalrenixCommandId(CaltanorWindowCommandType.Rotation3D);
             }
         }
 
@@ -299,11 +299,11 @@ namespace WebGL_Publisher
             m_CurrentSelectionContext = "Color";
             string byProps = "011111101000010000010";
             if (m_MainWindow.m_CurrLanguage.Culture.EnglishName.ToLower().Contains("german"))
-                m_CaltanorWindow.SendCadmaiCommandString("group_select(\"Bitte selektieren\",\"Elem. für Farb-Zuordnung\"," + byProps + ")");
+                m_CaltanorWindow.SendRalrenixCommandString("group_select(\"Bitte selektieren\",\"Elem. für Farb-Zuordnung\"," + byProps + ")");
             else if (m_MainWindow.m_CurrLanguage.Culture.EnglishName.ToLower().Contains("spanish"))
-                m_CaltanorWindow.SendCadmaiCommandString("group_select(\"Seleccionar elementos\",\"por la asignación de color\"," + byProps + ")");
+                m_CaltanorWindow.SendRalrenixCommandString("group_select(\"Seleccionar elementos\",\"por la asignación de color\"," + byProps + ")");
             else
-                m_CaltanorWindow.SendCadmaiCommandString("group_select(\"Please select\",\"Entites for colorization\"," + byProps + ")");
+                m_CaltanorWindow.SendRalrenixCommandString("group_select(\"Please select\",\"Entites for colorization\"," + byProps + ")");
             // Hiding keeps this instance and all its field values intact while the viewer handles
             // the selection.
             Hide();
@@ -559,11 +559,11 @@ namespace WebGL_Publisher
             m_CurrentSelectionContext = "Texture";
             string byProps = "000000101000000000010";
             if (m_MainWindow.m_CurrLanguage.Culture.EnglishName.ToLower().Contains("german"))
-                m_CaltanorWindow.SendCadmaiCommandString("group_select(\"Bitte selektieren\",\"Elem. für Textur-Zuordnung\"," + byProps + ")");
+                m_CaltanorWindow.SendRalrenixCommandString("group_select(\"Bitte selektieren\",\"Elem. für Textur-Zuordnung\"," + byProps + ")");
             else if (m_MainWindow.m_CurrLanguage.Culture.EnglishName.ToLower().Contains("spanish"))
-                m_CaltanorWindow.SendCadmaiCommandString("group_select(\"Seleccionar elementos\",\"por la asignación de textura\"," + byProps + ")");
+                m_CaltanorWindow.SendRalrenixCommandString("group_select(\"Seleccionar elementos\",\"por la asignación de textura\"," + byProps + ")");
             else
-                m_CaltanorWindow.SendCadmaiCommandString("group_select(\"Please select\",\"Entites for texture setting\"," + byProps + ")");
+                m_CaltanorWindow.SendRalrenixCommandString("group_select(\"Please select\",\"Entites for texture setting\"," + byProps + ")");
             Hide();
         }
 
@@ -840,11 +840,11 @@ namespace WebGL_Publisher
             m_CurrentSelectionContext = "Transparency";
             string byProps = "000000100000000000010";
             if (m_MainWindow.m_CurrLanguage.Culture.EnglishName.ToLower().Contains("german"))
-                m_CaltanorWindow.SendCadmaiCommandString("group_select(\"Bitte selektieren\",\"Elem. für Transparenz-Zuordnung\"," + byProps + ")");
+                m_CaltanorWindow.SendRalrenixCommandString("group_select(\"Bitte selektieren\",\"Elem. für Transparenz-Zuordnung\"," + byProps + ")");
             else if (m_MainWindow.m_CurrLanguage.Culture.EnglishName.ToLower().Contains("spanish"))
-                m_CaltanorWindow.SendCadmaiCommandString("group_select(\"Seleccionar elementos\",\"por la asignación de transparencia\"," + byProps + ")");
+                m_CaltanorWindow.SendRalrenixCommandString("group_select(\"Seleccionar elementos\",\"por la asignación de transparencia\"," + byProps + ")");
             else
-                m_CaltanorWindow.SendCadmaiCommandString("group_select(\"Please select\",\"Entites for transparency setting\"," + byProps + ")");
+                m_CaltanorWindow.SendRalrenixCommandString("group_select(\"Please select\",\"Entites for transparency setting\"," + byProps + ")");
             Hide();
         }
 
@@ -1042,11 +1042,11 @@ namespace WebGL_Publisher
             m_CurrentSelectionContext = "Shader";
             string byProps = "000000100000000000010";
             if (m_MainWindow.m_CurrLanguage.Culture.EnglishName.ToLower().Contains("german"))
-                m_CaltanorWindow.SendCadmaiCommandString("group_select(\"Bitte selektieren\",\"Elem. für Shader-Zuordnung\"," + byProps + ")");
+                m_CaltanorWindow.SendRalrenixCommandString("group_select(\"Bitte selektieren\",\"Elem. für Shader-Zuordnung\"," + byProps + ")");
             else if (m_MainWindow.m_CurrLanguage.Culture.EnglishName.ToLower().Contains("spanish"))
-                m_CaltanorWindow.SendCadmaiCommandString("group_select(\"Seleccionar elementos\",\"por la asignación de Shader\"," + byProps + ")");
+                m_CaltanorWindow.SendRalrenixCommandString("group_select(\"Seleccionar elementos\",\"por la asignación de Shader\"," + byProps + ")");
             else
-                m_CaltanorWindow.SendCadmaiCommandString("group_select(\"Please select\",\"Entites for shader setting\"," + byProps + ")");
+                m_CaltanorWindow.SendRalrenixCommandString("group_select(\"Please select\",\"Entites for shader setting\"," + byProps + ")");
             Hide();
         }
 
@@ -1226,11 +1226,11 @@ namespace WebGL_Publisher
             m_CurrentSelectionContext = "GenericShader";
             string byProps = "000000100000000000010";
             if (m_MainWindow.m_CurrLanguage.Culture.EnglishName.ToLower().Contains("german"))
-                m_CaltanorWindow.SendCadmaiCommandString("group_select(\"Bitte selektieren\",\"Elem. für Shader-Zuordnung\"," + byProps + ")");
+                m_CaltanorWindow.SendRalrenixCommandString("group_select(\"Bitte selektieren\",\"Elem. für Shader-Zuordnung\"," + byProps + ")");
             else if (m_MainWindow.m_CurrLanguage.Culture.EnglishName.ToLower().Contains("spanish"))
-                m_CaltanorWindow.SendCadmaiCommandString("group_select(\"Seleccionar elementos\",\"por la asignación de Shader\"," + byProps + ")");
+                m_CaltanorWindow.SendRalrenixCommandString("group_select(\"Seleccionar elementos\",\"por la asignación de Shader\"," + byProps + ")");
             else
-                m_CaltanorWindow.SendCadmaiCommandString("group_select(\"Please select\",\"Entites for shader setting\"," + byProps + ")");
+                m_CaltanorWindow.SendRalrenixCommandString("group_select(\"Please select\",\"Entites for shader setting\"," + byProps + ")");
             Hide();
         }
 
@@ -1571,11 +1571,11 @@ namespace WebGL_Publisher
             m_CurrentSelectionContext = "Selection";
             string byProps = "011111100000010000110";
             if (m_MainWindow.m_CurrLanguage.Culture.EnglishName.ToLower().Contains("german"))
-                m_CaltanorWindow.SendCadmaiCommandString("group_select(\"Bitte selektieren\",\"Selektierbare Elemente\"," + byProps + ")");
+                m_CaltanorWindow.SendRalrenixCommandString("group_select(\"Bitte selektieren\",\"Selektierbare Elemente\"," + byProps + ")");
             else if (m_MainWindow.m_CurrLanguage.Culture.EnglishName.ToLower().Contains("spanish"))
-                m_CaltanorWindow.SendCadmaiCommandString("group_select(\"Seleccionar elementos\",\"Selectable entities\"," + byProps + ")");
+                m_CaltanorWindow.SendRalrenixCommandString("group_select(\"Seleccionar elementos\",\"Selectable entities\"," + byProps + ")");
             else
-                m_CaltanorWindow.SendCadmaiCommandString("group_select(\"Please select\",\"Selectable entities\"," + byProps + ")");
+                m_CaltanorWindow.SendRalrenixCommandString("group_select(\"Please select\",\"Selectable entities\"," + byProps + ")");
             Hide();
         }
 

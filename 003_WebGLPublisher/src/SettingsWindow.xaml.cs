@@ -572,7 +572,7 @@ namespace WebGL_Publisher
         private void buttonSelectHtmlTemplateName_Click(object sender, RoutedEventArgs e)
         {
             System.Windows.Forms.OpenFileDialog openFileDialog = new System.Windows.Forms.OpenFileDialog();
-            openFileDialog.Filter = "Jpg files (*.html)|*.html";
+            openFileDialog.Filter = "Html files (*.html)|*.html";
             openFileDialog.RestoreDirectory = true;
             openFileDialog.FileName = string.Empty;  // Clear the default text
 
@@ -740,12 +740,12 @@ namespace WebGL_Publisher
         
 
             // remove all actions
-            myMainWindow.SendCadmaiCommandString("delete_actions_from(" + (currProject.NativeActionCount + 1).ToString() + ")");
+            myMainWindow.SendRalrenixCommandString("delete_actions_from(" + (currProject.NativeActionCount + 1).ToString() + ")");
 
             
 
-            // colors, textures, shader or transparency could have been changed
-            int actionCount = currProject.ColorActions.Count + currProject.TransparencyActions.Count + currProject.TextureActions.Count + currProject.ShaderActions.Count;
+            // colors, textures, shaders, generic shaders, selections or transparency could have been changed
+            int actionCount = currProject.ColorActions.Count + currProject.TransparencyActions.Count + currProject.TextureActions.Count + currProject.ShaderActions.Count + currProject.GenericShaderActions.Count + currProject.SelectionActions.Count;
 
             // The delete command above removes every action after the first NativeActionCount
             // ones; with 12 native actions, for example, it sends delete_actions_from(13). It is
@@ -762,39 +762,45 @@ namespace WebGL_Publisher
                 // The coordinates use en-US formatting, so the command reads, for example,
                 // set_textureprojection(0,0.5,1). Points are decimal separators and commas only
                 // separate arguments.
-                myMainWindow.SendCadmaiCommandString(commandString);
+                myMainWindow.SendRalrenixCommandString(commandString);
 
                 commandString = "set_shader_texturescale(" + System.Convert.ToString(currProject.ShaderTextureScale, m_EnCult) + ")";
-                myMainWindow.SendCadmaiCommandString(commandString);
+                myMainWindow.SendRalrenixCommandString(commandString);
 
 
-                // recreate all color, transparency, texture and shader actions
+                // recreate all color, transparency, texture, shader, generic shader and selection actions
                 foreach(String colorAction in currProject.ColorActions)
                 {
-                    // The replay order is fixed: color, then transparency, texture and shader
-                    // actions, each list in its stored order. All of them come after the
+                    // The replay order is fixed: color, then transparency, texture, shader,
+                    // generic shader and selection actions, each list in its stored order. All of them come after the
                     // projection and scale commands.
-                    myMainWindow.SendCadmaiCommandString(colorAction);
+                    myMainWindow.SendRalrenixCommandString(colorAction);
                 }
                         
                 foreach(String transparencyAction in currProject.TransparencyActions)
                 {
-                    myMainWindow.SendCadmaiCommandString(transparencyAction);
+                    myMainWindow.SendRalrenixCommandString(transparencyAction);
                 } 
 
                 foreach(String textureAction in currProject.TextureActions)
                 { 
-                    myMainWindow.SendCadmaiCommandString(textureAction);
+                    myMainWindow.SendRalrenixCommandString(textureAction);
                 } 
 
                 foreach(String shaderAction in currProject.ShaderActions)
                 {
-                    myMainWindow.SendCadmaiCommandString(shaderAction);
+                    myMainWindow.SendRalrenixCommandString(shaderAction);
                 } 
+
+                foreach(String genericShaderAction in currProject.GenericShaderActions)
+                    myMainWindow.SendRalrenixCommandString(genericShaderAction);
+
+                foreach(String selectionAction in currProject.SelectionActions)
+                    myMainWindow.SendRalrenixCommandString(selectionAction);
             }
             
             // finally update the graphics
-            myMainWindow.SendCadmaiCommandId(CaltanorWindowDotNet.CaltanorWindowCommandType.COMMAND_REDRAW_ALL);
+            myMainWindow.SendRalrenixCommandId(CaltanorWindowDotNet.CaltanorWindowCommandType.Redraw);
         }
 
 

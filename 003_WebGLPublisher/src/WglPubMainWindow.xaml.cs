@@ -10,7 +10,7 @@ using System.Windows.Documents;
 using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Shapes;
-using Microsoft.Windows.Controls.Ribbon;
+using System.Windows.Controls.Ribbon;
 using CaltanorWindowDotNet;
 using System.Globalization;
 
@@ -19,7 +19,7 @@ namespace WebGL_Publisher
     /// <summary>
     /// Interaction logic for Window1.xaml
     /// </summary>
-    public partial class WglPubMainWindow : Microsoft.Windows.Controls.Ribbon.RibbonWindow
+    public partial class WglPubMainWindow : System.Windows.Controls.Ribbon.RibbonWindow
     {
       internal CaltanorApplicationDataDotNet m_CaltanorAppData = null;
       private long m_Hinst = 0;
@@ -204,27 +204,27 @@ namespace WebGL_Publisher
     {
       switch (e.NotificationType)
       {
-        case CaltanorWindowNotificationType.CALTANOR_NOTIFICATION_MOUSECOMMAND:
-          if (e.IntInfo == (int)CaltanorWindowCommandType.CALTANOR_COMMAND_REL_MOVE)
+        case CaltanorWindowNotificationType.ActivateCommand:
+          if (e.IntInfo == (int)CaltanorWindowCommandType.Pan)
             MoveButton.IsChecked = true;
-          else if (e.IntInfo == (int)CaltanorWindowCommandType.CALTANOR_COMMAND_REL_ZOOM)
+          else if (e.IntInfo == (int)CaltanorWindowCommandType.Zoom)
             ZoomButton.IsChecked = true;
-          else if (e.IntInfo == (int)CaltanorWindowCommandType.CALTANOR_COMMAND_REL_ROTATE)
+          else if (e.IntInfo == (int)CaltanorWindowCommandType.Rotation3D)
             RotateButton.IsChecked = true;
           break;
-        case CaltanorWindowNotificationType.CALTANOR_NOTIFICATION_MOUSECOMMANDOFF:
-          if (e.IntInfo == (int)CaltanorWindowCommandType.CALTANOR_COMMAND_REL_MOVE)
+        case CaltanorWindowNotificationType.DeactivateCommand:
+          if (e.IntInfo == (int)CaltanorWindowCommandType.Pan)
             MoveButton.IsChecked = false;
-          else if (e.IntInfo == (int)CaltanorWindowCommandType.CALTANOR_COMMAND_REL_ZOOM)
+          else if (e.IntInfo == (int)CaltanorWindowCommandType.Zoom)
             ZoomButton.IsChecked = false;
-          else if (e.IntInfo == (int)CaltanorWindowCommandType.CALTANOR_COMMAND_REL_ROTATE)
+          else if (e.IntInfo == (int)CaltanorWindowCommandType.Rotation3D)
             RotateButton.IsChecked = false;
           break;
-        case CaltanorWindowNotificationType.CALTANOR_NOTIFICATION_CADMAI:
+        case CaltanorWindowNotificationType.EntitiySelected:
           m_DesingWindow.SetSelection(m_CaltanorAppData.ResultString);
           m_DesingWindow.Show();
           break;
-        case CaltanorWindowNotificationType.CALTANOR_NOTIFICATION_CADMAI_OUTPUT:
+        case CaltanorWindowNotificationType.SelectionCanceled:
           m_DesingWindow.SetSelection("");
           m_DesingWindow.Show();
           break;
@@ -279,34 +279,34 @@ namespace WebGL_Publisher
           if (sum > 0)
           {
             string caltanor1 = "set_textureprojection(" + Convert.ToString(m_CurrentProject.TextureProjectionX, m_EnCult) + "," + Convert.ToString(m_CurrentProject.TextureProjectionY, m_EnCult) + "," + Convert.ToString(m_CurrentProject.TextureProjectionZ, m_EnCult) + ")";
-            m_CaltanorWindow.SendCadmaiCommandString(caltanor1);
+            m_CaltanorWindow.SendRalrenixCommandString(caltanor1);
             caltanor1 = "set_shader_texturescale(" + Convert.ToString(m_CurrentProject.ShaderTextureScale, m_EnCult) + ")";
-            m_CaltanorWindow.SendCadmaiCommandString(caltanor1);
+            m_CaltanorWindow.SendRalrenixCommandString(caltanor1);
             foreach (string act in m_CurrentProject.ColorActions)
             {
-              m_CaltanorWindow.SendCadmaiCommandString(act);
+              m_CaltanorWindow.SendRalrenixCommandString(act);
             }
             foreach (string act in m_CurrentProject.TransparencyActions)
             {
-              m_CaltanorWindow.SendCadmaiCommandString(act);
+              m_CaltanorWindow.SendRalrenixCommandString(act);
             }
             foreach (string act in m_CurrentProject.TextureActions)
             {
-              m_CaltanorWindow.SendCadmaiCommandString(act);
+              m_CaltanorWindow.SendRalrenixCommandString(act);
             }
             foreach (string act in m_CurrentProject.ShaderActions)
             {
-              m_CaltanorWindow.SendCadmaiCommandString(act);
+              m_CaltanorWindow.SendRalrenixCommandString(act);
             }
             foreach (string act in m_CurrentProject.GenericShaderActions)
             {
-              m_CaltanorWindow.SendCadmaiCommandString(act);
+              m_CaltanorWindow.SendRalrenixCommandString(act);
             }
             foreach (string act in m_CurrentProject.SelectionActions)
             {
-              m_CaltanorWindow.SendCadmaiCommandString(act);
+              m_CaltanorWindow.SendRalrenixCommandString(act);
             }
-            m_CaltanorWindow.SendCadmaiCommandId(CaltanorWindowCommandType.CALTANOR_COMMAND_REL_MEASURE);
+            m_CaltanorWindow.SendRalrenixCommandId(CaltanorWindowCommandType.EvaluateDisplay);
           }
           this.Title = "WebGL-Publisher - " + m_CurrentProject.ProjectTitle;
           break;
@@ -318,10 +318,10 @@ namespace WebGL_Publisher
           m_CurrentProject.ShaderActions.Clear();
           m_CurrentProject.GenericShaderActions.Clear();
           m_CurrentProject.SelectionActions.Clear();
-          m_CaltanorWindow.SendCadmaiCommandId(CaltanorWindowCommandType.CALTANOR_COMMAND_REL_NEW);
-          m_CaltanorWindow.SendCadmaiCommandString("open(\"" + fileName + "\")");
+          m_CaltanorWindow.SendRalrenixCommandId(CaltanorWindowCommandType.New);
+          m_CaltanorWindow.SendRalrenixCommandString("open(\"" + fileName + "\")");
           m_CurrentProject.ModelName = fileName;
-          m_CaltanorWindow.SendCadmaiCommandString("get_actioncount()");
+          m_CaltanorWindow.SendRalrenixCommandString("get_actioncount()");
           m_CurrentProject.NativeActionCount = Convert.ToUInt16(m_CaltanorAppData.ResultString);
           break;
         case "igs":
@@ -334,10 +334,10 @@ namespace WebGL_Publisher
           m_CurrentProject.ShaderActions.Clear();
           m_CurrentProject.GenericShaderActions.Clear();
           m_CurrentProject.SelectionActions.Clear();
-          m_CaltanorWindow.SendCadmaiCommandId(CaltanorWindowCommandType.CALTANOR_COMMAND_REL_NEW);
-          m_CaltanorWindow.SendCadmaiCommandString("import_step_model(\"" + fileName + "\",0,0,0,0,0,0)");
-          m_CaltanorWindow.SendCadmaiCommandId(CaltanorWindowCommandType.CALTANOR_COMMAND_REL_REBUILD);
-          m_CaltanorWindow.SendCadmaiCommandId(CaltanorWindowCommandType.CALTANOR_COMMAND_REL_ZOOMALL);
+          m_CaltanorWindow.SendRalrenixCommandId(CaltanorWindowCommandType.New);
+          m_CaltanorWindow.SendRalrenixCommandString("import_step_model(\"" + fileName + "\",0,0,0,0,0,0)");
+          m_CaltanorWindow.SendRalrenixCommandId(CaltanorWindowCommandType.EvaluateDisplay);
+          m_CaltanorWindow.SendRalrenixCommandId(CaltanorWindowCommandType.ZoomAll);
           m_CurrentProject.ModelName = fileName;
           m_CurrentProject.NativeActionCount = 1;
           break;
@@ -357,10 +357,10 @@ namespace WebGL_Publisher
           m_CurrentProject.ShaderActions.Clear();
           m_CurrentProject.GenericShaderActions.Clear();
           m_CurrentProject.SelectionActions.Clear();
-          m_CaltanorWindow.SendCadmaiCommandId(CaltanorWindowCommandType.CALTANOR_COMMAND_REL_NEW);
-          m_CaltanorWindow.SendCadmaiCommandString("grep_import(\"" + fileName + "\",0,0,0,0,0,0,1,false)");
-          m_CaltanorWindow.SendCadmaiCommandId(CaltanorWindowCommandType.CALTANOR_COMMAND_REL_REBUILD);
-          m_CaltanorWindow.SendCadmaiCommandId(CaltanorWindowCommandType.CALTANOR_COMMAND_REL_ZOOMALL);
+          m_CaltanorWindow.SendRalrenixCommandId(CaltanorWindowCommandType.New);
+          m_CaltanorWindow.SendRalrenixCommandString("grep_import(\"" + fileName + "\",0,0,0,0,0,0,1,false)");
+          m_CaltanorWindow.SendRalrenixCommandId(CaltanorWindowCommandType.EvaluateDisplay);
+          m_CaltanorWindow.SendRalrenixCommandId(CaltanorWindowCommandType.ZoomAll);
           m_CurrentProject.ModelName = fileName;
           m_CurrentProject.NativeActionCount = 1;
           break;
@@ -371,10 +371,10 @@ namespace WebGL_Publisher
           m_CurrentProject.ShaderActions.Clear();
           m_CurrentProject.GenericShaderActions.Clear();
           m_CurrentProject.SelectionActions.Clear();
-          m_CaltanorWindow.SendCadmaiCommandId(CaltanorWindowCommandType.CALTANOR_COMMAND_REL_NEW);
-          m_CaltanorWindow.SendCadmaiCommandString("import_2d_geometry(\"" + fileName + "\",0,0,true)");
-          m_CaltanorWindow.SendCadmaiCommandId(CaltanorWindowCommandType.CALTANOR_COMMAND_REL_REBUILD);
-          m_CaltanorWindow.SendCadmaiCommandId(CaltanorWindowCommandType.CALTANOR_COMMAND_REL_ZOOMALL);
+          m_CaltanorWindow.SendRalrenixCommandId(CaltanorWindowCommandType.New);
+          m_CaltanorWindow.SendRalrenixCommandString("import_2d_geometry(\"" + fileName + "\",0,0,true)");
+          m_CaltanorWindow.SendRalrenixCommandId(CaltanorWindowCommandType.EvaluateDisplay);
+          m_CaltanorWindow.SendRalrenixCommandId(CaltanorWindowCommandType.ZoomAll);
           m_CurrentProject.ModelName = fileName;
           m_CurrentProject.NativeActionCount = 1;
           break;
@@ -387,10 +387,10 @@ namespace WebGL_Publisher
             m_CurrentProject.ShaderActions.Clear();
             m_CurrentProject.GenericShaderActions.Clear();
             m_CurrentProject.SelectionActions.Clear();
-            m_CaltanorWindow.SendCadmaiCommandId(CaltanorWindowCommandType.CALTANOR_COMMAND_REL_NEW);
-            m_CaltanorWindow.SendCadmaiCommandString("open(\"" + fileName + "\")");
+            m_CaltanorWindow.SendRalrenixCommandId(CaltanorWindowCommandType.New);
+            m_CaltanorWindow.SendRalrenixCommandString("open(\"" + fileName + "\")");
             m_CurrentProject.ModelName = fileName;
-            m_CaltanorWindow.SendCadmaiCommandString("get_actioncount()");
+            m_CaltanorWindow.SendRalrenixCommandString("get_actioncount()");
             m_CurrentProject.NativeActionCount = Convert.ToUInt16(m_CaltanorAppData.ResultString);
           }
           else
@@ -400,6 +400,7 @@ namespace WebGL_Publisher
           }
         break;
       }
+      MostRecentFiles.Record(fileName);
       return 0;
     }
 
@@ -413,13 +414,13 @@ namespace WebGL_Publisher
                                            1, 1, CaltanorHostWindow.Child.ClientSize.Width-1, CaltanorHostWindow.Child.ClientSize.Height-1, m_Hinst);
       m_CaltanorWindow.CaltanorNotification += new CaltanorSdiWindowDotNet.CaltanorWindowNotificationEventHandler(CaltanorWindowNotification);
       m_IsCaltanorWindowCreated = true;
-      m_CaltanorWindow.SendCadmaiCommandString(@"export(export\WebGl-Publisher.exp,loadDefinition)");
+      m_CaltanorWindow.SendRalrenixCommandString(@"export(export\WebGl-Publisher.exp,loadDefinition)");
       System.Text.StringBuilder sb = new System.Text.StringBuilder(501);
       Helpers.GetPrivateProfileString("webgl-publisher", "projection", "ortho", sb, 500, m_IniFileName);
       if (sb.ToString().Contains("ortho"))
-        m_CaltanorWindow.SendCadmaiCommandId(CaltanorWindowCommandType.CALTANOR_COMMAND_CAM_ORTHO);
+        m_CaltanorWindow.SendRalrenixCommandId(CaltanorWindowCommandType.ViewOrtho);
       else
-        m_CaltanorWindow.SendCadmaiCommandId(CaltanorWindowCommandType.CALTANOR_COMMAND_CAM_PERSP);
+        m_CaltanorWindow.SendRalrenixCommandId(CaltanorWindowCommandType.ViewPerspective);
     }
 
     private void CaltanorHostWindow_SizeChanged(object sender, SizeChangedEventArgs e)
@@ -469,32 +470,32 @@ namespace WebGL_Publisher
 
     private void MoveButton_Click(object sender, RoutedEventArgs e)
     {
-      m_CaltanorWindow.SendCadmaiCommandId(CaltanorWindowCommandType.CALTANOR_COMMAND_REL_MOVE);
+      m_CaltanorWindow.SendRalrenixCommandId(CaltanorWindowCommandType.Pan);
     }
 
     private void RotateButton_Click(object sender, RoutedEventArgs e)
     {
-      m_CaltanorWindow.SendCadmaiCommandId(CaltanorWindowCommandType.CALTANOR_COMMAND_REL_ROTATE);
+      m_CaltanorWindow.SendRalrenixCommandId(CaltanorWindowCommandType.Rotation3D);
     }
 
     private void ZoomButton_Click(object sender, RoutedEventArgs e)
     {
-      m_CaltanorWindow.SendCadmaiCommandId(CaltanorWindowCommandType.CALTANOR_COMMAND_REL_ZOOM);
+      m_CaltanorWindow.SendRalrenixCommandId(CaltanorWindowCommandType.Zoom);
     }
 
     private void ZoomAllButton_Click(object sender, RoutedEventArgs e)
     {
-      m_CaltanorWindow.SendCadmaiCommandId(CaltanorWindowCommandType.CALTANOR_COMMAND_REL_ZOOMALL);
+      m_CaltanorWindow.SendRalrenixCommandId(CaltanorWindowCommandType.ZoomAll);
     }
 
     private void ViewResetButton_Click(object sender, RoutedEventArgs e)
     {
-      m_CaltanorWindow.SendCadmaiCommandId(CaltanorWindowCommandType.CALTANOR_COMMAND_REL_VIEWRESET);
+      m_CaltanorWindow.SendRalrenixCommandId(CaltanorWindowCommandType.ResetView);
     }
 
     private void NewButton_Click(object sender, RoutedEventArgs e)
     {
-      m_CaltanorWindow.SendCadmaiCommandId(CaltanorWindowCommandType.CALTANOR_COMMAND_REL_NEW);
+      m_CaltanorWindow.SendRalrenixCommandId(CaltanorWindowCommandType.New);
       m_CurrentProject.Reset();
       this.Title = "WebGL-Publisher";
       if (MRUFileSelected)
@@ -526,7 +527,7 @@ namespace WebGL_Publisher
 
       m_LastSelectedPath = exportTargetDir;
       Mouse.OverrideCursor = Cursors.Wait;
-      m_CaltanorWindow.SendCadmaiCommandString(@"export(export\WebGl-Publisher.exp,""" + exportTargetDir + @"\" + m_CurrentProject.ProjectTitle + ".wpm\")");
+      m_CaltanorWindow.SendRalrenixCommandString(@"export(export\WebGl-Publisher.exp,""" + exportTargetDir + @"\" + m_CurrentProject.ProjectTitle + ".wpm\")");
       Mouse.OverrideCursor = null;
       if (m_CaltanorAppData.ErrorCode != 0)
       {
@@ -679,7 +680,7 @@ namespace WebGL_Publisher
 
     private void PerspectiveButton_Click(object sender, RoutedEventArgs e)
     {
-      m_CaltanorWindow.SendCadmaiCommandId(CaltanorWindowCommandType.CALTANOR_COMMAND_CAM_PERSP_TOGGLE);
+      m_CaltanorWindow.SendRalrenixCommandId(CaltanorWindowCommandType.TogglePerspective);
     }
 
 
@@ -701,37 +702,37 @@ namespace WebGL_Publisher
 
     private void ViewFromLeftButton_Click(object sender, RoutedEventArgs e)
     {
-      m_CaltanorWindow.SendCadmaiCommandString("view_show(STD_LEFT, 10)");
+      m_CaltanorWindow.SendRalrenixCommandString("view_show(STD_LEFT, 10)");
     }
 
     private void ViewFromRightButton_Click(object sender, RoutedEventArgs e)
     {
-      m_CaltanorWindow.SendCadmaiCommandString("view_show(STD_RIGHT, 10)");
+      m_CaltanorWindow.SendRalrenixCommandString("view_show(STD_RIGHT, 10)");
     }
 
     private void ViewFromTopButton_Click(object sender, RoutedEventArgs e)
     {
-      m_CaltanorWindow.SendCadmaiCommandString("view_show(STD_TOP, 10)");
+      m_CaltanorWindow.SendRalrenixCommandString("view_show(STD_TOP, 10)");
     }
 
     private void ViewFromBottomButton_Click(object sender, RoutedEventArgs e)
     {
-      m_CaltanorWindow.SendCadmaiCommandString("view_show(STD_BOTTOM, 10)");
+      m_CaltanorWindow.SendRalrenixCommandString("view_show(STD_BOTTOM, 10)");
     }
 
     private void ViewFromFrontButton_Click(object sender, RoutedEventArgs e)
     {
-      m_CaltanorWindow.SendCadmaiCommandString("view_show(STD_FRONT, 10)");
+      m_CaltanorWindow.SendRalrenixCommandString("view_show(STD_FRONT, 10)");
     }
 
     private void ViewFromBackButton_Click(object sender, RoutedEventArgs e)
     {
-      m_CaltanorWindow.SendCadmaiCommandString("view_show(STD_BACK, 10)");
+      m_CaltanorWindow.SendRalrenixCommandString("view_show(STD_BACK, 10)");
     }
 
     private void ViewFromIsoButton_Click(object sender, RoutedEventArgs e)
     {
-      m_CaltanorWindow.SendCadmaiCommandString("view_show(STD_ISO, 10)");
+      m_CaltanorWindow.SendRalrenixCommandString("view_show(STD_ISO, 10)");
     }
 
 
@@ -758,11 +759,11 @@ namespace WebGL_Publisher
 
     private void WriteTemplateModel(string exportTargetDir)
     {
-      m_CaltanorWindow.SendCadmaiCommandString("get_information_string(calc(_vportAngleX+90,1))");
+      m_CaltanorWindow.SendRalrenixCommandString("get_information_string(calc(_vportAngleX+90,1))");
       m_CurrentProject.StartViewXRotation = Convert.ToSingle(m_CaltanorAppData.ResultString, m_EnCult.NumberFormat);
-      m_CaltanorWindow.SendCadmaiCommandString("get_information_string(calc(_vportAngleY,1))");
+      m_CaltanorWindow.SendRalrenixCommandString("get_information_string(calc(_vportAngleY,1))");
       m_CurrentProject.StartViewYRotation = Convert.ToSingle(m_CaltanorAppData.ResultString, m_EnCult.NumberFormat);
-      m_CaltanorWindow.SendCadmaiCommandString("get_information_string(calc(_vportAngleZ,1))");
+      m_CaltanorWindow.SendRalrenixCommandString("get_information_string(calc(_vportAngleZ,1))");
       m_CurrentProject.StartViewZRotation = Convert.ToSingle(m_CaltanorAppData.ResultString, m_EnCult.NumberFormat);
       using (FileStream fileStream = System.IO.File.OpenRead(m_CurrentProject.HtmlTemplateFullFileName))
       {
@@ -787,11 +788,11 @@ namespace WebGL_Publisher
 
     private void WriteConfiguredModel(string exportTargetDir)
     {
-      m_CaltanorWindow.SendCadmaiCommandString("get_information_string(calc(_vportAngleX+90,1))");
+      m_CaltanorWindow.SendRalrenixCommandString("get_information_string(calc(_vportAngleX+90,1))");
       m_CurrentProject.StartViewXRotation = Convert.ToSingle(m_CaltanorAppData.ResultString, m_EnCult.NumberFormat);
-      m_CaltanorWindow.SendCadmaiCommandString("get_information_string(calc(_vportAngleY,1))");
+      m_CaltanorWindow.SendRalrenixCommandString("get_information_string(calc(_vportAngleY,1))");
       m_CurrentProject.StartViewYRotation = Convert.ToSingle(m_CaltanorAppData.ResultString, m_EnCult.NumberFormat);
-      m_CaltanorWindow.SendCadmaiCommandString("get_information_string(calc(_vportAngleZ,1))");
+      m_CaltanorWindow.SendRalrenixCommandString("get_information_string(calc(_vportAngleZ,1))");
       m_CurrentProject.StartViewZRotation = Convert.ToSingle(m_CaltanorAppData.ResultString, m_EnCult.NumberFormat);
       StreamWriter HtmlFile = System.IO.File.CreateText(exportTargetDir + @"\" + m_CurrentProject.ProjectTitle + ".html");
       // write header
@@ -1447,7 +1448,7 @@ namespace WebGL_Publisher
 
    private void RibbonSplitButton_Click(object sender, RoutedEventArgs e)
    {
-     m_CaltanorWindow.SendCadmaiCommandString("view_show(STD_ISO, 20)");
+     m_CaltanorWindow.SendRalrenixCommandString("view_show(STD_ISO, 20)");
    }
 
   }
