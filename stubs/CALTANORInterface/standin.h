@@ -8,7 +8,6 @@
 #include <string.h>
 #include "records.h"
 
-#define WEAK __attribute__((weak))
 #define ENGINE_OK 0
 
 /* The stand-in's own data for a record, kept beside it and found by the record's address:
