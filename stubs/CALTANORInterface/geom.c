@@ -9,9 +9,9 @@
 #define TYPE_UCS 10
 
 /* ---- 4x4 matrices, row-major, local to world ---- */
-static void mat_identity(double m[16]) { memset(m, 0, 16 * sizeof(double)); m[0] = m[5] = m[10] = m[15] = 1; }
+void mat_identity(double m[16]) { memset(m, 0, 16 * sizeof(double)); m[0] = m[5] = m[10] = m[15] = 1; }
 
-static void mat_mul(const double a[16], const double b[16], double out[16])
+void mat_mul(const double a[16], const double b[16], double out[16])
 {
     double r[16];
     for (int i = 0; i < 4; i++)

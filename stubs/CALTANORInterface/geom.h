@@ -23,6 +23,10 @@ void *geo_position_info(void *record);
 #define DIR_UP 2436
 #define DIR_DOWN 2437
 
+/* 4x4 matrices, row by row: the identity, and out = a * b (out may be a or b). */
+void mat_identity(double m[16]);
+void mat_mul(const double a[16], const double b[16], double out[16]);
+
 /* A point record's world coordinates. */
 double *point_xyz(void *point);
 /* A coordinate system's 4x4 matrix (column-major, as OpenGL): local to world; NULL is the world. */

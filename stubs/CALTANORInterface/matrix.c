@@ -12,24 +12,9 @@ void delete(void *p);
 double asl(void *l); double asn(void *l); double asp(void *l);
 double asr(void *l); double ast(void *l); double asv(void *l);
 
-static void identity(double m[16]) { memset(m, 0, 16 * sizeof(double)); m[0] = m[5] = m[10] = m[15] = 1; }
+static int32_t then(CaltanorMatrixObject *m, const double t[16]) { mat_mul(t, m->mat, m->mat); return ENGINE_OK; }
 
-/* out = a * b */
-static void multiply(const double a[16], const double b[16], double out[16])
-{
-    double r[16];
-    for (int i = 0; i < 4; i++)
-        for (int j = 0; j < 4; j++) {
-            r[i * 4 + j] = 0;
-            for (int k = 0; k < 4; k++)
-                r[i * 4 + j] += a[i * 4 + k] * b[k * 4 + j];
-        }
-    memcpy(out, r, sizeof r);
-}
-
-static int32_t then(CaltanorMatrixObject *m, const double t[16]) { multiply(t, m->mat, m->mat); return ENGINE_OK; }
-
-static void move(double t[16], double dx, double dy, double dz) { identity(t); t[3] = dx; t[7] = dy; t[11] = dz; }
+static void move(double t[16], double dx, double dy, double dz) { mat_identity(t); t[3] = dx; t[7] = dy; t[11] = dz; }
 
 /* Rotation by an angle about an axis through a point (right hand about the axis' direction). */
 static int32_t rotate_about(CaltanorMatrixObject *m, const double o[3], const double axis[3], double angle)
@@ -47,8 +32,8 @@ static int32_t rotate_about(CaltanorMatrixObject *m, const double o[3], const do
     double to[16], back[16];
     move(to, -o[0], -o[1], -o[2]);
     move(back, o[0], o[1], o[2]);
-    multiply(r, to, r);
-    multiply(back, r, r);
+    mat_mul(r, to, r);
+    mat_mul(back, r, r);
     return then(m, r);
 }
 
@@ -59,10 +44,10 @@ static int32_t rotate_about_line(CaltanorMatrixObject *m, void *line, double ang
     return rotate_about(m, o, axis, angle);
 }
 
-void *CreateCaltanorMatrixObject(CaltanorMatrixObject *m) { identity(m->mat); return m; }
+void *CreateCaltanorMatrixObject(CaltanorMatrixObject *m) { mat_identity(m->mat); return m; }
 void DestroyCaltanorMatrixObject(CaltanorMatrixObject *m) { sidecar_free(m); }
 void DeleteCaltanorMatrixObject(CaltanorMatrixObject *m) { delete(m); }
-void ResetCaltanorMatrixObject(CaltanorMatrixObject *m) { identity(m->mat); }
+void ResetCaltanorMatrixObject(CaltanorMatrixObject *m) { mat_identity(m->mat); }
 
 double GetCaltanorMatrixDx(CaltanorMatrixObject *m) { return m->mat[3]; }
 double GetCaltanorMatrixDy(CaltanorMatrixObject *m) { return m->mat[7]; }
@@ -93,12 +78,12 @@ int32_t ScaleCaltanorMatrix(CaltanorMatrixObject *m, void *centre, double fx, do
 {
     const double *c = point_xyz(centre);
     double s[16], to[16], back[16];
-    identity(s);
+    mat_identity(s);
     s[0] = fx; s[5] = fy; s[10] = fz;
     move(to, -c[0], -c[1], -c[2]);
     move(back, c[0], c[1], c[2]);
-    multiply(s, to, s);
-    multiply(back, s, s);
+    mat_mul(s, to, s);
+    mat_mul(back, s, s);
     return then(m, s);
 }
 
