@@ -8,18 +8,6 @@
 #include <math.h>
 #include <stdio.h>
 
-void *new(uint32_t size);
-void delete(void *p);
-
-#define PI 3.14159265358979323846
-#define TYPE_TEXT 3
-#define TYPE_DIMENSION 4
-#define TYPE_ARROW 12
-#define TYPE_LABEL 13
-#define TYPE_RAWSYM 14
-#define TYPE_FPOSBASE 15
-#define TYPE_FPOSTOL 16
-
 /* Engine enum values (EnumText*AttributeTypeDotNet, EnumDim*TypeDotNet). */
 #define ALIGN_BOTTOM_LEFT 2102
 #define MIRR_NONE 2142

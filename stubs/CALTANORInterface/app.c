@@ -8,13 +8,6 @@
 #include "standin.h"
 #include "app.h"
 
-void *new(uint32_t size);
-void delete(void *p);
-void aeg(void *container);
-void aeh(void *container);
-void *aei(void *container);
-void *CaltanorContainerObject_CaltanorContainerObject(void *container);
-void CaltanorContainerObject_Destroy(void *container);
 void *CaltanorModellerInterface_DotNetConstructor(CaltanorModellerInterface *m);
 void DeleteCaltanorModellerInterfaceDotNetWrapper(CaltanorModellerInterface *m);
 

@@ -6,15 +6,11 @@
  * engine's container entries. */
 #include "geom.h"
 
-#define TYPE_COMPONENT 18
 #define COMPONENT_CS 2520          /* the component's constructing system (a UCS record) */
 #define UCS_SIZE 1024
 #define RECORD_SIZE 1024           /* big enough for a user-defined object's containers (460..491) */
 #define IMPORT_LIST 2508           /* the import object's container of imported objects */
 
-void *CaltanorContainerObject_CaltanorContainerObject(void *container);
-void CaltanorContainerObject_Destroy(void *container);
-void *new(uint32_t size);
 void *U_Construct(void *ucs);
 void U_Destruct(void *ucs);
 

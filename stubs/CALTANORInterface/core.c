@@ -213,10 +213,10 @@ int32_t GetVisualTypeVisualObjectDotNetWrapper(CaltanorVisualObject *v) { return
 float GetOpenGLRedDotNetWrapper(CaltanorVisualObject *v) { return v->_colorInfo._oglRed; }
 float GetOpenGLGreenDotNetWrapper(CaltanorVisualObject *v) { return v->_colorInfo._oglGreen; }
 float GetOpenGLBlueDotNetWrapper(CaltanorVisualObject *v) { return v->_colorInfo._oglBlue; }
-static uint8_t to_byte(float f) { return (uint8_t)lrintf((f < 0 ? 0 : f > 1 ? 1 : f) * 255.0f); }
-uint8_t GetRGBRedDotNetWrapper(CaltanorVisualObject *v) { return to_byte(v->_colorInfo._oglRed); }
-uint8_t GetDotNetRGBGreenWrapper(CaltanorVisualObject *v) { return to_byte(v->_colorInfo._oglGreen); }
-uint8_t GetRGBBlueDotNetWrapper(CaltanorVisualObject *v) { return to_byte(v->_colorInfo._oglBlue); }
+uint8_t color_byte(float f) { return (uint8_t)lrintf((f < 0 ? 0 : f > 1 ? 1 : f) * 255.0f); }
+uint8_t GetRGBRedDotNetWrapper(CaltanorVisualObject *v) { return color_byte(v->_colorInfo._oglRed); }
+uint8_t GetDotNetRGBGreenWrapper(CaltanorVisualObject *v) { return color_byte(v->_colorInfo._oglGreen); }
+uint8_t GetRGBBlueDotNetWrapper(CaltanorVisualObject *v) { return color_byte(v->_colorInfo._oglBlue); }
 
 int32_t SetOGLColorVisualObjectDotNetWrapper(CaltanorVisualObject *v, float r, float g, float b)
 {

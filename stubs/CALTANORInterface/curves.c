@@ -9,13 +9,9 @@
 #include "geom.h"
 #include <math.h>
 
-#define PI 3.14159265358979323846
 #define RAD(a) ((a) * PI / 180)
 #define DEG(a) ((a) * 180 / PI)
 #define EPS 1e-12
-#define TYPE_LINE 1
-#define TYPE_ARC 2
-#define TYPE_CURVE 21
 #define ENT_LINE 1                  /* container entry types of lines and arcs (EnumCurveEntityType) */
 #define ENT_ARC 2
 #define NO_SOLUTION 1               /* the given values define no such entity */
@@ -25,9 +21,6 @@
 #define POS_END 0x72a
 #define INSIDE 2416
 
-uint32_t aef(void *c); void aeg(void *c); void aeh(void *c); void *aei(void *c); int32_t aej(void *c);
-void *CaltanorContainerObject_CaltanorContainerObject(void *c);
-void CaltanorContainerObject_Destroy(void *c);
 void U_Reset(void *ucs);
 double *U_TransMatrix(void *ucs);
 

@@ -5,14 +5,7 @@
 #include "standin.h"
 #include <math.h>
 
-void *new(uint32_t size);
-void delete(void *p);
-uint32_t layer_register(void *layer);
-void layer_unregister(void *layer);
 void *hatch_new(void);
-uint32_t aef(void *c); void aeg(void *c); void aeh(void *c); void *aei(void *c); int32_t aej(void *c);
-void *CaltanorContainerObject_CaltanorContainerObject(void *c);
-void CaltanorContainerObject_Destroy(void *c);
 
 #define ENGINE_MISSING_ARGUMENT 3628
 #define ENGINE_INVALID_ARGUMENTS 3630
@@ -95,10 +88,9 @@ int32_t CaltanorLayerObject_SetRGBColor(LayerRecord *l, uint8_t r, uint8_t g, ui
 float CaltanorLayerObject_GetRedValue(LayerRecord *l) { return l->color._oglRed; }
 float CaltanorLayerObject_GetGreenValue(LayerRecord *l) { return l->color._oglGreen; }
 float CaltanorLayerObject_GetBlueValue(LayerRecord *l) { return l->color._oglBlue; }
-static uint8_t to_byte(float f) { return (uint8_t)lrintf((f < 0 ? 0 : f > 1 ? 1 : f) * 255.0f); }
-uint8_t CaltanorLayerObject_GetRGB_RED(LayerRecord *l) { return to_byte(l->color._oglRed); }
-uint8_t CaltanorLayerObject_GetRGB_GREEN(LayerRecord *l) { return to_byte(l->color._oglGreen); }
-uint8_t CaltanorLayerObject_GetRGB_BLUE(LayerRecord *l) { return to_byte(l->color._oglBlue); }
+uint8_t CaltanorLayerObject_GetRGB_RED(LayerRecord *l) { return color_byte(l->color._oglRed); }
+uint8_t CaltanorLayerObject_GetRGB_GREEN(LayerRecord *l) { return color_byte(l->color._oglGreen); }
+uint8_t CaltanorLayerObject_GetRGB_BLUE(LayerRecord *l) { return color_byte(l->color._oglBlue); }
 
 /* ---- attributes: a 40-byte record that holds no pointers ---- */
 #define ATTRIBUTE_SIZE 40

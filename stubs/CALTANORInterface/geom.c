@@ -4,10 +4,6 @@
 #include "geom.h"
 #include <math.h>
 
-#define PI 3.14159265358979323846
-#define TYPE_POINT 0
-#define TYPE_UCS 10
-
 /* ---- 4x4 matrices, row-major, local to world ---- */
 void mat_identity(double m[16]) { memset(m, 0, 16 * sizeof(double)); m[0] = m[5] = m[10] = m[15] = 1; }
 

@@ -11,9 +11,6 @@ extern double asl(void *line), asn(void *line), asp(void *line), asr(void *line)
 extern double aeo(void *arc), aep(void *arc), aeq(void *arc), aer(void *arc), aes(void *arc), aet(void *arc);
 extern double *afg(void *arc);
 /* Memory, containers and linked lists (core.c). */
-void *new(uint32_t size);
-void delete(void *p);
-uint32_t aef(void *c); void aeg(void *c); void aeh(void *c); void *aei(void *c); int32_t aej(void *c);
 uint8_t Add2LinkedListPlusOptData(LinkedListRec *list, int32_t pos, void *data, void *opt, int32_t type);
 int32_t PositionInList(LinkedListRec *list, int32_t pos);
 void *LinkedListRec_GetListItemData(LinkedListRec *list);

@@ -5,10 +5,8 @@
 #include "geom.h"
 #include <math.h>
 
-#define PI 3.14159265358979323846
 #define NO_SOLUTION 1
 
-void delete(void *p);
 double asl(void *l); double asn(void *l); double asp(void *l);
 double asr(void *l); double ast(void *l); double asv(void *l);
 

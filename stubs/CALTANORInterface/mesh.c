@@ -8,20 +8,6 @@
 #include <float.h>
 #include <math.h>
 
-/* The engine's container entries (core.c). */
-void *CaltanorContainerObject_CaltanorContainerObject(void *container);
-void CaltanorContainerObject_Destroy(void *container);
-void aeg(void *container);
-void aeh(void *container);
-void *aei(void *container);
-void *new(uint32_t size);
-void delete(void *p);
-
-#define TYPE_GREP 19
-#define TYPE_MESH 23
-#define TYPE_MESH_FACET 24
-#define TYPE_MESH_VERTEX 25
-#define TYPE_MESH_ELEMENT 26
 #define MESH_TRIANGLE 1
 #define MESH_ELEMENT_SIZE 456      /* the element's array position is at offset 448 */
 #define MESH_ELEMENT_POS 448

@@ -7,16 +7,6 @@
 #include <stddef.h>
 #include <time.h>
 
-void *new(uint32_t size);
-void delete(void *record);
-void *CaltanorContainerObject_CaltanorContainerObject(void *container);
-void CaltanorContainerObject_Destroy(void *container);
-uint32_t aef(void *container);
-void aeg(void *container);
-void aeh(void *container);
-void *aei(void *container);
-int32_t aej(void *container);
-
 enum { SHADER_VERTEX = 1, SHADER_GEOMETRY = 2, SHADER_FRAGMENT = 3 };
 enum { INPUT_EXPLICIT = 3 };
 enum { PARAM_MATRIX = 15 };

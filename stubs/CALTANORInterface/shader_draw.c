@@ -6,8 +6,6 @@
 void ogl_shader_attach(void *object, uint32_t type, void *shader);
 void *ogl_shader_of(void *object);
 
-enum { TYPE_SOLID = 6, TYPE_GREP = 19 };
-
 void SetOglShader(void *solid, void *shader) { ogl_shader_attach(solid, TYPE_SOLID, shader); }
 void *GetOglShader(void *solid) { return ogl_shader_of(solid); }
 void CaltanorGrepObject_OglShader_1(void *grep, void *shader) { ogl_shader_attach(grep, TYPE_GREP, shader); }

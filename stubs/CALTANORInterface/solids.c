@@ -7,31 +7,12 @@
 #include "geom.h"
 #include <math.h>
 
-#define PI 3.14159265358979323846
-#define TYPE_POINT 0
-#define TYPE_LINE 1
-#define TYPE_SOLID 6
-#define TYPE_EDGE 7
-#define TYPE_FACE 8
-#define TYPE_VERTEX 9
-#define TYPE_UCS 10
-#define TYPE_MATRIX 38
 #define FACE_SIZE 640            /* the face record's texture mode and combine are at 600 and 604 */
 #define EDGE_SIZE 256
 #define NO_COMBINE 0x6a8
 #define PRJ_LINEAR 2481
 #define TOPABS_SOLID 2
 #define TOPABS_SHAPE 8
-
-/* core.c */
-void *new(uint32_t size);
-void delete(void *p);
-uint32_t aef(void *container);
-void aeg(void *container);
-void aeh(void *container);
-void *aei(void *container);
-int32_t aej(void *container);
-void CaltanorContainerObject_Destroy(void *container);
 
 enum { K_NONE, K_CUBE, K_CYLINDER, K_CONE, K_SPHERE, K_TORUS, K_OTHER };
 

@@ -20,7 +20,37 @@ void *sidecar(const void *record, size_t size);
 void *sidecar_find(const void *record);
 void sidecar_free(const void *record);
 
-/* The engine's containers: a list of (object, type) entries with a cursor. */
+#define PI 3.14159265358979323846
+
+/* The engine's record types (EnumCaltanorEntityTypesDotNet). */
+enum {
+    TYPE_POINT = 0, TYPE_LINE = 1, TYPE_ARC = 2, TYPE_TEXT = 3, TYPE_DIMENSION = 4, TYPE_SOLID = 6,
+    TYPE_EDGE = 7, TYPE_FACE = 8, TYPE_VERTEX = 9, TYPE_UCS = 10, TYPE_ARROW = 12, TYPE_LABEL = 13,
+    TYPE_RAWSYM = 14, TYPE_FPOSBASE = 15, TYPE_FPOSTOL = 16, TYPE_COMPONENT = 18, TYPE_GREP = 19,
+    TYPE_CURVE = 21, TYPE_MESH = 23, TYPE_MESH_FACET = 24, TYPE_MESH_VERTEX = 25, TYPE_MESH_ELEMENT = 26,
+    TYPE_UI_BUTTON = 27, TYPE_UI_TEXT = 28, TYPE_UI_BITMAP = 29, TYPE_MATRIX = 38
+};
+
+/* Memory of records (core.c). */
+void *new(uint32_t size);
+void delete(void *p);
+
+/* Layers, kept by number (core.c). */
+uint32_t layer_register(void *layer);
+void layer_unregister(void *layer);
+
+/* A colour component 0..1 as a byte 0..255. */
+uint8_t color_byte(float f);
+
+/* The engine's containers: a list of (object, type) entries with a cursor; aef size, aeg first,
+ * aeh next, aei current object, aej current type. */
+void *CaltanorContainerObject_CaltanorContainerObject(void *container);
+void CaltanorContainerObject_Destroy(void *container);
+uint32_t aef(void *container);
+void aeg(void *container);
+void aeh(void *container);
+void *aei(void *container);
+int32_t aej(void *container);
 void container_append(void *container, void *object, uint32_t type);
 void container_clear(void *container);
 uint32_t container_size(void *container);

@@ -4,9 +4,6 @@
 #include "standin.h"
 #include "geom.h"
 
-void *new(uint32_t size);
-
-enum { TYPE_UI_BUTTON = 0x1b, TYPE_UI_TEXT = 0x1c, TYPE_UI_BITMAP = 0x1d };
 enum { BUTTON_PUSH = 1, MASK_NONE = 1704 };
 
 typedef struct UiSide {
