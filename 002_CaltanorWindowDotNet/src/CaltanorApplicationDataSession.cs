@@ -47,13 +47,9 @@ namespace CaltanorWindowDotNet
         /// <summary>Copies a string as UTF-8 into memory of the C runtime (freed with free) and stores its address.</summary>
         private static unsafe void StringToUtf8Dup(string value, sbyte** target)
         {
-            byte[] bytes = Encoding.UTF8.GetBytes(value ?? "");
-            sbyte* copy = (sbyte*)Module1.malloc((ulong)bytes.Length + 1);
-            for (int i = 0; i < bytes.Length; i++)
-            {
-                copy[i] = (sbyte)bytes[i];
-            }
-            copy[bytes.Length] = 0;
+            int size = Encoding.UTF8.GetByteCount(value ?? "") + 1;
+            sbyte* copy = (sbyte*)Module1.malloc((ulong)size);
+            StringToRecordText(value, copy, size);
             *target = copy;
         }
 

@@ -20,16 +20,15 @@ namespace CaltanorWindowDotNet
         }
 
         /// <summary>
-        /// The engine posts its notifications to its window as WM_COMMAND with the notification id
-        /// (CaltanorWindowNotificationType) and its number in lParam: raise CaltanorNotification, then go on.
+        /// Raises CaltanorNotification for the engine's notifications, then lets the message go on.
         /// </summary>
         [System.Security.Permissions.PermissionSetAttribute(System.Security.Permissions.SecurityAction.Demand, Name = "FullTrust")]
         protected override void WndProc(ref System.Windows.Forms.Message m)
         {
-            int id = (int)((long)m.WParam & 0xFFFF);
-            if (m.Msg == 0x111 && Enum.IsDefined(typeof(CaltanorWindowNotificationType), id))
+            CaltanorWindowNotificationEventArgs e = CaltanorWindowNotificationEventArgs.FromMessage(m, m_CaltanorAppData);
+            if (e != null)
             {
-                OnCaltanorNotification(new CaltanorWindowNotificationEventArgs((CaltanorWindowNotificationType)id, m_CaltanorAppData.ResultString, (int)(long)m.LParam));
+                OnCaltanorNotification(e);
             }
             base.WndProc(ref m);
         }

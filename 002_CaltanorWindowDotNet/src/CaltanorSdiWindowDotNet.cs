@@ -32,6 +32,20 @@ namespace CaltanorWindowDotNet
         {
             get { return m_NotificationType; }
         }
+
+        /// <summary>
+        /// The engine posts its notifications to its window as WM_COMMAND with the notification id
+        /// (CaltanorWindowNotificationType) and its number in lParam; null for any other message.
+        /// </summary>
+        internal static CaltanorWindowNotificationEventArgs FromMessage(Message m, CaltanorApplicationDataDotNet appData)
+        {
+            int id = (int)((long)m.WParam & 0xFFFF);
+            if (m.Msg != 0x111 || !Enum.IsDefined(typeof(CaltanorWindowNotificationType), id))
+            {
+                return null;
+            }
+            return new CaltanorWindowNotificationEventArgs((CaltanorWindowNotificationType)id, appData.ResultString, (int)(long)m.LParam);
+        }
     }
 
 
@@ -50,16 +64,15 @@ namespace CaltanorWindowDotNet
         }
 
         /// <summary>
-        /// The engine posts its notifications to its window as WM_COMMAND with the notification id
-        /// (CaltanorWindowNotificationType) and its number in lParam: raise CaltanorNotification, then go on.
+        /// Raises CaltanorNotification for the engine's notifications, then lets the message go on.
         /// </summary>
         [System.Security.Permissions.PermissionSetAttribute(System.Security.Permissions.SecurityAction.Demand, Name = "FullTrust")]
         protected override void WndProc(ref System.Windows.Forms.Message m)
         {
-            int id = (int)((long)m.WParam & 0xFFFF);
-            if (m.Msg == 0x111 && Enum.IsDefined(typeof(CaltanorWindowNotificationType), id))
+            CaltanorWindowNotificationEventArgs e = CaltanorWindowNotificationEventArgs.FromMessage(m, m_CaltanorAppData);
+            if (e != null)
             {
-                OnCaltanorNotification(new CaltanorWindowNotificationEventArgs((CaltanorWindowNotificationType)id, m_CaltanorAppData.ResultString, (int)(long)m.LParam));
+                OnCaltanorNotification(e);
             }
             base.WndProc(ref m);
         }
