@@ -1901,6 +1901,7 @@ namespace CaltanorWindowDotNet
                     m_CaltanorAppData->MouseControl[i].MouseMessage = value[i].MouseMessage;
                     m_CaltanorAppData->MouseControl[i].KeyPressed = value[i].KeyPressed;
                     m_CaltanorAppData->MouseControl[i].RalrenixCommand = value[i].RalrenixCommand;
+                    m_ManagedMouseControl[i] = value[i];
                 }
             }
         }

@@ -204,6 +204,8 @@ void visual_init(void *record, int32_t type)
     g->_colorInfo._oglRed = g->_colorInfo._oglGreen = g->_colorInfo._oglBlue = 0.0f;
     g->_colorInfo._oglAlpha = 1.0f;
     g->_lineWidth = 1.0f;
+    g->visualType = VISUAL_GEOMETRY;
+    geo_side(g)->linePattern = LINE_CONT;
 }
 
 int32_t GetTypeVisualObjectDotNetWrapper(CaltanorVisualObject *v) { return v->type; }
@@ -221,7 +223,7 @@ uint8_t GetRGBBlueDotNetWrapper(CaltanorVisualObject *v) { return color_byte(v->
 int32_t SetOGLColorVisualObjectDotNetWrapper(CaltanorVisualObject *v, float r, float g, float b)
 {
     v->_colorInfo._oglRed = r; v->_colorInfo._oglGreen = g; v->_colorInfo._oglBlue = b;
-    v->_colorInfo._colIndex = 0;
+    v->_colorInfo._colIndex = COL_FREE;
     return ENGINE_OK;
 }
 int32_t SetRGBColorVisualObjectDotNetWrapper(CaltanorVisualObject *v, uint8_t r, uint8_t g, uint8_t b)
@@ -229,14 +231,20 @@ int32_t SetRGBColorVisualObjectDotNetWrapper(CaltanorVisualObject *v, uint8_t r,
     return SetOGLColorVisualObjectDotNetWrapper(v, r / 255.0f, g / 255.0f, b / 255.0f);
 }
 
-/* The engine's colour index table: 1..7 are red, yellow, green, cyan, blue, magenta and white. */
-void SetOpenGLColorIndexDotNetWrapper(CaltanorVisualObject *v, int32_t index)
+/* The colour of each of the engine's colour indices; Free keeps the colour. */
+void color_index_set(CALTANOR_COLOR_INFO_REC *color, int32_t index)
 {
-    static const float table[8][3] = { {0,0,0}, {1,0,0}, {1,1,0}, {0,1,0}, {0,1,1}, {0,0,1}, {1,0,1}, {1,1,1} };
-    const float *c = table[index >= 1 && index <= 7 ? index : 0];
-    v->_colorInfo._oglRed = c[0]; v->_colorInfo._oglGreen = c[1]; v->_colorInfo._oglBlue = c[2];
-    v->_colorInfo._colIndex = index;
+    static const struct { int32_t index; float r, g, b; } table[] = {
+        { COL_RED, 1, 0, 0 }, { COL_GREEN, 0, 1, 0 }, { COL_BLUE, 0, 0, 1 }, { COL_CYAN, 0, 1, 1 },
+        { COL_MAGENTA, 1, 0, 1 }, { COL_YELLOW, 1, 1, 0 }, { COL_WHITE, 1, 1, 1 }, { COL_BLACK, 0, 0, 0 },
+        { COL_GRAY, 0.5f, 0.5f, 0.5f } };
+    color->_colIndex = index;
+    for (size_t i = 0; i < sizeof table / sizeof table[0]; i++)
+        if (table[i].index == index) {
+            color->_oglRed = table[i].r; color->_oglGreen = table[i].g; color->_oglBlue = table[i].b;
+        }
 }
+void SetOpenGLColorIndexDotNetWrapper(CaltanorVisualObject *v, int32_t index) { color_index_set(&v->_colorInfo, index); }
 
 void PushColorVisualObjectDotNetWrapper(CaltanorVisualObject *v) { geo_side(v)->pushed = v->_colorInfo; }
 void PopColorVisualObjectDotNetWrapper(CaltanorVisualObject *v) { v->_colorInfo = geo_side(v)->pushed; }
@@ -246,12 +254,12 @@ void DeleteOpenGLRessourcesDotNetWrapper(CaltanorVisualObject *v) { geo_side(v)-
 void SetLinePatternDotNetWrapper(CaltanorGeoObject *g, int32_t pattern) { geo_side(g)->linePattern = pattern; }
 int32_t GetLinePatternTypeDotNetWrapper(CaltanorGeoObject *g) { return geo_side(g)->linePattern; }
 
-/* The OpenGL stipple of the engine's line styles (EnumLineStyleIndexDotNet order). */
+/* The OpenGL stipple of the engine's line styles: Cont, Border, Center, Dashdot, Dashed, Dot, Hidden, Phantom. */
 uint16_t GetOGLLinePatternDotNetWrapper(CaltanorGeoObject *g)
 {
-    static const uint16_t stipple[] = { 0xFFFF, 0x00FF, 0x0F0F, 0x5555, 0x27FF, 0x1C47 };
-    int32_t p = geo_side(g)->linePattern;
-    return stipple[p >= 0 && p < 6 ? p : 0];
+    static const uint16_t stipple[] = { 0xFFFF, 0xFF18, 0xFF3C, 0x0C3F, 0x00FF, 0x5555, 0x0F0F, 0xF99F };
+    int32_t p = (geo_side(g)->linePattern - LINE_CONT) / 2;
+    return stipple[p >= 0 && p < 8 ? p : 0];
 }
 
 RECT_3D_record *GetBoundaryDotNetWrapper(CaltanorGeoObject *g) { return &geo_side(g)->box; }
@@ -291,7 +299,6 @@ void ResetDotNetWrapper(CaltanorGeoObject *g)
     uint32_t layer = g->_layer;
     GeoSide *s = geo_side(g);
     memset(&s->box, 0, sizeof s->box);
-    s->linePattern = 0;
     g->_highLighted = 0;
     g->_colorInfo = (CALTANOR_COLOR_INFO_REC){ 0 };
     visual_init(g, type);

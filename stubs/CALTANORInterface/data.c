@@ -30,11 +30,6 @@ _Static_assert(offsetof(LayerRecord, entCount) == 44, "LayerRecord");
 _Static_assert(offsetof(LayerRecord, override) == 48, "LayerRecord");
 _Static_assert(sizeof(LayerRecord) == 52, "LayerRecord");
 
-/* EnumColorIndex and EnumLineStyleIndex values. */
-enum { COL_BLUE = 0x746, COL_GREEN = 0x748, COL_CYAN = 0x74a, COL_RED = 0x74c, COL_MAGENTA = 0x74e,
-       COL_YELLOW = 0x750, COL_WHITE = 0x752, COL_BLACK = 0x753, COL_GRAY = 0x754, COL_FREE = 0x755 };
-#define LINE_CONT 1952
-
 void *CaltanorLayerObject__CaltanorLayerObject(LayerRecord *l)
 {
     memset(l, 0, sizeof *l);
@@ -61,18 +56,7 @@ int32_t CaltanorLayerObject_CreateCopy(LayerRecord *l, LayerRecord *copy)
 void CaltanorLayerObject_SetLineStyle(LayerRecord *l, int32_t style) { l->lineStyle = style; }
 int32_t CaltanorLayerObject_GetLineStyle(LayerRecord *l) { return l->lineStyle; }
 
-void CaltanorLayerObject_SetColorIndex(LayerRecord *l, int32_t index)
-{
-    static const struct { int32_t index; float r, g, b; } table[] = {
-        { COL_RED, 1, 0, 0 }, { COL_GREEN, 0, 1, 0 }, { COL_BLUE, 0, 0, 1 }, { COL_CYAN, 0, 1, 1 },
-        { COL_MAGENTA, 1, 0, 1 }, { COL_YELLOW, 1, 1, 0 }, { COL_WHITE, 1, 1, 1 }, { COL_BLACK, 0, 0, 0 },
-        { COL_GRAY, 0.5f, 0.5f, 0.5f } };
-    l->color._colIndex = index;
-    for (size_t i = 0; i < sizeof table / sizeof table[0]; i++)
-        if (table[i].index == index) {
-            l->color._oglRed = table[i].r; l->color._oglGreen = table[i].g; l->color._oglBlue = table[i].b;
-        }
-}
+void CaltanorLayerObject_SetColorIndex(LayerRecord *l, int32_t index) { color_index_set(&l->color, index); }
 int32_t CaltanorLayerObject_GetColorIndex(LayerRecord *l) { return l->color._colIndex; }
 
 int32_t CaltanorLayerObject_SetOGLColor(LayerRecord *l, float r, float g, float b)

@@ -19,6 +19,7 @@ static UiSide *ui_of(void *control) { return sidecar(control, sizeof(UiSide)); }
 static void *ui_make(void *control, int32_t type, void *font)
 {
     visual_init(control, type);
+    ((CaltanorVisualObject *)control)->visualType = VISUAL_UICONTROL;
     UiSide *u = ui_of(control);
     u->buttonType = BUTTON_PUSH;
     u->mask = MASK_NONE;

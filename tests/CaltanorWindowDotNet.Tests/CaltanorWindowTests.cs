@@ -50,6 +50,9 @@ namespace CaltanorWindowDotNet.Tests
                 app.DesigningMode = false;
                 app.ListLevel = 3;
                 app.HideLimit = 200;
+                var mouse = new ManagedMouseControlDef[12];
+                mouse[0] = new ManagedMouseControlDef { MouseMessage = 0x207, KeyPressed = 4, RalrenixCommand = 3749 };
+                app.MouseControl = mouse;
                 Assert.Equal("de", app.Language);
                 Assert.Equal("none", app.ColorScheme);
                 Assert.Equal(new[] { 0.25f, 0.5f, 0.75f }, app.BgColIni);
@@ -58,6 +61,8 @@ namespace CaltanorWindowDotNet.Tests
                 Assert.False(app.InteractiveMode);
                 Assert.Equal(3, app.ListLevel);
                 Assert.Equal(200, app.HideLimit);
+                Assert.Equal(new[] { 0x207, 4, 3749 },
+                    new[] { app.MouseControl[0].MouseMessage, app.MouseControl[0].KeyPressed, app.MouseControl[0].RalrenixCommand });
             }
         }
 

@@ -17,8 +17,12 @@ namespace GarraTro.Tests
                 Assert.Equal(new byte[] { 0, 255, 0 }, new[] { p.RGBRed, p.RGBGreen, p.RGBBlue });
                 p.PopColor();
                 Assert.Equal(new byte[] { 255, 0, 51 }, new[] { p.RGBRed, p.RGBGreen, p.RGBBlue });
-                p.ColorIndex = (EnumColorIndexDotNet)5;
-                Assert.Equal((EnumColorIndexDotNet)5, p.ColorIndex);
+                Assert.Equal(EnumColorIndexDotNet.Free, p.ColorIndex);
+                p.ColorIndex = EnumColorIndexDotNet.Red;
+                Assert.Equal(EnumColorIndexDotNet.Red, p.ColorIndex);
+                Assert.Equal(new byte[] { 255, 0, 0 }, new[] { p.RGBRed, p.RGBGreen, p.RGBBlue });
+                p.ColorIndex = EnumColorIndexDotNet.Blue;
+                Assert.Equal(new byte[] { 0, 0, 255 }, new[] { p.RGBRed, p.RGBGreen, p.RGBBlue });
             }
         }
 
@@ -30,14 +34,20 @@ namespace GarraTro.Tests
             {
                 Assert.True(p.Visible);
                 Assert.Null(p.Layer);
+                Assert.Equal(EnumCaltanorVisualTypesDotNet.Geometry, p.VisualType);
+                Assert.Equal(EnumLineStyleIndexDotNet.Cont, p.LinePatternType);
                 p.Visible = false;
                 p.HighLighted = true;
-                p.LinePatternType = (EnumLineStyleIndexDotNet)2;
+                p.LinePatternType = EnumLineStyleIndexDotNet.Dot;
+                ushort dot = p.OGLLinePattern;
+                p.LinePatternType = EnumLineStyleIndexDotNet.Dashed;
                 p.Layer = layer;
                 Assert.False(p.Visible);
                 Assert.True(p.HighLighted);
-                Assert.Equal((EnumLineStyleIndexDotNet)2, p.LinePatternType);
+                Assert.Equal(EnumLineStyleIndexDotNet.Dashed, p.LinePatternType);
                 Assert.NotEqual((ushort)0xFFFF, p.OGLLinePattern);
+                Assert.NotEqual((ushort)0xFFFF, dot);
+                Assert.NotEqual(dot, p.OGLLinePattern);
                 Assert.NotNull(p.Layer);
                 Assert.Equal(EnumCaltanorEntityTypesDotNet.CmitypePoint, p.GeometryType);
 
@@ -45,6 +55,7 @@ namespace GarraTro.Tests
                 Assert.True(p.Visible);
                 Assert.False(p.HighLighted);
                 Assert.Equal((ushort)0xFFFF, p.OGLLinePattern);
+                Assert.Equal(EnumLineStyleIndexDotNet.Cont, p.LinePatternType);
                 Assert.NotNull(p.Layer);
             }
         }

@@ -20,6 +20,7 @@ namespace GarraTro.Tests
                 Assert.Equal(new object[] { (ushort)10, (ushort)20, (ushort)1, (ushort)100, (ushort)40, true },
                     new object[] { button.X, button.Y, button.Z, button.Width, button.Height, button.Activated });
                 Assert.Equal(EnumCaltanorEntityTypesDotNet.CmitypeUiButton, button.UiControlType);
+                Assert.Equal(EnumCaltanorVisualTypesDotNet.UIControl, button.VisualType);
                 Assert.Equal(EnumUiButtonTypeDotNet.PushButton, button.ButtonType);
                 Assert.Equal(EnumMaskTypeDotNet.NoMask, button.Mask);
 
