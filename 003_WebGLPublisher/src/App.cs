@@ -72,15 +72,18 @@ namespace WebGL_Publisher
             // Show main window.
             mw.Show();
 
+            // The engine window is made when the host window has loaded, so the file loads then.
             if (filePath != null)
             {
-                mw.LoadModelFile(filePath);
+                if (mw.CaltanorHostWindow.IsLoaded)
+                    mw.LoadModelFile(filePath);
+                else
+                    mw.CaltanorHostWindow.Loaded += (sender, args) => mw.LoadModelFile(filePath);
             }
             mw.CaltanorHostWindow.Visibility = Visibility.Visible;
             mw.CaltanorBackgroundImage.Visibility = Visibility.Hidden;
 
-            // Closing last keeps the splash up until the main window is shown and any file has
-            // loaded.
+            // Closing last keeps the splash up until the main window is shown.
             splash.Close();
         }
 
