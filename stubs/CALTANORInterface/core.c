@@ -220,12 +220,14 @@ uint8_t GetRGBRedDotNetWrapper(CaltanorVisualObject *v) { return color_byte(v->_
 uint8_t GetDotNetRGBGreenWrapper(CaltanorVisualObject *v) { return color_byte(v->_colorInfo._oglGreen); }
 uint8_t GetRGBBlueDotNetWrapper(CaltanorVisualObject *v) { return color_byte(v->_colorInfo._oglBlue); }
 
-int32_t SetOGLColorVisualObjectDotNetWrapper(CaltanorVisualObject *v, float r, float g, float b)
+/* A colour given by its components has the index Free. */
+int32_t color_ogl_set(CALTANOR_COLOR_INFO_REC *color, float r, float g, float b)
 {
-    v->_colorInfo._oglRed = r; v->_colorInfo._oglGreen = g; v->_colorInfo._oglBlue = b;
-    v->_colorInfo._colIndex = COL_FREE;
+    color->_oglRed = r; color->_oglGreen = g; color->_oglBlue = b;
+    color->_colIndex = COL_FREE;
     return ENGINE_OK;
 }
+int32_t SetOGLColorVisualObjectDotNetWrapper(CaltanorVisualObject *v, float r, float g, float b) { return color_ogl_set(&v->_colorInfo, r, g, b); }
 int32_t SetRGBColorVisualObjectDotNetWrapper(CaltanorVisualObject *v, uint8_t r, uint8_t g, uint8_t b)
 {
     return SetOGLColorVisualObjectDotNetWrapper(v, r / 255.0f, g / 255.0f, b / 255.0f);

@@ -59,12 +59,7 @@ int32_t CaltanorLayerObject_GetLineStyle(LayerRecord *l) { return l->lineStyle; 
 void CaltanorLayerObject_SetColorIndex(LayerRecord *l, int32_t index) { color_index_set(&l->color, index); }
 int32_t CaltanorLayerObject_GetColorIndex(LayerRecord *l) { return l->color._colIndex; }
 
-int32_t CaltanorLayerObject_SetOGLColor(LayerRecord *l, float r, float g, float b)
-{
-    l->color._oglRed = r; l->color._oglGreen = g; l->color._oglBlue = b;
-    l->color._colIndex = COL_FREE;
-    return ENGINE_OK;
-}
+int32_t CaltanorLayerObject_SetOGLColor(LayerRecord *l, float r, float g, float b) { return color_ogl_set(&l->color, r, g, b); }
 int32_t CaltanorLayerObject_SetRGBColor(LayerRecord *l, uint8_t r, uint8_t g, uint8_t b)
 {
     return CaltanorLayerObject_SetOGLColor(l, r / 255.0f, g / 255.0f, b / 255.0f);

@@ -42,12 +42,13 @@ void layer_unregister(void *layer);
 /* A colour component 0..1 as a byte 0..255. */
 uint8_t color_byte(float f);
 
-/* The engine's colour indices (EnumColorIndexDotNet) and the colour of each (core.c), its line
- * styles (EnumLineStyleIndexDotNet, Cont to Phantom in steps of 2) and visual types
- * (EnumCaltanorVisualTypesDotNet). */
+/* The engine's colour indices (EnumColorIndexDotNet) and a colour set by index or by its
+ * components (core.c), its line styles (EnumLineStyleIndexDotNet, Cont to Phantom in steps of 2)
+ * and visual types (EnumCaltanorVisualTypesDotNet). */
 enum { COL_BLUE = 0x746, COL_GREEN = 0x748, COL_CYAN = 0x74a, COL_RED = 0x74c, COL_MAGENTA = 0x74e,
        COL_YELLOW = 0x750, COL_WHITE = 0x752, COL_BLACK = 0x753, COL_GRAY = 0x754, COL_FREE = 0x755 };
 void color_index_set(CALTANOR_COLOR_INFO_REC *color, int32_t index);
+int32_t color_ogl_set(CALTANOR_COLOR_INFO_REC *color, float r, float g, float b);
 #define LINE_CONT 1952
 enum { VISUAL_GEOMETRY = 2, VISUAL_UICONTROL = 3 };
 
