@@ -87,6 +87,7 @@ retval = m_NativeCaltanorFontObject -> PrepareRendering(charText);
 retval = ((Int32)(3628u));
 
     }
+    Marshal.FreeHGlobal(textPtr);
     return retval;
 }
    

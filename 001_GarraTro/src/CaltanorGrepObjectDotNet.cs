@@ -164,7 +164,7 @@ namespace GarraTro
             }
             set
             {
-                this.m_NativeCaltanorGrepObject->OglShader(value.m_NativeCaltanorOglShader);
+                this.m_NativeCaltanorGrepObject->OglShader(value != null ? value.m_NativeCaltanorOglShader : null);
             }
         }
 

@@ -442,7 +442,7 @@ namespace GarraTro
 			set
 			{
 				if (m_Valid)
-					Outlined.SetOglShader(m_NativeCaltanorSolidObject, value.m_NativeCaltanorOglShader);
+					Outlined.SetOglShader(m_NativeCaltanorSolidObject, value != null ? value.m_NativeCaltanorOglShader : null);
 			}
 		}
 
@@ -501,11 +501,14 @@ namespace GarraTro
 		{
 			get
 			{
-				return Outlined.GetShaderTextureScale(m_NativeCaltanorSolidObject);
+				if (m_Valid)
+					return Outlined.GetShaderTextureScale(m_NativeCaltanorSolidObject);
+				return 0.0d;
 			}
 			set
 			{
-				Outlined.SetShaderTextureScale(m_NativeCaltanorSolidObject, value);
+				if (m_Valid)
+					Outlined.SetShaderTextureScale(m_NativeCaltanorSolidObject, value);
 			}
 		}
 
@@ -612,7 +615,7 @@ namespace GarraTro
 
 		public unsafe int CalculateVolume()
 		{
-			return Outlined.CaltanorSolidGetVolume(m_NativeCaltanorSolidObject);
+			return !m_Valid ? 3550 : Outlined.CaltanorSolidGetVolume(m_NativeCaltanorSolidObject);
 		}
 
 		public unsafe int Transform(CaltanorUcsObjectDotNet cs, CaltanorSolidObjectDotNet result, EnumTransformDirectionDotNet dir)
@@ -2142,7 +2145,13 @@ namespace GarraTro
 					}
 				}
 			}
-			return Outlined.ModifyByCut(m_NativeCaltanorSolidObject, result1.m_NativeCaltanorSolidObject, result2.m_NativeCaltanorSolidObject, cont1);
+			int num = Outlined.ModifyByCut(m_NativeCaltanorSolidObject, result1.m_NativeCaltanorSolidObject, result2.m_NativeCaltanorSolidObject, cont1);
+			if (cont1 != null)
+			{
+				Outlined.DestroyNativeContainerWithContent(cont1);
+				Outlined.delete(cont1);
+			}
+			return num;
 		}
 
 		public unsafe int ModifyByCut(CaltanorSolidObjectDotNet result, ArrayList geoObjects)
@@ -2174,7 +2183,13 @@ namespace GarraTro
 					}
 				}
 			}
-			return Outlined.ModifyByCut(m_NativeCaltanorSolidObject, result.m_NativeCaltanorSolidObject, cont1);
+			int num = Outlined.ModifyByCut(m_NativeCaltanorSolidObject, result.m_NativeCaltanorSolidObject, cont1);
+			if (cont1 != null)
+			{
+				Outlined.DestroyNativeContainerWithContent(cont1);
+				Outlined.delete(cont1);
+			}
+			return num;
 		}
 
 		public unsafe int ModifyByExtrusionCut(CaltanorSolidObjectDotNet result, ArrayList geoObjects, double height, EnumTransformDirection2DotNet dir)
@@ -2207,7 +2222,13 @@ namespace GarraTro
 					}
 				}
 			}
-			return Outlined.ModifyByExtrusionCut(m_NativeCaltanorSolidObject, result.m_NativeCaltanorSolidObject, cont1, height, (EnumTransformDirection2)dir);
+			int num = Outlined.ModifyByExtrusionCut(m_NativeCaltanorSolidObject, result.m_NativeCaltanorSolidObject, cont1, height, (EnumTransformDirection2)dir);
+			if (cont1 != null)
+			{
+				Outlined.DestroyNativeContainerWithContent(cont1);
+				Outlined.delete(cont1);
+			}
+			return num;
 		}
 
 		public unsafe int ModifyByExtrusionCut(ArrayList geoObjects, double height, EnumTransformDirection2DotNet dir)
@@ -2238,7 +2259,13 @@ namespace GarraTro
 					}
 				}
 			}
-			return Outlined.ModifyByExtrusionCut(m_NativeCaltanorSolidObject, cont1, height, (EnumTransformDirection2)dir);
+			int num = Outlined.ModifyByExtrusionCut(m_NativeCaltanorSolidObject, cont1, height, (EnumTransformDirection2)dir);
+			if (cont1 != null)
+			{
+				Outlined.DestroyNativeContainerWithContent(cont1);
+				Outlined.delete(cont1);
+			}
+			return num;
 		}
 
 		public unsafe int ClearAllDisplayLists()

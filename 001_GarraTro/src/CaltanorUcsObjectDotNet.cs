@@ -235,7 +235,7 @@ namespace GarraTro {
 		}
 
 		public int DefineAsUcsOn2Lines(CaltanorLineObjectDotNet line1, EnumEntPositionDotNet pos1, CaltanorLineObjectDotNet line2, EnumEntPositionDotNet pos2) {
-			if (line1 != null) {
+			if (line1 != null && line2 != null) {
 				return cs.U_DefineAsUcsOn2Lines(this.m_NativeCaltanorUcsObject, line1.m_NativeCaltanorLineObject, (CsObjectsEnum.EnumEntPosition)pos1, line2.m_NativeCaltanorLineObject, (CsObjectsEnum.EnumEntPosition)pos2);
 			} else {
 				return 3628;

@@ -23,7 +23,7 @@ namespace GarraTro
             try
             {
                 this.m_NativeCaltanorUiButtonObject = nativeUiButtonObject;
-                this.m_NativeObjectIsReferenced = false;
+                this.m_NativeObjectIsReferenced = true;
                 InitUiControlObject((CaltanorUiControlObject*)nativeUiButtonObject);
                 flag = true;
             }

@@ -24,7 +24,7 @@ namespace GarraTro
             try
             {
                 this.m_NativeCaltanorUiImageObject = nativeUiImageObject;
-                this.m_NativeObjectIsReferenced = false;
+                this.m_NativeObjectIsReferenced = true;
                 InitUiControlObject((CaltanorUiControlObject*)nativeUiImageObject);
                 flag = true;
             }

@@ -29,7 +29,7 @@ namespace GarraTro
             try
             {
                 this.m_NativeCaltanorUiTextObject = nativeUiTextObject;
-                this.m_NativeObjectIsReferenced = false;
+                this.m_NativeObjectIsReferenced = true;
                 InitUiControlObject((CaltanorUiControlObject*)nativeUiTextObject);
                 this.m_NativeFontInfo = null;
                 flag = true;

@@ -97,8 +97,17 @@ internal partial class Module1
 		int num = MultiByteToWideChar(65001U, 0U, utf8, -1, null, 0);
 		if (num > wcharLen)
 		{
-			// For example, needing 10 with wcharLen 8 gives 7.
+			// The whole text is converted, then cut: for example, needing 10 with wcharLen 8 gives 7
+			// characters and the terminator.
+			char[] whole = new char[num];
+			fixed (char* all = whole)
+			{
+				MultiByteToWideChar(65001U, 0U, utf8, -1, all, num);
+			}
 			num = wcharLen - 1;
+			Marshal.Copy(whole, 0, (IntPtr)wcharString, num);
+			wcharString[num] = '\0';
+			return 0;
 		}
 		MultiByteToWideChar(65001U, 0U, utf8, -1, wcharString, num);
 		return 0;

@@ -10,6 +10,22 @@ namespace GarraTro.Tests
         [DllImport("CALTANORInterface.dll")]
         private static extern CaltanorFontObject* StandInUiFont();
 
+        // The engine's control collection makes and holds its controls: its allocator and constructors.
+        [DllImport("CALTANORInterface.dll", EntryPoint = "new")]
+        private static extern void* EngineNew(uint size);
+
+        [DllImport("CALTANORInterface.dll", EntryPoint = "delete")]
+        private static extern void EngineDelete(void* record);
+
+        [DllImport("CALTANORInterface.dll")]
+        private static extern CaltanorUiButtonObject* CaltanorUiButtonObjectF(void* record);
+
+        [DllImport("CALTANORInterface.dll")]
+        private static extern CaltanorUiImageObject* CaltanorUiImageObjectF(void* record);
+
+        [DllImport("CALTANORInterface.dll")]
+        private static extern CaltanorUiTextObject* CaltanorUiTextObjectF(void* record, CaltanorFontObject* font);
+
         [Fact]
         public void ButtonKeepsPlaceSizeAndActivationUntilReset()
         {
@@ -52,6 +68,22 @@ namespace GarraTro.Tests
                 Assert.Equal((ushort)80, text.Width);
                 Assert.Equal(0u, text.DisplayList);
             }
+        }
+
+        [Fact]
+        public void DisposingWrappersOfTheEnginesControlsLeavesThemToTheEngine()
+        {
+            CaltanorUiButtonObject* button = CaltanorUiButtonObjectF(EngineNew(0xe8));
+            CaltanorUiImageObject* image = CaltanorUiImageObjectF(EngineNew(0xd8));
+            CaltanorUiTextObject* text = CaltanorUiTextObjectF(EngineNew(0xd0), StandInUiFont());
+            new CaltanorUiButtonObjectDotNet(button) { Width = 100 }.Dispose();
+            new CaltanorUiImageObjectDotNet(image) { Width = 60 }.Dispose();
+            new CaltanorUiTextObjectDotNet(text) { Width = 80 }.Dispose();
+            Assert.Equal(new ushort[] { 100, 60, 80 }, new[] { new CaltanorUiButtonObjectDotNet(button).Width,
+                new CaltanorUiImageObjectDotNet(image).Width, new CaltanorUiTextObjectDotNet(text).Width });
+            EngineDelete(button);
+            EngineDelete(image);
+            EngineDelete(text);
         }
 
         [Fact]
