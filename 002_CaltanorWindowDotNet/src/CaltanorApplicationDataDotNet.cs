@@ -2399,6 +2399,8 @@ namespace CaltanorWindowDotNet
 
         protected virtual unsafe void Dispose(bool disposing)
         {
+            if (m_CaltanorAppData == null)
+                return;
             if (disposing)
             {
                 Module1.CaltanorExitApplication(m_CaltanorAppData);
@@ -2408,6 +2410,7 @@ namespace CaltanorWindowDotNet
             {
                 ExitApplication();
             }
+            m_CaltanorAppData = null;
         }
 
         public void Dispose()

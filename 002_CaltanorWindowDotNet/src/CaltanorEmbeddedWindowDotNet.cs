@@ -51,12 +51,12 @@ namespace CaltanorWindowDotNet
             try
             {
                 CreateHandle(cp);
+                m_IsInit = true;
             }
             catch (Exception exc)
             {
                 MessageBox.Show(exc.ToString());
             }
-            m_IsInit = true;
         }
 
         public unsafe int Resize(int left, int top, int width, int height)

@@ -94,13 +94,13 @@ namespace CaltanorWindowDotNet
             try
             {
                 CreateHandle(cp);
+                m_IsInit = true;
             }
             catch (Exception exc)
             {
                 MessageBox.Show(exc.ToString());
             }
             m_ParentHandle = parentHandle;
-            m_IsInit = true;
         }
 
         public unsafe int Resize(int left, int top, int width, int height)

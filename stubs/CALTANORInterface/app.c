@@ -4,7 +4,7 @@
  * current object reference), and the engine's dialogs and log output. It keeps what it is
  * given: it shows no dialog, opens no console or log file and reads no ini file; the licence
  * stays not registered. What only the engine makes (its command table, its mouse control
- * defaults, the objects of a model) a caller hands it through the standin_* functions below. */
+ * defaults, its dimension settings, the objects of a model) a caller hands it through the standin_* functions below. */
 #include "standin.h"
 #include "app.h"
 
@@ -57,6 +57,7 @@ static uint16_t *model_name;
 static ModelObject *model_objects;
 static int32_t model_count;
 static int32_t model_current = -1;
+static char dim_hpos[32], dim_leader_lines[32];
 
 void standin_command_table_define(int32_t count, const int32_t *ids, const int32_t *types,
                                   const char **names, const char **titles, const char **menus)
@@ -87,6 +88,13 @@ void standin_mouse_control_define(int32_t count, const int32_t *entries)
         mouse_control[i].KeyPressed = entries[3 * i + 1];
         mouse_control[i].RalrenixCommand = entries[3 * i + 2];
     }
+}
+
+/* The dimension settings that the engine reads from its ini file. */
+void standin_dimension_ini_define(const char *hpos, const char *leaderLines)
+{
+    set_text(dim_hpos, sizeof dim_hpos, hpos, strlen(hpos));
+    set_text(dim_leader_lines, sizeof dim_leader_lines, leaderLines, strlen(leaderLines));
 }
 
 /* The model shown in the engine's window: its name, its objects and the current one (-1: none). */
@@ -122,6 +130,8 @@ CaltanorApplicationDataTypeRec *CaltanorInitApplication(void *hInst, const char 
     }
     app->ConsoleOutputDone = openConsole ? 1 : 0;
     memcpy(app->MouseControl, mouse_control, sizeof mouse_control);
+    memcpy(app->DimHposIni, dim_hpos, sizeof dim_hpos);
+    memcpy(app->DimLeaderLinesIni, dim_leader_lines, sizeof dim_leader_lines);
     app->Modeller = CaltanorModellerInterface_DotNetConstructor(calloc(1, sizeof(CaltanorModellerInterface)));
     app->ModellerIsValid = app->Modeller->_valid != 0;
     app->IsRegistered = 0;

@@ -21,19 +21,25 @@ namespace CaltanorWindowDotNet.Tests
         [DllImport("CALTANORInterface.dll", CharSet = CharSet.Unicode)]
         private static extern void standin_model_define(string name, int count, string[] names, int[] types, int current);
 
+        [DllImport("CALTANORInterface.dll", CharSet = CharSet.Ansi)]
+        private static extern void standin_dimension_ini_define(string hpos, string leaderLines);
+
         private static CaltanorApplicationDataDotNet OpenSession() => new CaltanorApplicationDataDotNet(0, "config/webgl.ini", 7, false);
 
         [Fact]
         public void SessionOpensOnTheEngineRecordAndEnds()
         {
+            standin_dimension_ini_define("centered", "none");
             var app = OpenSession();
             Assert.Equal("config", app.AppDataPath);
             Assert.Equal("webgl.ini", app.ApplicationIniFileName);
             Assert.True(app.ModellerIsValid);
             Assert.True(app.Modeller.IsValid);
             Assert.False(app.IsRegistered);
+            Assert.Equal(new[] { "centered", "none" }, new[] { app.DimHposIni, app.DimLeaderLinesIni });
             // No console was opened, so nothing is freed (FreeConsole itself runs on Windows only).
             Assert.Equal(0, app.CloseConsoleOutput());
+            app.Dispose();
             app.Dispose();
         }
 
