@@ -407,7 +407,7 @@ namespace WebGL_Publisher
             int listItemNr = listBoxColorSetting.SelectedIndex;
             if (listItemNr >= 0)
             {
-                listBoxColorSetting.Items.Remove(listBoxColorSetting.SelectedItem);
+                listBoxColorSetting.Items.RemoveAt(listItemNr);
                 listBoxColorSetting.Items.Insert(listItemNr, command);
                 listBoxColorSetting.Items.Refresh();
                 listBoxColorSetting.SelectedIndex = listItemNr;
@@ -726,7 +726,7 @@ namespace WebGL_Publisher
             int listItemNr = listBoxTextureSetting.SelectedIndex;
             if (listItemNr >= 0)
             {
-                listBoxTextureSetting.Items.Remove(listBoxTextureSetting.SelectedItem);
+                listBoxTextureSetting.Items.RemoveAt(listItemNr);
                 listBoxTextureSetting.Items.Insert(listItemNr, command);
                 listBoxTextureSetting.Items.Refresh();
                 listBoxTextureSetting.SelectedIndex = listItemNr;
@@ -914,7 +914,7 @@ namespace WebGL_Publisher
             int listItemNr = listBoxTransparencySetting.SelectedIndex;
             if (listItemNr >= 0)
             {
-                listBoxTransparencySetting.Items.Remove(listBoxTransparencySetting.SelectedItem);
+                listBoxTransparencySetting.Items.RemoveAt(listItemNr);
                 listBoxTransparencySetting.Items.Insert(listItemNr, command);
                 listBoxTransparencySetting.Items.Refresh();
                 listBoxTransparencySetting.SelectedIndex = listItemNr;
@@ -1130,7 +1130,7 @@ namespace WebGL_Publisher
             int listItemNr = listBoxShaderSetting.SelectedIndex;
             if (listItemNr >= 0)
             {
-                listBoxShaderSetting.Items.Remove(listBoxShaderSetting.SelectedItem);
+                listBoxShaderSetting.Items.RemoveAt(listItemNr);
                 listBoxShaderSetting.Items.Insert(listItemNr, command);
                 listBoxShaderSetting.Items.Refresh();
                 listBoxShaderSetting.SelectedIndex = listItemNr;
@@ -1441,7 +1441,7 @@ namespace WebGL_Publisher
             int listItemNr = listBoxGenShaderSetting.SelectedIndex;
             if (listItemNr >= 0)
             {
-                listBoxGenShaderSetting.Items.Remove(listBoxGenShaderSetting.SelectedItem);
+                listBoxGenShaderSetting.Items.RemoveAt(listItemNr);
                 listBoxGenShaderSetting.Items.Insert(listItemNr, command);
                 listBoxGenShaderSetting.Items.Refresh();
                 listBoxGenShaderSetting.SelectedIndex = listItemNr;
@@ -1617,9 +1617,9 @@ namespace WebGL_Publisher
                 return;
             }
             string hrefOrCallURL;
-            // A link is wrapped as callURL(...) inside the second quoted text; otherwise a single
-            // space is written there.
-            if (textBoxHrefUrl.Text.Length > 0)
+            // A link is wrapped as callURL(...) inside the second quoted text; otherwise, a link made
+            // only of spaces included, a single space is written there.
+            if (textBoxHrefUrl.Text.Replace(" ", "").Length > 0)
             {
                 hrefOrCallURL = "\"" + textBoxHrefToolTip.Text.Replace(",", "") + "\",\"callURL(" + textBoxHrefUrl.Text.Replace(",", "") + ")\"";
             }
@@ -1634,8 +1634,8 @@ namespace WebGL_Publisher
         }
 
         /// <summary>
-        /// Applies the same checks and builds the same string as Add, except that a link made only
-        /// of spaces is treated as absent. The record replaces the selected entry in place.
+        /// Applies the same checks and builds the same string as Add. The record replaces the
+        /// selected entry in place.
         /// </summary>
         private void buttonEditHrefSetting_Click(object sender, RoutedEventArgs e)
         {
@@ -1674,7 +1674,7 @@ namespace WebGL_Publisher
             int listItemNr = listBoxHrefSetting.SelectedIndex;
             if (listItemNr >= 0)
             {
-                listBoxHrefSetting.Items.Remove(listBoxHrefSetting.SelectedItem);
+                listBoxHrefSetting.Items.RemoveAt(listItemNr);
                 listBoxHrefSetting.Items.Insert(listItemNr, command);
                 listBoxHrefSetting.Items.Refresh();
                 listBoxHrefSetting.SelectedIndex = listItemNr;
@@ -1706,8 +1706,8 @@ namespace WebGL_Publisher
         /// <summary>
         /// Removes the prefix, every ')' and callURL(, so both record forms reduce to
         /// {sel},"tooltip","link". Item 1 is the tooltip and item 2 the link, with quotes removed.
-        /// For a record without a link the URL box receives the single space, which Edit then
-        /// ignores because it checks the link without spaces.
+        /// For a record without a link the URL box receives the single space, which Add and Edit
+        /// then ignore because they check the link without spaces.
         /// </summary>
         private void listBoxHrefSetting_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {

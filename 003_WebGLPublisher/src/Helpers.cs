@@ -33,10 +33,18 @@ namespace WebGL_Publisher
         // for the Utf-8 string encoding.
         internal static int GetPrivateProfileUtf8String(String lpAppName, String lpKeyName, String lpDefault, out String lpReturnString, string lpFilename)
         {
-            // Only 100 of the 101 bytes are offered to the API, so the last byte stays zero and
-            // the scan below always finds an end.
-            byte[] arr = new byte[101];
-            int l = GetPrivateProfileByteArray(lpAppName, lpKeyName, lpDefault, arr, 100, lpFilename);
+            // One byte less than the array is offered to the API, so the last byte stays zero and
+            // the scan below always finds an end. A value that fills the offer (the API then
+            // returns its size less one) is read again into an array twice as large.
+            int size = 100;
+            byte[] arr = new byte[size + 1];
+            int l = GetPrivateProfileByteArray(lpAppName, lpKeyName, lpDefault, arr, size, lpFilename);
+            while (l == size - 1)
+            {
+                size *= 2;
+                arr = new byte[size + 1];
+                l = GetPrivateProfileByteArray(lpAppName, lpKeyName, lpDefault, arr, size, lpFilename);
+            }
             int i;
             for (i = 0; i < arr.Length; i++)
             {
@@ -53,8 +61,8 @@ namespace WebGL_Publisher
         {
             // The UTF-8 bytes go out through the same ANSI entry point family that
             // GetPrivateProfileUtf8String reads with, so a value read back decodes to the same
-            // text.
-            byte[] arr = Encoding.UTF8.GetBytes(lpString);
+            // text. The API reads up to a zero byte, which ends the array.
+            byte[] arr = Encoding.UTF8.GetBytes(lpString + "\0");
             return WritePrivateProfileByteArray(lpAppName, lpKeyName, arr, lpFilename);
         }
 

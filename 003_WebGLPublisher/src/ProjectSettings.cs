@@ -432,7 +432,7 @@ namespace WebGL_Publisher
             }
             else
             {
-                this.m_HtmlTemplateFullFileName = ""; this.m_UseHtmlTemplate = false;
+                this.HtmlTemplateFullFileName = ""; this.m_UseHtmlTemplate = false;
             }
 
             Helpers.GetPrivateProfileString("global", "BackgroundText", "WebGL-Publisher", szRet, 200, m_ProjectFileName);

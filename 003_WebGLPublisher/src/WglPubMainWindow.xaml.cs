@@ -868,7 +868,7 @@ namespace WebGL_Publisher
       HtmlFile.WriteLine(@"        return;");
       HtmlFile.WriteLine(@"      }");
       HtmlFile.WriteLine(@"      myCaltanorWindow.setBgColorRGB(" + m_CurrentProject.BgColor.R + "," + m_CurrentProject.BgColor.G + "," + m_CurrentProject.BgColor.B + ");");
-      HtmlFile.WriteLine(@"      myCaltanorWindow.setBgText(""" + m_CurrentProject.BgText + @""");");
+      HtmlFile.WriteLine(@"      myCaltanorWindow.setBgText(""" + System.Web.HttpUtility.JavaScriptStringEncode(m_CurrentProject.BgText) + @""");");
       if (m_CurrentProject.BgType==0) // solid background
         HtmlFile.WriteLine(@"      myCaltanorWindow.colGradient =false;");
       else if (m_CurrentProject.BgType==1) // gradient background
