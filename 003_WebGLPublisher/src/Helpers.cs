@@ -35,16 +35,17 @@ namespace WebGL_Publisher
         {
             // One byte less than the array is offered to the API, so the last byte stays zero and
             // the scan below always finds an end. A value that fills the offer (the API then
-            // returns its size less one) is read again into an array twice as large.
-            int size = 100;
-            byte[] arr = new byte[size + 1];
-            int l = GetPrivateProfileByteArray(lpAppName, lpKeyName, lpDefault, arr, size, lpFilename);
-            while (l == size - 1)
+            // returns its size less one) is read again into an array twice as large; the first
+            // offer is 100 bytes.
+            int size = 50, l;
+            byte[] arr;
+            do
             {
                 size *= 2;
                 arr = new byte[size + 1];
                 l = GetPrivateProfileByteArray(lpAppName, lpKeyName, lpDefault, arr, size, lpFilename);
             }
+            while (l == size - 1);
             int i;
             for (i = 0; i < arr.Length; i++)
             {
