@@ -657,7 +657,7 @@ namespace GarraTro
 			if (!m_Valid)
 				return 3550;
 			if (pnt == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			m_UpdateContainers = true;
 			return currentCs == null ? Outlined.CaltanorSolidDefineAsSolidCube(m_NativeCaltanorSolidObject, (CaltanorUcsObject*)null, pnt.m_NativeCaltanorPointObject, width, depth, height, angle) : Outlined.CaltanorSolidDefineAsSolidCube(m_NativeCaltanorSolidObject, currentCs.m_NativeCaltanorUcsObject, pnt.m_NativeCaltanorPointObject, width, depth, height, angle);
 		}
@@ -667,7 +667,7 @@ namespace GarraTro
 			if (!m_Valid)
 				return 3550;
 			if (pnt == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			m_UpdateContainers = true;
 			return currentCs == null ? Outlined.CaltanorSolidDefineAsSolidCone(m_NativeCaltanorSolidObject, (CaltanorUcsObject*)null, pnt.m_NativeCaltanorPointObject, radius, height) : Outlined.CaltanorSolidDefineAsSolidCone(m_NativeCaltanorSolidObject, currentCs.m_NativeCaltanorUcsObject, pnt.m_NativeCaltanorPointObject, radius, height);
 		}
@@ -677,7 +677,7 @@ namespace GarraTro
 			if (!m_Valid)
 				return 3550;
 			if (pnt == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			m_UpdateContainers = true;
 			return currentCs == null ? Outlined.CaltanorSolidDefineAsSolidSphere(m_NativeCaltanorSolidObject, (CaltanorUcsObject*)null, pnt.m_NativeCaltanorPointObject, radius) : Outlined.CaltanorSolidDefineAsSolidSphere(m_NativeCaltanorSolidObject, currentCs.m_NativeCaltanorUcsObject, pnt.m_NativeCaltanorPointObject, radius);
 		}
@@ -687,7 +687,7 @@ namespace GarraTro
 			if (!m_Valid)
 				return 3550;
 			if (pnt == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			m_UpdateContainers = true;
 			return currentCs == null ? Outlined.CaltanorSolidDefineAsSolidTorus(m_NativeCaltanorSolidObject, (CaltanorUcsObject*)null, pnt.m_NativeCaltanorPointObject, radiusTorus, radius) : Outlined.CaltanorSolidDefineAsSolidTorus(m_NativeCaltanorSolidObject, currentCs.m_NativeCaltanorUcsObject, pnt.m_NativeCaltanorPointObject, radiusTorus, radius);
 		}
@@ -697,7 +697,7 @@ namespace GarraTro
 			if (!m_Valid)
 				return 3550;
 			if (pnt == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			m_UpdateContainers = true;
 			return currentCs == null ? Outlined.CaltanorSolidDefineAsSolidCylinder(m_NativeCaltanorSolidObject, (CaltanorUcsObject*)null, pnt.m_NativeCaltanorPointObject, radius, height) : Outlined.CaltanorSolidDefineAsSolidCylinder(m_NativeCaltanorSolidObject, currentCs.m_NativeCaltanorUcsObject, pnt.m_NativeCaltanorPointObject, radius, height);
 		}
@@ -707,11 +707,11 @@ namespace GarraTro
 			if (!m_Valid)
 				return 3550;
 			if (geoObjects == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (geoObjects.Count == 0)
-				return 3630;
+				return (int)ResultCodeDotNet.InvalidArguments;
 			if (rotLine == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			m_UpdateContainers = true;
 			CaltanorContainerObject* cont1 = CreateNativeCaltanorContainerObject();
 			foreach (object obj in geoObjects)
@@ -746,9 +746,9 @@ namespace GarraTro
 			if (!m_Valid)
 				return 3550;
 			if (geoObjects == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (geoObjects.Count == 0)
-				return 3630;
+				return (int)ResultCodeDotNet.InvalidArguments;
 			m_UpdateContainers = true;
 			CaltanorContainerObject* cont1 = CreateNativeCaltanorContainerObject();
 			foreach (object obj in geoObjects)
@@ -783,9 +783,9 @@ namespace GarraTro
 			if (!m_Valid)
 				return 3550;
 			if (geoObjects == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (geoObjects.Count == 0)
-				return 3630;
+				return (int)ResultCodeDotNet.InvalidArguments;
 			m_UpdateContainers = true;
 			CaltanorContainerObject* cont1 = CreateNativeCaltanorContainerObject();
 			foreach (object obj in geoObjects)
@@ -820,11 +820,11 @@ namespace GarraTro
 			if (!m_Valid)
 				return 3550;
 			if (transMat == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (geoObjects == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (geoObjects.Count == 0)
-				return 3630;
+				return (int)ResultCodeDotNet.InvalidArguments;
 			m_UpdateContainers = true;
 			CaltanorContainerObject* cont1 = CreateNativeCaltanorContainerObject();
 			foreach (object obj in geoObjects)
@@ -857,9 +857,9 @@ namespace GarraTro
 			if (!m_Valid)
 				return 3550;
 			if (referenceFace1 == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (referenceFace2 == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			m_UpdateContainers = true;
 			return Outlined.DefineAsSolidLoft2Faces(m_NativeCaltanorSolidObject, referenceFace1.m_NativeCaltanorFaceObject, referenceFace2.m_NativeCaltanorFaceObject);
 		}
@@ -869,13 +869,13 @@ namespace GarraTro
 			if (!m_Valid)
 				return 3550;
 			if (geoObjectsBound == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (geoObjectsBound.Count == 0)
-				return 3630;
+				return (int)ResultCodeDotNet.InvalidArguments;
 			if (geoObjectsDirection == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (geoObjectsDirection.Count == 0)
-				return 3630;
+				return (int)ResultCodeDotNet.InvalidArguments;
 			m_UpdateContainers = true;
 			CaltanorContainerObject* cont1 = CreateNativeCaltanorContainerObject(), cont2 = CreateNativeCaltanorContainerObject();
 			foreach (object obj in geoObjectsBound)
@@ -931,13 +931,13 @@ namespace GarraTro
 			if (!m_Valid)
 				return 3550;
 			if (geoObjectsBound == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (geoObjectsBound.Count == 0)
-				return 3630;
+				return (int)ResultCodeDotNet.InvalidArguments;
 			if (geoObjectsDirection == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (geoObjectsDirection.Count == 0)
-				return 3630;
+				return (int)ResultCodeDotNet.InvalidArguments;
 			m_UpdateContainers = true;
 			CaltanorContainerObject* cont1 = CreateNativeCaltanorContainerObject(), cont2 = CreateNativeCaltanorContainerObject();
 			foreach (object obj in geoObjectsBound)
@@ -993,9 +993,9 @@ namespace GarraTro
 			if (!m_Valid)
 				return 3550;
 			if (geoObjectsDirection == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (geoObjectsDirection.Count == 0)
-				return 3630;
+				return (int)ResultCodeDotNet.InvalidArguments;
 			m_UpdateContainers = true;
 			CaltanorContainerObject* cont1 = CreateNativeCaltanorContainerObject();
 			foreach (object obj in geoObjectsDirection)
@@ -1028,9 +1028,9 @@ namespace GarraTro
 			if (!m_Valid)
 				return 3550;
 			if (solid1 == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (solid2 == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			m_UpdateContainers = true;
 			return Outlined.DefineAsResultFromBooleanOp(m_NativeCaltanorSolidObject, solid1.m_NativeCaltanorSolidObject, solid2.m_NativeCaltanorSolidObject, (EnumBooleanOp)operation);
 		}
@@ -1040,13 +1040,13 @@ namespace GarraTro
 			if (!m_Valid)
 				return 3550;
 			if (geoObjectsBound == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (geoObjectsBound.Count == 0)
-				return 3630;
+				return (int)ResultCodeDotNet.InvalidArguments;
 			if (geoObjectsDirection == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (geoObjectsDirection.Count == 0)
-				return 3630;
+				return (int)ResultCodeDotNet.InvalidArguments;
 			m_UpdateContainers = true;
 			CaltanorContainerObject* cont1 = CreateNativeCaltanorContainerObject(), cont2 = CreateNativeCaltanorContainerObject();
 			foreach (object obj in geoObjectsBound)
@@ -1102,9 +1102,9 @@ namespace GarraTro
 			if (!m_Valid)
 				return 3550;
 			if (geoObjects == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (geoObjects.Count == 0)
-				return 3630;
+				return (int)ResultCodeDotNet.InvalidArguments;
 			m_UpdateContainers = true;
 			CaltanorContainerObject* cont1 = CreateNativeCaltanorContainerObject();
 			foreach (object obj in geoObjects)
@@ -1137,9 +1137,9 @@ namespace GarraTro
 			if (!m_Valid)
 				return 3550;
 			if (geoObjects == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (geoObjects.Count == 0)
-				return 3630;
+				return (int)ResultCodeDotNet.InvalidArguments;
 			m_UpdateContainers = true;
 			CaltanorContainerObject* cont1 = CreateNativeCaltanorContainerObject();
 			foreach (object obj in geoObjects)
@@ -1172,11 +1172,11 @@ namespace GarraTro
 			if (!m_Valid)
 				return 3550;
 			if (result == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (facesAndEdges == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (facesAndEdges.Count == 0)
-				return 3630;
+				return (int)ResultCodeDotNet.InvalidArguments;
 			result.m_UpdateContainers = true;
 			CaltanorContainerObject* cont1 = CreateNativeCaltanorContainerObject();
 			foreach (object obj in facesAndEdges)
@@ -1209,9 +1209,9 @@ namespace GarraTro
 			if (!m_Valid)
 				return 3550;
 			if (facesAndEdges == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (facesAndEdges.Count == 0)
-				return 3630;
+				return (int)ResultCodeDotNet.InvalidArguments;
 			m_UpdateContainers = true;
 			CaltanorContainerObject* cont1 = CreateNativeCaltanorContainerObject();
 			foreach (object obj in facesAndEdges)
@@ -1244,11 +1244,11 @@ namespace GarraTro
 			if (!m_Valid)
 				return 3550;
 			if (result == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (edges == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (edges.Count == 0)
-				return 3630;
+				return (int)ResultCodeDotNet.InvalidArguments;
 			result.m_UpdateContainers = true;
 			CaltanorContainerObject* cont1 = CreateNativeCaltanorContainerObject();
 			foreach (CaltanorEdgeObjectDotNet t in edges)
@@ -1270,9 +1270,9 @@ namespace GarraTro
 			if (!m_Valid)
 				return 3550;
 			if (edges == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (edges.Count == 0)
-				return 3630;
+				return (int)ResultCodeDotNet.InvalidArguments;
 			m_UpdateContainers = true;
 			CaltanorContainerObject* cont1 = CreateNativeCaltanorContainerObject();
 			foreach (CaltanorEdgeObjectDotNet t in edges)
@@ -1294,13 +1294,13 @@ namespace GarraTro
 			if (!m_Valid)
 				return 3550;
 			if (result == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (edges == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (edges.Count == 0)
-				return 3630;
+				return (int)ResultCodeDotNet.InvalidArguments;
 			if (referenceFace == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			result.m_UpdateContainers = true;
 			CaltanorContainerObject* cont1 = CreateNativeCaltanorContainerObject();
 			foreach (CaltanorEdgeObjectDotNet t in edges)
@@ -1322,11 +1322,11 @@ namespace GarraTro
 			if (!m_Valid)
 				return 3550;
 			if (edges == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (edges.Count == 0)
-				return 3630;
+				return (int)ResultCodeDotNet.InvalidArguments;
 			if (referenceFace == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			m_UpdateContainers = true;
 			CaltanorContainerObject* cont1 = CreateNativeCaltanorContainerObject();
 			foreach (CaltanorEdgeObjectDotNet t in edges)
@@ -1348,9 +1348,9 @@ namespace GarraTro
 			if (!m_Valid)
 				return 3550;
 			if (result == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (referenceFace == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			result.m_UpdateContainers = true;
 			return Outlined.ModifyByChamferDistDistFace(m_NativeCaltanorSolidObject, result.m_NativeCaltanorSolidObject, referenceFace.m_NativeCaltanorFaceObject, dist1, dist2);
 		}
@@ -1360,7 +1360,7 @@ namespace GarraTro
 			if (!m_Valid)
 				return 3550;
 			if (referenceFace == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			m_UpdateContainers = true;
 			return Outlined.ModifyByChamferDistDistFace(m_NativeCaltanorSolidObject, referenceFace.m_NativeCaltanorFaceObject, dist1, dist2);
 		}
@@ -1370,11 +1370,11 @@ namespace GarraTro
 			if (!m_Valid)
 				return 3550;
 			if (result == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (faces == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (faces.Count == 0)
-				return 3630;
+				return (int)ResultCodeDotNet.InvalidArguments;
 			result.m_UpdateContainers = true;
 			CaltanorContainerObject* cont1 = CreateNativeCaltanorContainerObject();
 			foreach (CaltanorFaceObjectDotNet t in faces)
@@ -1396,9 +1396,9 @@ namespace GarraTro
 			if (!m_Valid)
 				return 3550;
 			if (faces == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (faces.Count == 0)
-				return 3630;
+				return (int)ResultCodeDotNet.InvalidArguments;
 			m_UpdateContainers = true;
 			CaltanorContainerObject* cont1 = CreateNativeCaltanorContainerObject();
 			foreach (CaltanorFaceObjectDotNet t in faces)
@@ -1420,13 +1420,13 @@ namespace GarraTro
 			if (!m_Valid)
 				return 3550;
 			if (result == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (neutralFace == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (faces == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (faces.Count == 0)
-				return 3630;
+				return (int)ResultCodeDotNet.InvalidArguments;
 			result.m_UpdateContainers = true;
 			CaltanorContainerObject* cont1 = CreateNativeCaltanorContainerObject();
 			foreach (CaltanorFaceObjectDotNet t in faces)
@@ -1448,11 +1448,11 @@ namespace GarraTro
 			if (!m_Valid)
 				return 3550;
 			if (neutralFace == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (faces == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (faces.Count == 0)
-				return 3630;
+				return (int)ResultCodeDotNet.InvalidArguments;
 			m_UpdateContainers = true;
 			CaltanorContainerObject* cont1 = CreateNativeCaltanorContainerObject();
 			foreach (CaltanorFaceObjectDotNet t in faces)
@@ -1474,11 +1474,11 @@ namespace GarraTro
 			if (!m_Valid)
 				return 3550;
 			if (result == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (targetPoints == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (targetPoints.Count == 0)
-				return 3630;
+				return (int)ResultCodeDotNet.InvalidArguments;
 			result.m_UpdateContainers = true;
 			CaltanorContainerObject* cont1 = CreateNativeCaltanorContainerObject();
 			foreach (CaltanorPointObjectDotNet t in targetPoints)
@@ -1500,9 +1500,9 @@ namespace GarraTro
 			if (!m_Valid)
 				return 3550;
 			if (targetPoints == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (targetPoints.Count == 0)
-				return 3630;
+				return (int)ResultCodeDotNet.InvalidArguments;
 			m_UpdateContainers = true;
 			CaltanorContainerObject* cont1 = CreateNativeCaltanorContainerObject();
 			foreach (CaltanorPointObjectDotNet t in targetPoints)
@@ -1524,11 +1524,11 @@ namespace GarraTro
 			if (!m_Valid)
 				return 3550;
 			if (result == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (targetPoints == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (targetPoints.Count == 0)
-				return 3630;
+				return (int)ResultCodeDotNet.InvalidArguments;
 			result.m_UpdateContainers = true;
 			CaltanorContainerObject* cont1 = CreateNativeCaltanorContainerObject();
 			foreach (CaltanorPointObjectDotNet t in targetPoints)
@@ -1550,9 +1550,9 @@ namespace GarraTro
 			if (!m_Valid)
 				return 3550;
 			if (targetPoints == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (targetPoints.Count == 0)
-				return 3630;
+				return (int)ResultCodeDotNet.InvalidArguments;
 			m_UpdateContainers = true;
 			CaltanorContainerObject* cont1 = CreateNativeCaltanorContainerObject();
 			foreach (CaltanorPointObjectDotNet t in targetPoints)
@@ -1574,11 +1574,11 @@ namespace GarraTro
 			if (!m_Valid)
 				return 3550;
 			if (result == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (targetPoints == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (targetPoints.Count == 0)
-				return 3630;
+				return (int)ResultCodeDotNet.InvalidArguments;
 			result.m_UpdateContainers = true;
 			CaltanorContainerObject* cont1 = CreateNativeCaltanorContainerObject();
 			foreach (CaltanorPointObjectDotNet t in targetPoints)
@@ -1600,9 +1600,9 @@ namespace GarraTro
 			if (!m_Valid)
 				return 3550;
 			if (targetPoints == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (targetPoints.Count == 0)
-				return 3630;
+				return (int)ResultCodeDotNet.InvalidArguments;
 			m_UpdateContainers = true;
 			CaltanorContainerObject* cont1 = CreateNativeCaltanorContainerObject();
 			foreach (CaltanorPointObjectDotNet t in targetPoints)
@@ -1624,11 +1624,11 @@ namespace GarraTro
 			if (!m_Valid)
 				return 3550;
 			if (result == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (targetPoints == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (targetPoints.Count == 0)
-				return 3630;
+				return (int)ResultCodeDotNet.InvalidArguments;
 			result.m_UpdateContainers = true;
 			CaltanorContainerObject* cont1 = CreateNativeCaltanorContainerObject();
 			foreach (CaltanorPointObjectDotNet t in targetPoints)
@@ -1650,9 +1650,9 @@ namespace GarraTro
 			if (!m_Valid)
 				return 3550;
 			if (targetPoints == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (targetPoints.Count == 0)
-				return 3630;
+				return (int)ResultCodeDotNet.InvalidArguments;
 			m_UpdateContainers = true;
 			CaltanorContainerObject* cont1 = CreateNativeCaltanorContainerObject();
 			foreach (CaltanorPointObjectDotNet t in targetPoints)
@@ -1674,11 +1674,11 @@ namespace GarraTro
 			if (!m_Valid)
 				return 3550;
 			if (result == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (targetPoints == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (targetPoints.Count == 0)
-				return 3630;
+				return (int)ResultCodeDotNet.InvalidArguments;
 			result.m_UpdateContainers = true;
 			CaltanorContainerObject* cont1 = CreateNativeCaltanorContainerObject();
 			foreach (CaltanorPointObjectDotNet t in targetPoints)
@@ -1700,9 +1700,9 @@ namespace GarraTro
 			if (!m_Valid)
 				return 3550;
 			if (targetPoints == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (targetPoints.Count == 0)
-				return 3630;
+				return (int)ResultCodeDotNet.InvalidArguments;
 			m_UpdateContainers = true;
 			CaltanorContainerObject* cont1 = CreateNativeCaltanorContainerObject();
 			foreach (CaltanorPointObjectDotNet t in targetPoints)
@@ -1724,11 +1724,11 @@ namespace GarraTro
 			if (!m_Valid)
 				return 3550;
 			if (result == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (targetPoints == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (targetPoints.Count == 0)
-				return 3630;
+				return (int)ResultCodeDotNet.InvalidArguments;
 			result.m_UpdateContainers = true;
 			CaltanorContainerObject* cont1 = CreateNativeCaltanorContainerObject();
 			foreach (CaltanorPointObjectDotNet t in targetPoints)
@@ -1750,9 +1750,9 @@ namespace GarraTro
 			if (!m_Valid)
 				return 3550;
 			if (targetPoints == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (targetPoints.Count == 0)
-				return 3630;
+				return (int)ResultCodeDotNet.InvalidArguments;
 			m_UpdateContainers = true;
 			CaltanorContainerObject* cont1 = CreateNativeCaltanorContainerObject();
 			foreach (CaltanorPointObjectDotNet t in targetPoints)
@@ -1774,11 +1774,11 @@ namespace GarraTro
 			if (!m_Valid)
 				return 3550;
 			if (result == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (targetPoints == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (targetPoints.Count == 0)
-				return 3630;
+				return (int)ResultCodeDotNet.InvalidArguments;
 			result.m_UpdateContainers = true;
 			CaltanorContainerObject* cont1 = CreateNativeCaltanorContainerObject();
 			foreach (CaltanorPointObjectDotNet t in targetPoints)
@@ -1800,9 +1800,9 @@ namespace GarraTro
 			if (!m_Valid)
 				return 3550;
 			if (targetPoints == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (targetPoints.Count == 0)
-				return 3630;
+				return (int)ResultCodeDotNet.InvalidArguments;
 			m_UpdateContainers = true;
 			CaltanorContainerObject* cont1 = CreateNativeCaltanorContainerObject();
 			foreach (CaltanorPointObjectDotNet t in targetPoints)
@@ -1824,11 +1824,11 @@ namespace GarraTro
 			if (!m_Valid)
 				return 3550;
 			if (result == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (targetPoints == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (targetPoints.Count == 0)
-				return 3630;
+				return (int)ResultCodeDotNet.InvalidArguments;
 			result.m_UpdateContainers = true;
 			CaltanorContainerObject* cont1 = CreateNativeCaltanorContainerObject();
 			foreach (CaltanorPointObjectDotNet t in targetPoints)
@@ -1850,9 +1850,9 @@ namespace GarraTro
 			if (!m_Valid)
 				return 3550;
 			if (targetPoints == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (targetPoints.Count == 0)
-				return 3630;
+				return (int)ResultCodeDotNet.InvalidArguments;
 			m_UpdateContainers = true;
 			CaltanorContainerObject* cont1 = CreateNativeCaltanorContainerObject();
 			foreach (CaltanorPointObjectDotNet t in targetPoints)
@@ -1874,15 +1874,15 @@ namespace GarraTro
 			if (!m_Valid)
 				return 3550;
 			if (result == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (targetPoints == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (targetPoints.Count == 0)
-				return 3630;
+				return (int)ResultCodeDotNet.InvalidArguments;
 			if (toolSolid == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (referencePoint == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			result.m_UpdateContainers = true;
 			CaltanorContainerObject* cont1 = CreateNativeCaltanorContainerObject();
 			foreach (CaltanorPointObjectDotNet t in targetPoints)
@@ -1904,13 +1904,13 @@ namespace GarraTro
 			if (!m_Valid)
 				return 3550;
 			if (targetPoints == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (targetPoints.Count == 0)
-				return 3630;
+				return (int)ResultCodeDotNet.InvalidArguments;
 			if (toolSolid == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (referencePoint == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			m_UpdateContainers = true;
 			CaltanorContainerObject* cont1 = CreateNativeCaltanorContainerObject();
 			foreach (CaltanorPointObjectDotNet t in targetPoints)
@@ -1932,9 +1932,9 @@ namespace GarraTro
 			if (!m_Valid)
 				return 3550;
 			if (result == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (solid == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			result.m_UpdateContainers = true;
 			return Outlined.ModifyByBooleanOp(m_NativeCaltanorSolidObject, result.m_NativeCaltanorSolidObject, solid.m_NativeCaltanorSolidObject, (EnumBooleanOp)operation);
 		}
@@ -1944,7 +1944,7 @@ namespace GarraTro
 			if (!m_Valid)
 				return 3550;
 			if (solid == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			m_UpdateContainers = true;
 			return Outlined.ModifyByBooleanOp(m_NativeCaltanorSolidObject, solid.m_NativeCaltanorSolidObject, (EnumBooleanOp)operation);
 		}
@@ -1954,11 +1954,11 @@ namespace GarraTro
 			if (!m_Valid)
 				return 3550;
 			if (result == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (solids == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (solids.Count == 0)
-				return 3630;
+				return (int)ResultCodeDotNet.InvalidArguments;
 			result.m_UpdateContainers = true;
 			CaltanorContainerObject* cont1 = CreateNativeCaltanorContainerObject();
 			foreach (CaltanorSolidObjectDotNet t in solids)
@@ -1980,9 +1980,9 @@ namespace GarraTro
 			if (!m_Valid)
 				return 3550;
 			if (solids == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (solids.Count == 0)
-				return 3630;
+				return (int)ResultCodeDotNet.InvalidArguments;
 			m_UpdateContainers = true;
 			CaltanorContainerObject* cont1 = CreateNativeCaltanorContainerObject();
 			foreach (CaltanorSolidObjectDotNet t in solids)
@@ -2004,11 +2004,11 @@ namespace GarraTro
 			if (!m_Valid)
 				return 3550;
 			if (result == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (solids == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (solids.Count == 0)
-				return 3630;
+				return (int)ResultCodeDotNet.InvalidArguments;
 			result.m_UpdateContainers = true;
 			CaltanorContainerObject* cont1 = CreateNativeCaltanorContainerObject();
 			foreach (CaltanorSolidObjectDotNet t in solids)
@@ -2030,9 +2030,9 @@ namespace GarraTro
 			if (!m_Valid)
 				return 3550;
 			if (solids == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (solids.Count == 0)
-				return 3630;
+				return (int)ResultCodeDotNet.InvalidArguments;
 			m_UpdateContainers = true;
 			CaltanorContainerObject* cont1 = CreateNativeCaltanorContainerObject();
 			foreach (CaltanorSolidObjectDotNet t in solids)
@@ -2054,15 +2054,15 @@ namespace GarraTro
 			if (!m_Valid)
 				return 3550;
 			if (result1 == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (result2 == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (p1 == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (p2 == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (p3 == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			result1.m_UpdateContainers = true;
 			result2.m_UpdateContainers = true;
 			return Outlined.ModifyByPlaneCut(m_NativeCaltanorSolidObject, result1.m_NativeCaltanorSolidObject, result2.m_NativeCaltanorSolidObject, p1.m_NativeCaltanorPointObject, p2.m_NativeCaltanorPointObject, p3.m_NativeCaltanorPointObject);
@@ -2073,13 +2073,13 @@ namespace GarraTro
 			if (!m_Valid)
 				return 3550;
 			if (result == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (p1 == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (p2 == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (p3 == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			m_UpdateContainers = true;
 			result.m_UpdateContainers = true;
 			return Outlined.ModifyByPlaneCut(m_NativeCaltanorSolidObject, result.m_NativeCaltanorSolidObject, p1.m_NativeCaltanorPointObject, p2.m_NativeCaltanorPointObject, p3.m_NativeCaltanorPointObject);
@@ -2090,11 +2090,11 @@ namespace GarraTro
 			if (!m_Valid)
 				return 3550;
 			if (result1 == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (result2 == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (ucs == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			result1.m_UpdateContainers = true;
 			result2.m_UpdateContainers = true;
 			CaltanorSolidObject* resultObject2 = result2.m_NativeCaltanorSolidObject;
@@ -2106,9 +2106,9 @@ namespace GarraTro
 			if (!m_Valid)
 				return 3550;
 			if (result == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (ucs == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			m_UpdateContainers = true;
 			result.m_UpdateContainers = true;
 			return Outlined.ModifyByUcsCut(m_NativeCaltanorSolidObject, result.m_NativeCaltanorSolidObject, ucs.m_NativeCaltanorUcsObject);
@@ -2119,13 +2119,13 @@ namespace GarraTro
 			if (!m_Valid)
 				return 3550;
 			if (result1 == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (result2 == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (geoObjects == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (geoObjects.Count == 0)
-				return 3630;
+				return (int)ResultCodeDotNet.InvalidArguments;
 			result1.m_UpdateContainers = true;
 			result2.m_UpdateContainers = true;
 			CaltanorContainerObject* cont1 = CreateNativeCaltanorContainerObject();
@@ -2159,11 +2159,11 @@ namespace GarraTro
 			if (!m_Valid)
 				return 3550;
 			if (result == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (geoObjects == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (geoObjects.Count == 0)
-				return 3630;
+				return (int)ResultCodeDotNet.InvalidArguments;
 			m_UpdateContainers = true;
 			result.m_UpdateContainers = true;
 			CaltanorContainerObject* cont1 = CreateNativeCaltanorContainerObject();
@@ -2197,11 +2197,11 @@ namespace GarraTro
 			if (!m_Valid)
 				return 3550;
 			if (result == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (geoObjects == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (geoObjects.Count == 0)
-				return 3630;
+				return (int)ResultCodeDotNet.InvalidArguments;
 			result.m_UpdateContainers = true;
 			CaltanorContainerObject* cont1 = CreateNativeCaltanorContainerObject();
 			foreach (object obj in geoObjects)
@@ -2236,9 +2236,9 @@ namespace GarraTro
 			if (!m_Valid)
 				return 3550;
 			if (geoObjects == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			if (geoObjects.Count == 0)
-				return 3630;
+				return (int)ResultCodeDotNet.InvalidArguments;
 			m_UpdateContainers = true;
 			CaltanorContainerObject* cont1 = CreateNativeCaltanorContainerObject();
 			foreach (object obj in geoObjects)
