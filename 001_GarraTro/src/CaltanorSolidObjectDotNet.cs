@@ -221,7 +221,7 @@ namespace GarraTro
 		public unsafe bool DrawByFaces
 		{
 			[return: MarshalAs(UnmanagedType.U1)] get { return m_Valid && m_NativeCaltanorSolidObject->DrawByFaces; }
-			[param: MarshalAs(UnmanagedType.U1)] set
+			set
 			{
 				if (m_Valid)
 					m_NativeCaltanorSolidObject->DrawByFaces = value;
@@ -608,7 +608,7 @@ namespace GarraTro
 			return !m_Valid ? 3550 : Outlined.CaltanorSolidUpdateMapping(m_NativeCaltanorSolidObject);
 		}
 
-		public unsafe int UpdateFaceSettings([MarshalAs(UnmanagedType.U1)] bool overrideFixedFaceColors)
+		public unsafe int UpdateFaceSettings(bool overrideFixedFaceColors)
 		{
 			return !m_Valid ? 3550 : Outlined.CaltanorSolidUpdateFaceSettings(m_NativeCaltanorSolidObject, overrideFixedFaceColors);
 		}
@@ -1035,7 +1035,7 @@ namespace GarraTro
 			return Outlined.DefineAsResultFromBooleanOp(m_NativeCaltanorSolidObject, solid1.m_NativeCaltanorSolidObject, solid2.m_NativeCaltanorSolidObject, (EnumBooleanOp)operation);
 		}
 
-		public unsafe int DefineAsSolidProfileSweep(CaltanorUcsObjectDotNet currentCs, ArrayList geoObjectsBound, ArrayList geoObjectsDirection, [MarshalAs(UnmanagedType.U1)] bool contact, [MarshalAs(UnmanagedType.U1)] bool correction)
+		public unsafe int DefineAsSolidProfileSweep(CaltanorUcsObjectDotNet currentCs, ArrayList geoObjectsBound, ArrayList geoObjectsDirection, bool contact, bool correction)
 		{
 			if (!m_Valid)
 				return 3550;
@@ -1097,7 +1097,7 @@ namespace GarraTro
 			return num;
 		}
 
-		public unsafe int DefineAsSimpleHelix(CaltanorUcsObjectDotNet currentCs, ArrayList geoObjects, double numWindings, double slope, double draftAngle, [MarshalAs(UnmanagedType.U1)] bool tangential, [MarshalAs(UnmanagedType.U1)] bool switchDir)
+		public unsafe int DefineAsSimpleHelix(CaltanorUcsObjectDotNet currentCs, ArrayList geoObjects, double numWindings, double slope, double draftAngle, bool tangential, bool switchDir)
 		{
 			if (!m_Valid)
 				return 3550;
@@ -1132,7 +1132,7 @@ namespace GarraTro
 			return num;
 		}
 
-		public unsafe int DefineAsVariableHelix(CaltanorUcsObjectDotNet currentCs, ArrayList geoObjects, double numWindings1, double slope1, double numWindings2, double slope2, double numWindings3, double slope3, double radius, double draftAngle, [MarshalAs(UnmanagedType.U1)] bool tangential, [MarshalAs(UnmanagedType.U1)] bool switchDir)
+		public unsafe int DefineAsVariableHelix(CaltanorUcsObjectDotNet currentCs, ArrayList geoObjects, double numWindings1, double slope1, double numWindings2, double slope2, double numWindings3, double slope3, double radius, double draftAngle, bool tangential, bool switchDir)
 		{
 			if (!m_Valid)
 				return 3550;
@@ -2275,7 +2275,7 @@ namespace GarraTro
 			return Outlined.ClearAllDisplayLists(m_NativeCaltanorSolidObject);
 		}
 
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		protected override void Dispose(bool disposing)
 		{
 			try
 			{

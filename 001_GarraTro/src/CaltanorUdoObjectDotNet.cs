@@ -377,7 +377,7 @@ namespace GarraTro
 			}
 		}
 
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool t)
+		protected override void Dispose(bool t)
 		{
 			if (t)
 			{

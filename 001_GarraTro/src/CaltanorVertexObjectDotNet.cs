@@ -122,7 +122,7 @@ namespace GarraTro
             return NativeMethods.DrawVertexF(this.m_NativeCaltanorVertexObject, unitSize);
         }
 
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        protected override void Dispose(bool disposing)
         {
             if (disposing)
             {

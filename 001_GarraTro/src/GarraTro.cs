@@ -118,7 +118,7 @@ namespace GarraTro
 			}
 		}
 
-		protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		protected virtual unsafe void Dispose(bool disposing)
 		{
 			if (disposing == true)
 			{
@@ -350,7 +350,7 @@ namespace GarraTro
 			Interop.PopColorVisualObjectDotNetWrapper(m_NativeCaltanorVisualObject);
 		}
 
-		protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		protected virtual unsafe void Dispose(bool disposing)
 		{
 			if (disposing == true)
 			{
@@ -578,7 +578,7 @@ namespace GarraTro
 			boundaryCenterPoint.Z = centerPointAsNativeObject->_z;
 		}
 
-		protected override unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		protected override unsafe void Dispose(bool disposing)
 		{
 			if (disposing == true)
 			{

@@ -863,7 +863,7 @@ namespace GarraTro
         /// <summary>
         /// Calculate the display arrays
         /// </summary>
-        public unsafe int CalculateDisplay([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool createDisplayArrays)
+        public unsafe int CalculateDisplay(bool createDisplayArrays)
         {
             return Module1.akx(m_NativeCaltanorFaceObject, createDisplayArrays);
         }
