@@ -22,20 +22,20 @@ namespace GarraTro
 		private unsafe void ClearContainers()
 		{
 			// Set all containers natives to zero
-			foreach (CaltanorFaceObjectDotNet t in faceContainer)
+			foreach (CaltanorFaceObjectDotNet face in faceContainer)
 			{
-				if (t != null)
-					t.m_NativeCaltanorFaceObject = null;
+				if (face != null)
+					face.m_NativeCaltanorFaceObject = null;
 			}
-			foreach (CaltanorEdgeObjectDotNet t in edgeContainer)
+			foreach (CaltanorEdgeObjectDotNet edge in edgeContainer)
 			{
-				if (t != null)
-					t.m_NativeCaltanorEdgeObject = null;
+				if (edge != null)
+					edge.m_NativeCaltanorEdgeObject = null;
 			}
-			foreach (CaltanorVertexObjectDotNet t in vertexContainer)
+			foreach (CaltanorVertexObjectDotNet vertex in vertexContainer)
 			{
-				if (t != null)
-					t.m_NativeCaltanorVertexObject = null;
+				if (vertex != null)
+					vertex.m_NativeCaltanorVertexObject = null;
 			}
 			faceContainer.Clear();
 			edgeContainer.Clear();
@@ -59,9 +59,9 @@ namespace GarraTro
 				CaltanorFaceObject* tmpFace = (CaltanorFaceObject*)Outlined.CaltanorContainerObjectCurrentObject(tmpFacesContainer);
 				if (tmpFace != null)
 				{
-					CaltanorFaceObjectDotNet t = new CaltanorFaceObjectDotNet(tmpFace);
-					t.m_Solid = this;
-					faceContainer.Add(t);
+					CaltanorFaceObjectDotNet face = new CaltanorFaceObjectDotNet(tmpFace);
+					face.m_Solid = this;
+					faceContainer.Add(face);
 				}
 				Outlined.CaltanorContainerObjectNext(tmpFacesContainer);
 			}
@@ -74,9 +74,9 @@ namespace GarraTro
 				CaltanorEdgeObject* tmpEdge = (CaltanorEdgeObject*)Outlined.CaltanorContainerObjectCurrentObject(tmpEdgesContainer);
 				if (tmpEdge != null)
 				{
-					CaltanorEdgeObjectDotNet t = new CaltanorEdgeObjectDotNet(tmpEdge);
-					t.m_Solid = this;
-					edgeContainer.Add(t);
+					CaltanorEdgeObjectDotNet edge = new CaltanorEdgeObjectDotNet(tmpEdge);
+					edge.m_Solid = this;
+					edgeContainer.Add(edge);
 				}
 				Outlined.CaltanorContainerObjectNext(tmpEdgesContainer);
 			}
@@ -89,9 +89,9 @@ namespace GarraTro
 				CaltanorVertexObject* tmpVertex = (CaltanorVertexObject*)Outlined.CaltanorContainerObjectCurrentObject(tmpVerticesContainer);
 				if (tmpVertex != null)
 				{
-					CaltanorVertexObjectDotNet t = new CaltanorVertexObjectDotNet(tmpVertex);
-					t.m_Solid = this;
-					vertexContainer.Add(t);
+					CaltanorVertexObjectDotNet vertex = new CaltanorVertexObjectDotNet(tmpVertex);
+					vertex.m_Solid = this;
+					vertexContainer.Add(vertex);
 				}
 				Outlined.CaltanorContainerObjectNext(tmpVerticesContainer);
 			}
@@ -100,16 +100,16 @@ namespace GarraTro
 		private static unsafe CaltanorContainerObject* CreateNativeCaltanorContainerObject()
 		{
 			//create new native container & cleanup if exception
-			CaltanorContainerObject* tmp = (CaltanorContainerObject*)Outlined.@new(8U);
+			CaltanorContainerObject* newObject = (CaltanorContainerObject*)Outlined.@new(8U);
 			try
 			{
-				return tmp != null
-					? Outlined.CaltanorContainerObject(tmp)
+				return newObject != null
+					? Outlined.CaltanorContainerObject(newObject)
 					: (CaltanorContainerObject*)null;
 			}
 			catch
 			{
-				Outlined.delete(tmp);
+				Outlined.delete(newObject);
 				throw;
 			}
 		}
@@ -161,17 +161,17 @@ namespace GarraTro
 					return;
 
 				//now create solid from modeller & cleanup if exception
-				CaltanorSolidObject* tmp = (CaltanorSolidObject*)Outlined.@new(680U);
+				CaltanorSolidObject* newObject = (CaltanorSolidObject*)Outlined.@new(680U);
 				try
 				{
 					//create new solid
-					m_NativeCaltanorSolidObject = tmp != null
-						? Outlined.CaltanorSolidObject(tmp, modeller.m_NativeCaltanorModellerInterface, precision)
+					m_NativeCaltanorSolidObject = newObject != null
+						? Outlined.CaltanorSolidObject(newObject, modeller.m_NativeCaltanorModellerInterface, precision)
 						: (CaltanorSolidObject*)null;
 				}
 				catch
 				{
-					Outlined.delete(tmp);
+					Outlined.delete(newObject);
 					throw;
 				}
 
@@ -194,11 +194,11 @@ namespace GarraTro
 			//destroy native solid
 			if (!m_NativeObjectIsReferenced)
 			{
-				CaltanorSolidObject* t = m_NativeCaltanorSolidObject;
-				if (t != null)
+				CaltanorSolidObject* nativeSolid = m_NativeCaltanorSolidObject;
+				if (nativeSolid != null)
 				{
-					Outlined.CaltanorSolidObjectCleanUp(t);
-					Outlined.delete(t);
+					Outlined.CaltanorSolidObjectCleanUp(nativeSolid);
+					Outlined.delete(nativeSolid);
 				}
 			}
 
@@ -545,10 +545,10 @@ namespace GarraTro
 			{
 				if (m_Valid)
 				{
-					CALTANOR_POINT_STRUCT_REC* tmp = Outlined.GetTextureProjectionDir(m_NativeCaltanorSolidObject);
-					tmp->X = value.X;
-					tmp->Y = value.Y;
-					tmp->Z = value.Z;
+					CALTANOR_POINT_STRUCT_REC* rec = Outlined.GetTextureProjectionDir(m_NativeCaltanorSolidObject);
+					rec->X = value.X;
+					rec->Y = value.Y;
+					rec->Z = value.Z;
 				}
 			}
 		}
