@@ -202,8 +202,8 @@ namespace GarraTro
 				}
 			}
 
-			m_NativeCaltanorSolidObject = (CaltanorSolidObject*)null;
-			m_NativeCaltanorGeoObject = (CaltanorGeoObject*)null;
+			m_NativeCaltanorSolidObject = null;
+			m_NativeCaltanorGeoObject = null;
 		}
 
 		public unsafe void DeleteOpenGLRessources()
@@ -2097,8 +2097,7 @@ namespace GarraTro
 				return (int)ResultCodeDotNet.MissingArgument;
 			result1.m_UpdateContainers = true;
 			result2.m_UpdateContainers = true;
-			CaltanorSolidObject* resultObject2 = result2.m_NativeCaltanorSolidObject;
-			return Outlined.ModifyByUcsCut(m_NativeCaltanorSolidObject, result1.m_NativeCaltanorSolidObject, resultObject2, ucs.m_NativeCaltanorUcsObject);
+			return Outlined.ModifyByUcsCut(m_NativeCaltanorSolidObject, result1.m_NativeCaltanorSolidObject, result2.m_NativeCaltanorSolidObject, ucs.m_NativeCaltanorUcsObject);
 		}
 
 		public unsafe int ModifyByUcsCut(CaltanorSolidObjectDotNet result, CaltanorUcsObjectDotNet ucs)
