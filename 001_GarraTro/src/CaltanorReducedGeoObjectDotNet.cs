@@ -152,13 +152,11 @@ namespace GarraTro
 		{
 			if (!this.m_NativeObjectIsReferenced)
 			{
-				CaltanorReducedGeoObject* target;
 				CaltanorReducedGeoObject* current = this.m_NativeCaltanorReducedGeoObject;
 				if (current != null)
 				{
-					target = current;
-					Module1.bas(target);
-					Module1.delete((void*)target);
+					Module1.bas(current);
+					Module1.delete(current);
 				}
 			}
 			this.m_NativeCaltanorReducedGeoObject = null;
@@ -186,9 +184,9 @@ namespace GarraTro
 			}
 		}
 
-		protected override void Dispose(bool t)
+		protected override void Dispose(bool disposing)
 		{
-			if (t)
+			if (disposing)
 			{
 				try
 				{

@@ -332,13 +332,11 @@ namespace GarraTro
 		{
 			if (!this.m_NativeObjectIsReferenced)
 			{
-				CaltanorUdoObject* target;
 				CaltanorUdoObject* current = this.m_NativeCaltanorUdoObject;
 				if (current != null)
 				{
-					target = current;
-					Module1.bgl(target);
-					Module1.delete((void*)target);
+					Module1.bgl(current);
+					Module1.delete(current);
 				}
 			}
 			this.m_NativeCaltanorUdoObject = null;
@@ -377,9 +375,9 @@ namespace GarraTro
 			}
 		}
 
-		protected override void Dispose(bool t)
+		protected override void Dispose(bool disposing)
 		{
-			if (t)
+			if (disposing)
 			{
 				try
 				{

@@ -27,18 +27,18 @@ namespace GarraTro
         {
             unsafe
             {
-                bool flag = false;
+                bool constructed = false;
                 try
                 {
                     this.m_NativeCaltanorVertexObject = nativeVertexObject;
                     this.m_NativeObjectIsReferenced = true;
                     this.m_Solid = null;
                     InitGeoObject((CaltanorGeoObject*)nativeVertexObject);
-                    flag = true;
+                    constructed = true;
                 }
                 finally
                 {
-                    if (!flag)
+                    if (!constructed)
                     {
                         base.Dispose(true);
                     }
@@ -58,12 +58,11 @@ namespace GarraTro
         {
             if (!this.m_NativeObjectIsReferenced)
             {
-                CaltanorVertexObject* item = this.m_NativeCaltanorVertexObject;
-                if (item != null)
+                CaltanorVertexObject* nativeVertex = this.m_NativeCaltanorVertexObject;
+                if (nativeVertex != null)
                 {
-                    CaltanorVertexObject* pCaltanorVertexObject_1 = item;
-                    NativeMethods.CaltanorVertexObjectDestructF(pCaltanorVertexObject_1);
-                    NativeMethods.CaltanorDeleteF(pCaltanorVertexObject_1);
+                    NativeMethods.CaltanorVertexObjectDestructF(nativeVertex);
+                    NativeMethods.CaltanorDeleteF(nativeVertex);
                 }
             }
             this.m_NativeCaltanorVertexObject = null;
