@@ -13,21 +13,20 @@ internal partial class Module1
 	internal static unsafe LinkedListRec* CreateLinkedList()
 	{
 		// On allocation failure the caller gets a null pointer instead of a record.
-		LinkedListRec* array = (LinkedListRec*)malloc(16U);
+		LinkedListRec* list = (LinkedListRec*)malloc(16U);
 		LinkedListRec* result;
-		if (array == null)
+		if (list == null)
 		{
-			System.IntPtr zero = System.IntPtr.Zero;
-			result = (LinkedListRec*)((void*)zero);
+			result = (LinkedListRec*)System.IntPtr.Zero;
 		}
 		else
 		{
 			// No head and a zero count are what PositionInListAbsolut treats as an empty list.
-			array->head_fd = 0;
-			array->cur_fd = 0;
-			array->type_fd = 0;
-			array->itemNumber_fd = 0;
-			result = array;
+			list->head_fd = 0;
+			list->cur_fd = 0;
+			list->type_fd = 0;
+			list->itemNumber_fd = 0;
+			result = list;
 		}
 		return result;
 	}
@@ -75,13 +74,13 @@ internal partial class Module1
 		}
 		if (2U <= Pos)
 		{
-			uint num = Pos - 1U;
+			uint steps = Pos - 1U;
 			do
 			{
 				result = PositionInList(list, ListPosition.Forward);
-				num -= 1U;
+				steps -= 1U;
 			}
-			while (num > 0U);
+			while (steps > 0U);
 		}
 		return result;
 	}
@@ -94,22 +93,22 @@ internal partial class Module1
 	internal static unsafe int ConvertUtf8ToWideChar(sbyte* utf8, char* wcharString, int wcharLen)
 	{
 		// A null buffer with length 0 asks only for the needed length, terminator included.
-		int num = MultiByteToWideChar(65001U, 0U, utf8, -1, null, 0);
-		if (num > wcharLen)
+		int length = MultiByteToWideChar(65001U, 0U, utf8, -1, null, 0);
+		if (length > wcharLen)
 		{
 			// The whole text is converted, then cut: for example, needing 10 with wcharLen 8 gives 7
 			// characters and the terminator.
-			char[] whole = new char[num];
+			char[] whole = new char[length];
 			fixed (char* all = whole)
 			{
-				MultiByteToWideChar(65001U, 0U, utf8, -1, all, num);
+				MultiByteToWideChar(65001U, 0U, utf8, -1, all, length);
 			}
-			num = wcharLen - 1;
-			Marshal.Copy(whole, 0, (IntPtr)wcharString, num);
-			wcharString[num] = '\0';
+			length = wcharLen - 1;
+			Marshal.Copy(whole, 0, (IntPtr)wcharString, length);
+			wcharString[length] = '\0';
 			return 0;
 		}
-		MultiByteToWideChar(65001U, 0U, utf8, -1, wcharString, num);
+		MultiByteToWideChar(65001U, 0U, utf8, -1, wcharString, length);
 		return 0;
 	}
 
