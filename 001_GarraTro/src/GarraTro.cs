@@ -58,12 +58,12 @@ namespace GarraTro
 
 		public unsafe CaltanorModellerInterfaceDotNet()
 		{
-			CaltanorModellerInterface* localnativeCaltanorModellerInterface = (CaltanorModellerInterface*)Interop.native_new(sizeof(CaltanorModellerInterface));
+			CaltanorModellerInterface* newObject = (CaltanorModellerInterface*)Interop.native_new(sizeof(CaltanorModellerInterface));
 			try
 			{
-				if (localnativeCaltanorModellerInterface != null)
+				if (newObject != null)
 				{
-					m_NativeCaltanorModellerInterface = Interop.CaltanorModellerInterface_DotNetConstructor(localnativeCaltanorModellerInterface);
+					m_NativeCaltanorModellerInterface = Interop.CaltanorModellerInterface_DotNetConstructor(newObject);
 				}
 				else
 				{
@@ -72,7 +72,7 @@ namespace GarraTro
 			}
 			catch (Exception)
 			{
-				Interop.native_delete(localnativeCaltanorModellerInterface);
+				Interop.native_delete(newObject);
 				throw;
 			}
 			m_NativeObjectIsReferenced = false;
@@ -192,10 +192,10 @@ namespace GarraTro
 		{
 			get
 			{
-				uint l = m_NativeCaltanorVisualObject->_layer;
-				if (l != 0)
+				uint layer = m_NativeCaltanorVisualObject->_layer;
+				if (layer != 0)
 				{
-					return new CaltanorLayerObjectDotNet(l);
+					return new CaltanorLayerObjectDotNet(layer);
 				}
 				else
 				{
