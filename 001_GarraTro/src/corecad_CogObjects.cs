@@ -245,9 +245,9 @@ namespace GarraTro
         {
             get
             {
-                CaltanorComponentObject* var = Module1.ahd(m_NativeCaltanorComponentObject);
-                if (var != null)
-                    return new CaltanorComponentObjectDotNet(var);
+                CaltanorComponentObject* topComponent = Module1.ahd(m_NativeCaltanorComponentObject);
+                if (topComponent != null)
+                    return new CaltanorComponentObjectDotNet(topComponent);
                 return null;
             }
         }
@@ -259,9 +259,9 @@ namespace GarraTro
         {
             get
             {
-                CaltanorComponentObject* var = Module1.ahf(m_NativeCaltanorComponentObject);
-                if (var != null)
-                    return new CaltanorComponentObjectDotNet(var);
+                CaltanorComponentObject* parentComponent = Module1.ahf(m_NativeCaltanorComponentObject);
+                if (parentComponent != null)
+                    return new CaltanorComponentObjectDotNet(parentComponent);
                 return null;
             }
         }
@@ -328,32 +328,32 @@ namespace GarraTro
 
         public unsafe CaltanorComponentPositionInfoDotNet()
         {
-            CaltanorComponentPositionInfo* temp;
-            CaltanorComponentPositionInfo* nativeComponentPositionInfoObject;
+            CaltanorComponentPositionInfo* newObject;
+            CaltanorComponentPositionInfo* constructedObject;
 
-            temp = (CaltanorComponentPositionInfo*)Module1.@new(12);
-            bool run_gen_code = false;
+            newObject = (CaltanorComponentPositionInfo*)Module1.@new(12);
+            bool constructed = false;
             try
             {
-                if (temp != (CaltanorComponentPositionInfo*)0)
+                if (newObject != null)
                 {
-                    nativeComponentPositionInfoObject = Module1.ahi(temp);
-                    run_gen_code = true;
+                    constructedObject = Module1.ahi(newObject);
+                    constructed = true;
                 }
                 else
                 {
-                    nativeComponentPositionInfoObject = (CaltanorComponentPositionInfo*)0;
-                    run_gen_code = true;
+                    constructedObject = null;
+                    constructed = true;
                 }
             }
             finally
             {
-                if (!run_gen_code)
+                if (!constructed)
                 {
-                    Module1.delete((void*)temp);
+                    Module1.delete(newObject);
                 }
             }
-            this.m_NativeCaltanorComponentPositionInfoObject = nativeComponentPositionInfoObject;
+            this.m_NativeCaltanorComponentPositionInfoObject = constructedObject;
             this.m_NativeObjectIsReferenced = false;
         }
 
@@ -699,31 +699,31 @@ namespace GarraTro
         /// </summary>
         public unsafe CaltanorTriangStructDotNet[] RetrieveTriangleArray()
         {
-            CaltanorTriangRec* ptrFloatArray = Module1.alc(m_NativeCaltanorFaceObject);
+            CaltanorTriangRec* ptrTriangArray = Module1.alc(m_NativeCaltanorFaceObject);
             uint num = Module1.ali(m_NativeCaltanorFaceObject);
-            if (ptrFloatArray != null && num != 0)
+            if (ptrTriangArray != null && num != 0)
             {
-                CaltanorTriangStructDotNet[] l_FloatArray = new CaltanorTriangStructDotNet[num];
+                CaltanorTriangStructDotNet[] l_TriangArray = new CaltanorTriangStructDotNet[num];
                 uint currCount = 0;
                 if (0 < num)
                 {
-                    uint* ptrCurrFlt = (uint*)ptrFloatArray + 2;
+                    uint* ptrCurrIndex = (uint*)ptrTriangArray + 2;
 
                     // optimized movement through array
                     do
                     {
                         CaltanorTriangStructDotNet ts = new CaltanorTriangStructDotNet();
-                        ts.Indices[0] = *(ptrCurrFlt - 2);
-                        ts.Indices[1] = *(ptrCurrFlt - 1);
-                        ts.Indices[2] = *ptrCurrFlt;
-                        ts.FacetNormalIndex = *(ptrCurrFlt + 1);
-                        l_FloatArray[currCount] = ts;
+                        ts.Indices[0] = *(ptrCurrIndex - 2);
+                        ts.Indices[1] = *(ptrCurrIndex - 1);
+                        ts.Indices[2] = *ptrCurrIndex;
+                        ts.FacetNormalIndex = *(ptrCurrIndex + 1);
+                        l_TriangArray[currCount] = ts;
                         currCount++;
-                        ptrCurrFlt += 4;
+                        ptrCurrIndex += 4;
                     }
                     while (currCount < num);
                 }
-                return l_FloatArray;
+                return l_TriangArray;
             }
             return null;
         }
@@ -828,25 +828,25 @@ namespace GarraTro
             get
             {
                 CaltanorPointStructDotNet ret;
-                CALTANOR_POINT_STRUCT_REC* var = Module1.alv(m_NativeCaltanorFaceObject);
-                if (var == null)
+                CALTANOR_POINT_STRUCT_REC* direction = Module1.alv(m_NativeCaltanorFaceObject);
+                if (direction == null)
                     return null;
                 ret = new CaltanorPointStructDotNet();
-                ret.X = (*(double*)var);
-                ret.Y = (*(double*)((byte*)var + 8));
-                ret.Z = (*(double*)((byte*)var + 16));
+                ret.X = (*(double*)direction);
+                ret.Y = (*(double*)((byte*)direction + 8));
+                ret.Z = (*(double*)((byte*)direction + 16));
                 return ret;
             }
             set
             {
                 if (value != null)
                 {
-                    CALTANOR_POINT_STRUCT_REC* var = Module1.alv(m_NativeCaltanorFaceObject);
-                    if (var != null)
+                    CALTANOR_POINT_STRUCT_REC* direction = Module1.alv(m_NativeCaltanorFaceObject);
+                    if (direction != null)
                     {
-                        *(double*)var = value.X;
-                        *(double*)((byte*)var + 8) = value.Y;
-                        *(double*)((byte*)var + 16) = value.Z;
+                        *(double*)direction = value.X;
+                        *(double*)((byte*)direction + 8) = value.Y;
+                        *(double*)((byte*)direction + 16) = value.Z;
                     }
                 }
             }
