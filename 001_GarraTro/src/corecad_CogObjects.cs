@@ -217,7 +217,7 @@ namespace GarraTro
             if (!m_NativeObjectIsReferenced)
             {
                 CaltanorComponentObject* ptrCaltanorComponent = this.m_NativeCaltanorComponentObject;
-                if (ptrCaltanorComponent != (((void*)0)))
+                if (ptrCaltanorComponent != null)
                 {
                     Module1.ahc(ptrCaltanorComponent);
                     Module1.delete((void*)ptrCaltanorComponent);
@@ -362,7 +362,7 @@ namespace GarraTro
             if (!(this.m_NativeObjectIsReferenced))
             {
                 CaltanorComponentPositionInfo* ptrCaltanorComponentPositionInfoObject = this.m_NativeCaltanorComponentPositionInfoObject;
-                if (ptrCaltanorComponentPositionInfoObject != (((void*)0)))
+                if (ptrCaltanorComponentPositionInfoObject != null)
                 {
                     Module1.ahj(ptrCaltanorComponentPositionInfoObject);
                     Module1.delete((void*)ptrCaltanorComponentPositionInfoObject);
@@ -377,7 +377,7 @@ namespace GarraTro
             if (!(this.m_NativeObjectIsReferenced))
             {
                 CaltanorComponentPositionInfo* ptrCaltanorComponentPositionInfoObject = this.m_NativeCaltanorComponentPositionInfoObject;
-                if (ptrCaltanorComponentPositionInfoObject != (((void*)0)))
+                if (ptrCaltanorComponentPositionInfoObject != null)
                 {
                     Module1.ahj(ptrCaltanorComponentPositionInfoObject);
                     Module1.delete((void*)ptrCaltanorComponentPositionInfoObject);
@@ -409,7 +409,7 @@ namespace GarraTro
                 if (!(this.m_NativeObjectIsReferenced))
                 {
                     CaltanorComponentPositionInfo* ptrCaltanorComponentPositionInfoObject = this.m_NativeCaltanorComponentPositionInfoObject;
-                    if (ptrCaltanorComponentPositionInfoObject != (((void*)0)))
+                    if (ptrCaltanorComponentPositionInfoObject != null)
                     {
                         Module1.ahj(ptrCaltanorComponentPositionInfoObject);
                         Module1.delete((void*)ptrCaltanorComponentPositionInfoObject);
@@ -486,7 +486,7 @@ namespace GarraTro
             if (!(this.m_NativeObjectIsReferenced))
             {
                 CaltanorFaceObject* ptrCaltanorFaceObject = this.m_NativeCaltanorFaceObject;
-                if (ptrCaltanorFaceObject != (((void*)0)))
+                if (ptrCaltanorFaceObject != null)
                 {
                     Module1.akv(ptrCaltanorFaceObject);
                     Module1.delete((void*)ptrCaltanorFaceObject);
@@ -962,7 +962,7 @@ namespace GarraTro
             if (!(this.m_NativeObjectIsReferenced))
             {
                 CaltanorEdgeObject* ptrCaltanorEdgeObject = this.m_NativeCaltanorEdgeObject;
-                if (ptrCaltanorEdgeObject != (((void*)0)))
+                if (ptrCaltanorEdgeObject != null)
                 {
                     Module1.akr(ptrCaltanorEdgeObject);
                     Module1.delete((void*)ptrCaltanorEdgeObject);
