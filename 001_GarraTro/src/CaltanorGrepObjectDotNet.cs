@@ -10,17 +10,17 @@ namespace GarraTro
 
         public unsafe CaltanorGrepObjectDotNet(CaltanorGrepObject* nativeGrepObject)
         {
-            bool flag = false;
+            bool noException = false;
             try
             {
                 this.m_NativeCaltanorGrepObject = nativeGrepObject;
                 this.m_NativeObjectIsReferenced = true;
                 this.InitGeoObject((CaltanorGeoObject*) nativeGrepObject);
-                flag = true;
+                noException = true;
             }
             finally
             {
-                if (!flag)
+                if (!noException)
                 {
                     base.Dispose(true);
                 }

@@ -18,18 +18,18 @@ public class CaltanorMeshElementObjectDotNet : CaltanorGeoObjectDotNet
 
 	public unsafe CaltanorMeshElementObjectDotNet(CaltanorMeshObjectDotNet father, CaltanorMeshElementObject* nativeMeshElementObject)
 	{
-		bool flag = false;
+		bool noException = false;
 		try
 		{
 			m_NativeCaltanorMeshElementObject = nativeMeshElementObject;
 			m_NativeObjectIsReferenced = true;
 			m_Mesh = father;
 			InitGeoObject((CaltanorGeoObject*)nativeMeshElementObject);
-			flag = true;
+			noException = true;
 		}
 		finally
 		{
-			if (!flag)
+			if (!noException)
 			{
 				base.Dispose(true);
 			}

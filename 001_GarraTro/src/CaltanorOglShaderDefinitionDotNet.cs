@@ -67,27 +67,27 @@ namespace GarraTro
         /// </summary>
         public unsafe CaltanorOglShaderDefinitionDotNet()
         {
-            CaltanorOglShaderDefinition* item = (CaltanorOglShaderDefinition*)NativeMethods.CaltanorNewF(172);
+            CaltanorOglShaderDefinition* newObject = (CaltanorOglShaderDefinition*)NativeMethods.CaltanorNewF(172);
             CaltanorOglShaderDefinition* pCaltanorOglShaderDefinition;
-            bool flag = false;
+            bool constructed = false;
 
             try
             {
-                if (item != null)
+                if (newObject != null)
                 {
-                    pCaltanorOglShaderDefinition = NativeMethods.CaltanorOglShaderDefinitionF(item);
-                    flag = true;
+                    pCaltanorOglShaderDefinition = NativeMethods.CaltanorOglShaderDefinitionF(newObject);
+                    constructed = true;
                 }
                 else
                 {
                     pCaltanorOglShaderDefinition = null;
-                    flag = true;
+                    constructed = true;
                 }
             }
             finally
             {
-                if (!flag)
-                    NativeMethods.CaltanorDeleteF(item);
+                if (!constructed)
+                    NativeMethods.CaltanorDeleteF(newObject);
             }
 
             this.m_NativeCaltanorOglShaderDefinition = pCaltanorOglShaderDefinition;

@@ -83,18 +83,18 @@ public class CaltanorOglShaderDotNet : IDisposable
 		if (shaderDefinition != null)
 		{
 			m_ShaderDefinition = shaderDefinition;
-			CaltanorOglShader* ptr = (CaltanorOglShader*)(void*)CaltanorBase.@new(28u);
-			CaltanorOglShader* ptr2;
+			CaltanorOglShader* newObject = (CaltanorOglShader*)(void*)CaltanorBase.@new(28u);
+			CaltanorOglShader* constructedObject;
 			try
 			{
-				ptr2 = ((ptr != null) ? awu(ptr, (CaltanorOglShaderDefinition*)(void*)shaderDefinition.m_NativeCaltanorOglShaderDefinition) : null);
+				constructedObject = ((newObject != null) ? awu(newObject, (CaltanorOglShaderDefinition*)(void*)shaderDefinition.m_NativeCaltanorOglShaderDefinition) : null);
 			}
 			catch
 			{
-				CaltanorBase.delete(ptr);
+				CaltanorBase.delete(newObject);
 				throw;
 			}
-			m_NativeCaltanorOglShader = ptr2;
+			m_NativeCaltanorOglShader = constructedObject;
 			m_NativeObjectIsReferenced = false;
 		}
 	}

@@ -19,17 +19,17 @@ namespace GarraTro
         /// <param name="nativeUiButtonObject">Pointer on native CaltanorUiButtonObject structure.</param> 
         public unsafe CaltanorUiButtonObjectDotNet(CaltanorUiButtonObject* nativeUiButtonObject)
         {
-            bool flag = false;
+            bool noException = false;
             try
             {
                 this.m_NativeCaltanorUiButtonObject = nativeUiButtonObject;
                 this.m_NativeObjectIsReferenced = true;
                 InitUiControlObject((CaltanorUiControlObject*)nativeUiButtonObject);
-                flag = true;
+                noException = true;
             }
             finally
             {
-                if (!flag)
+                if (!noException)
                     base.Dispose(true);
             }
         }
@@ -44,38 +44,38 @@ namespace GarraTro
         {
             unsafe
             {
-                bool flag = false;
+                bool noException = false;
                 try
                 {
                     CaltanorUiButtonObject* pCaltanorUiButtonObject;
-                    CaltanorUiButtonObject* item = (CaltanorUiButtonObject*)NativeMethods.CaltanorNewF(0xe8);
-                    bool flag2 = false;
+                    CaltanorUiButtonObject* newObject = (CaltanorUiButtonObject*)NativeMethods.CaltanorNewF(0xe8);
+                    bool constructed = false;
                     try
                     {
-                        if (item != null)
+                        if (newObject != null)
                         {
-                            pCaltanorUiButtonObject = NativeMethods.CaltanorUiButtonObjectF(item);
-                            flag2 = true;
+                            pCaltanorUiButtonObject = NativeMethods.CaltanorUiButtonObjectF(newObject);
+                            constructed = true;
                         }
                         else
                         {
                             pCaltanorUiButtonObject = null;
-                            flag2 = true;
+                            constructed = true;
                         }
                     }
                     finally
                     {
-                        if (!flag2)
-                            NativeMethods.CaltanorDeleteF(item);
+                        if (!constructed)
+                            NativeMethods.CaltanorDeleteF(newObject);
                     }
                     this.m_NativeCaltanorUiButtonObject = pCaltanorUiButtonObject;
                     this.m_NativeObjectIsReferenced = false;
                     InitUiControlObject((CaltanorUiControlObject*)pCaltanorUiButtonObject);
-                    flag = true;
+                    noException = true;
                 }
                 finally
                 {
-                    if (!flag)
+                    if (!noException)
                         base.Dispose(true);
                 }
             }

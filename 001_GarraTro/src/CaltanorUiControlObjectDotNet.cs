@@ -16,16 +16,16 @@ namespace GarraTro
         internal unsafe CaltanorUiControlObjectDotNet()
         {
 
-            bool flag = false;
+            bool noException = false;
             try
             {
                 m_NativeObjectIsReferenced = false;
                 m_NativeCaltanorUiControlObject = null;
-                flag = true;
+                noException = true;
             }
             finally
             {
-                if (!flag)
+                if (!noException)
                 {
                     base.Dispose(true);
                 }

@@ -20,17 +20,17 @@ namespace GarraTro
         /// <param name="nativeUiImageObject">Pointer on native CaltanorUiImageObject structure.</param>
         public unsafe CaltanorUiImageObjectDotNet(CaltanorUiImageObject* nativeUiImageObject)
         {
-            bool flag = false;
+            bool noException = false;
             try
             {
                 this.m_NativeCaltanorUiImageObject = nativeUiImageObject;
                 this.m_NativeObjectIsReferenced = true;
                 InitUiControlObject((CaltanorUiControlObject*)nativeUiImageObject);
-                flag = true;
+                noException = true;
             }
             finally
             {
-                if (!flag)
+                if (!noException)
                     base.Dispose(true);
             }
         }
@@ -45,38 +45,38 @@ namespace GarraTro
         {
             unsafe
             {
-                bool flag = false;
+                bool noException = false;
                 try
                 {
                     CaltanorUiImageObject* pCaltanorUiImageObject;
-                    CaltanorUiImageObject* item = (CaltanorUiImageObject*)NativeMethods.CaltanorNewF(0xd8);
-                    bool flag2 = false;
+                    CaltanorUiImageObject* newObject = (CaltanorUiImageObject*)NativeMethods.CaltanorNewF(0xd8);
+                    bool constructed = false;
                     try
                     {
-                        if (item != null)
+                        if (newObject != null)
                         {
-                            pCaltanorUiImageObject = NativeMethods.CaltanorUiImageObjectF(item);
-                            flag2 = true;
+                            pCaltanorUiImageObject = NativeMethods.CaltanorUiImageObjectF(newObject);
+                            constructed = true;
                         }
                         else
                         {
                             pCaltanorUiImageObject = null;
-                            flag2 = true;
+                            constructed = true;
                         }
                     }
                     finally
                     {
-                        if (!flag2)
-                            NativeMethods.CaltanorDeleteF(item);
+                        if (!constructed)
+                            NativeMethods.CaltanorDeleteF(newObject);
                     }
                     this.m_NativeCaltanorUiImageObject = pCaltanorUiImageObject;
                     this.m_NativeObjectIsReferenced = false;
                     InitUiControlObject((CaltanorUiControlObject*)pCaltanorUiImageObject);
-                    flag = true;
+                    noException = true;
                 }
                 finally
                 {
-                    if (!flag)
+                    if (!noException)
                         base.Dispose(true);
                 }
             }

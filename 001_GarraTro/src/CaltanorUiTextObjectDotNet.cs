@@ -25,18 +25,18 @@ namespace GarraTro
         /// <param name="nativeUiTextObject">Pointer on native CaltanorUiTextObject structure.</param>
         public unsafe CaltanorUiTextObjectDotNet(CaltanorUiTextObject* nativeUiTextObject)
         {
-            bool flag = false;
+            bool noException = false;
             try
             {
                 this.m_NativeCaltanorUiTextObject = nativeUiTextObject;
                 this.m_NativeObjectIsReferenced = true;
                 InitUiControlObject((CaltanorUiControlObject*)nativeUiTextObject);
                 this.m_NativeFontInfo = null;
-                flag = true;
+                noException = true;
             }
             finally
             {
-                if (!flag)
+                if (!noException)
                     base.Dispose(true);
             }
         }
@@ -51,39 +51,39 @@ namespace GarraTro
         {
             unsafe
             {
-                bool flag = false;
+                bool noException = false;
                 try
                 {
                     CaltanorUiTextObject* pCaltanorUiTextObject;
-                    CaltanorUiTextObject* item = (CaltanorUiTextObject*)NativeMethods.CaltanorNewF(0xd0);
-                    bool flag2 = false;
+                    CaltanorUiTextObject* newObject = (CaltanorUiTextObject*)NativeMethods.CaltanorNewF(0xd0);
+                    bool constructed = false;
                     try
                     {
-                        if (item != null)
+                        if (newObject != null)
                         {
-                            pCaltanorUiTextObject = NativeMethods.CaltanorUiTextObjectF(item, font.m_NativeCaltanorFontObject);
-                            flag2 = true;
+                            pCaltanorUiTextObject = NativeMethods.CaltanorUiTextObjectF(newObject, font.m_NativeCaltanorFontObject);
+                            constructed = true;
                         }
                         else
                         {
                             pCaltanorUiTextObject = null;
-                            flag2 = true;
+                            constructed = true;
                         }
                     }
                     finally
                     {
-                        if (!flag2)
-                            NativeMethods.CaltanorDeleteF(item);
+                        if (!constructed)
+                            NativeMethods.CaltanorDeleteF(newObject);
                     }
                     this.m_NativeCaltanorUiTextObject = pCaltanorUiTextObject;
                     this.m_NativeObjectIsReferenced = false;
                     InitUiControlObject((CaltanorUiControlObject*)pCaltanorUiTextObject);
                     this.m_NativeFontInfo = null; 
-                    flag = true;
+                    noException = true;
                 }
                 finally
                 {
-                    if (!flag)
+                    if (!noException)
                         base.Dispose(true);
                 }
             }
