@@ -157,8 +157,7 @@ namespace GarraTro
                 }
                 else
                 {
-                    CaltanorGrepObject* objPtr2 = this.m_NativeCaltanorGrepObject;
-                    shader = new CaltanorOglShaderDotNet(objPtr2->OglShader());
+                    shader = new CaltanorOglShaderDotNet(this.m_NativeCaltanorGrepObject->OglShader());
                 }
                 return shader;
             }

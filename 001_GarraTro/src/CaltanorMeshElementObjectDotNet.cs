@@ -48,9 +48,8 @@ public class CaltanorMeshElementObjectDotNet : CaltanorGeoObjectDotNet
 			CaltanorMeshElementObject* ptr = m_NativeCaltanorMeshElementObject;
 			if (ptr != null)
 			{
-				CaltanorMeshElementObject* ptr2 = ptr;
-				aum(ptr2);
-				CaltanorBase.delete(ptr2);
+				aum(ptr);
+				CaltanorBase.delete(ptr);
 			}
 		}
 		m_NativeCaltanorMeshElementObject = null;

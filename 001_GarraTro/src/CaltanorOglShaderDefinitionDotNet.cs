@@ -135,12 +135,11 @@ namespace GarraTro
 
             if (!this.m_NativeObjectIsReferenced)
             {
-                CaltanorOglShaderDefinition* item = this.m_NativeCaltanorOglShaderDefinition;
-                if (item != null)
+                CaltanorOglShaderDefinition* nativeObject = this.m_NativeCaltanorOglShaderDefinition;
+                if (nativeObject != null)
                 {
-                    CaltanorOglShaderDefinition* pCaltanorOglShaderDefinition_1 = item;
-                    NativeMethods.CaltanorOglShaderDefinitionDestructF(pCaltanorOglShaderDefinition_1);
-                    NativeMethods.CaltanorDeleteF(pCaltanorOglShaderDefinition_1);
+                    NativeMethods.CaltanorOglShaderDefinitionDestructF(nativeObject);
+                    NativeMethods.CaltanorDeleteF(nativeObject);
                 }
             }
             this.m_NativeCaltanorOglShaderDefinition = null;

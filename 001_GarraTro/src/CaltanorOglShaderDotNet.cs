@@ -83,11 +83,11 @@ public class CaltanorOglShaderDotNet : IDisposable
 		if (shaderDefinition != null)
 		{
 			m_ShaderDefinition = shaderDefinition;
-			CaltanorOglShader* newObject = (CaltanorOglShader*)(void*)CaltanorBase.@new(28u);
+			CaltanorOglShader* newObject = (CaltanorOglShader*)CaltanorBase.@new(28u);
 			CaltanorOglShader* constructedObject;
 			try
 			{
-				constructedObject = ((newObject != null) ? awu(newObject, (CaltanorOglShaderDefinition*)(void*)shaderDefinition.m_NativeCaltanorOglShaderDefinition) : null);
+				constructedObject = ((newObject != null) ? awu(newObject, shaderDefinition.m_NativeCaltanorOglShaderDefinition) : null);
 			}
 			catch
 			{
@@ -155,9 +155,8 @@ public class CaltanorOglShaderDotNet : IDisposable
 			CaltanorOglShader* ptr = m_NativeCaltanorOglShader;
 			if (ptr != null)
 			{
-				CaltanorOglShader* ptr2 = ptr;
-				awv(ptr2);
-				CaltanorBase.delete(ptr2);
+				awv(ptr);
+				CaltanorBase.delete(ptr);
 			}
 		}
 		m_NativeCaltanorOglShader = null;

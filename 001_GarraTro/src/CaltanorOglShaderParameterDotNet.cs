@@ -149,9 +149,8 @@ public class CaltanorOglShaderParameterDotNet : IDisposable
 			CaltanorOglShaderParameter* ptr = m_NativeCaltanorOglShaderParameter;
 			if (ptr != null)
 			{
-				CaltanorOglShaderParameter* ptr2 = ptr;
-				axf(ptr2);
-				CaltanorBase.delete(ptr2);
+				axf(ptr);
+				CaltanorBase.delete(ptr);
 			}
 		}
 		m_NativeCaltanorOglShaderParameter = null;
@@ -164,9 +163,8 @@ public class CaltanorOglShaderParameterDotNet : IDisposable
 			CaltanorOglShaderParameter* ptr = m_NativeCaltanorOglShaderParameter;
 			if (ptr != null)
 			{
-				CaltanorOglShaderParameter* ptr2 = ptr;
-				axf(ptr2);
-				CaltanorBase.delete(ptr2);
+				axf(ptr);
+				CaltanorBase.delete(ptr);
 			}
 		}
 		m_NativeCaltanorOglShaderParameter = null;
@@ -423,9 +421,8 @@ public class CaltanorOglShaderParameterDotNet : IDisposable
 				CaltanorOglShaderParameter* ptr = m_NativeCaltanorOglShaderParameter;
 				if (ptr != null)
 				{
-					CaltanorOglShaderParameter* ptr2 = ptr;
-					axf(ptr2);
-					CaltanorBase.delete(ptr2);
+					axf(ptr);
+					CaltanorBase.delete(ptr);
 				}
 			}
 			m_NativeCaltanorOglShaderParameter = null;

@@ -93,12 +93,11 @@ namespace GarraTro
         {
             if (!this.m_NativeObjectIsReferenced)
             {
-                CaltanorUiButtonObject* item = this.m_NativeCaltanorUiButtonObject;
-                if (item != null)
+                CaltanorUiButtonObject* nativeObject = this.m_NativeCaltanorUiButtonObject;
+                if (nativeObject != null)
                 {
-                    CaltanorUiButtonObject* pCaltanorUiButtonObject_1 = item;
-                    NativeMethods.CaltanorUiButtonObjectDestructF(pCaltanorUiButtonObject_1);
-                    NativeMethods.CaltanorDeleteF(pCaltanorUiButtonObject_1);
+                    NativeMethods.CaltanorUiButtonObjectDestructF(nativeObject);
+                    NativeMethods.CaltanorDeleteF(nativeObject);
                 }
             }
             this.m_NativeCaltanorUiButtonObject = null;

@@ -94,12 +94,11 @@ namespace GarraTro
         {
             if (!this.m_NativeObjectIsReferenced)
             {
-                CaltanorUiImageObject* item = this.m_NativeCaltanorUiImageObject;
-                if (item != null)
+                CaltanorUiImageObject* nativeObject = this.m_NativeCaltanorUiImageObject;
+                if (nativeObject != null)
                 {
-                    CaltanorUiImageObject* pCaltanorUiImageObject_1 = item;
-                    NativeMethods.CaltanorUiImageObjectDestructF(pCaltanorUiImageObject_1);
-                    NativeMethods.CaltanorDeleteF(pCaltanorUiImageObject_1);
+                    NativeMethods.CaltanorUiImageObjectDestructF(nativeObject);
+                    NativeMethods.CaltanorDeleteF(nativeObject);
                 }
             }
             this.m_NativeCaltanorUiImageObject = null;

@@ -99,21 +99,20 @@ namespace GarraTro
 
         private unsafe void CaltanorUiTextObjectDestruct2()
         {
-            _GLYPHMETRICSFLOAT* item;
+            _GLYPHMETRICSFLOAT* fontInfo;
             if (!this.m_NativeObjectIsReferenced)
             {
-                CaltanorUiTextObject* item2 = this.m_NativeCaltanorUiTextObject;
-                if (item2 != null)
+                CaltanorUiTextObject* nativeObject = this.m_NativeCaltanorUiTextObject;
+                if (nativeObject != null)
                 {
-                    CaltanorUiTextObject* pCaltanorUiTextObject_1 = item2;
-                    NativeMethods.CaltanorUiTextObjectDestructF(pCaltanorUiTextObject_1);
-                    NativeMethods.CaltanorDeleteF(pCaltanorUiTextObject_1);
+                    NativeMethods.CaltanorUiTextObjectDestructF(nativeObject);
+                    NativeMethods.CaltanorDeleteF(nativeObject);
                 }
             }
-            item = this.m_NativeFontInfo;
-            if (item != null)
+            fontInfo = this.m_NativeFontInfo;
+            if (fontInfo != null)
             {
-                NativeMethods.free(item);
+                NativeMethods.free(fontInfo);
             }
             this.m_NativeCaltanorUiTextObject = null;
             base.m_NativeCaltanorUiControlObject = null;
