@@ -96,7 +96,7 @@ retval = ((Int32)(3628u));
 
 #endregion 
 
-protected virtual unsafe void Dispose([MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] Boolean disposing)
+protected virtual unsafe void Dispose(Boolean disposing)
 {
 if(disposing) {
     if( m_NativeObjectIsReferenced == false) {

@@ -460,7 +460,7 @@ namespace GarraTro
             return this.m_NativeCaltanorGrepObject->ClearAllDisplayLists();
         }
 
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool Disposing)
+        protected override void Dispose(bool Disposing)
         {
             if (Disposing)
             {

@@ -65,7 +65,7 @@ public class CaltanorMeshElementObjectDotNet : CaltanorGeoObjectDotNet
 		return aun(m_NativeCaltanorMeshElementObject);
 	}
 
-	protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+	protected override void Dispose(bool disposing)
 	{
 		if (disposing)
 		{

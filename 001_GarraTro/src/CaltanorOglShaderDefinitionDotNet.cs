@@ -497,7 +497,7 @@ namespace GarraTro
             NativeMethods.CaltanorOglShaderDefinitionCleanupF(this.m_NativeCaltanorOglShaderDefinition);
         }
 
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        protected virtual void Dispose(bool disposing)
         {
             this.CaltanorOglShaderDefinitionDestruct2();
         }

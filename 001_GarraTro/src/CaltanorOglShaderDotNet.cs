@@ -324,7 +324,7 @@ public class CaltanorOglShaderDotNet : IDisposable
 		axd(m_NativeCaltanorOglShader);
 	}
 
-	protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+	protected virtual void Dispose(bool disposing)
 	{
 		if (disposing)
 		{

@@ -392,27 +392,27 @@ public class CaltanorOglShaderParameterDotNet : IDisposable
 		return axw(m_NativeCaltanorOglShaderParameter, v1, v2, v3, v4);
 	}
 
-	public unsafe int SetSingleBoolValue([MarshalAs(UnmanagedType.U1)] bool v1)
+	public unsafe int SetSingleBoolValue(bool v1)
 	{
 		return ayb(m_NativeCaltanorOglShaderParameter, v1);
 	}
 
-	public unsafe int SetDoubleBoolValue([MarshalAs(UnmanagedType.U1)] bool v1, [MarshalAs(UnmanagedType.U1)] bool v2)
+	public unsafe int SetDoubleBoolValue(bool v1, bool v2)
 	{
 		return ayc(m_NativeCaltanorOglShaderParameter, v1, v2);
 	}
 
-	public unsafe int SetTrippleBoolValue([MarshalAs(UnmanagedType.U1)] bool v1, [MarshalAs(UnmanagedType.U1)] bool v2, [MarshalAs(UnmanagedType.U1)] bool v3)
+	public unsafe int SetTrippleBoolValue(bool v1, bool v2, bool v3)
 	{
 		return ayd(m_NativeCaltanorOglShaderParameter, v1, v2, v3);
 	}
 
-	public unsafe int SetQuadBoolValue([MarshalAs(UnmanagedType.U1)] bool v1, [MarshalAs(UnmanagedType.U1)] bool v2, [MarshalAs(UnmanagedType.U1)] bool v3, [MarshalAs(UnmanagedType.U1)] bool v4)
+	public unsafe int SetQuadBoolValue(bool v1, bool v2, bool v3, bool v4)
 	{
 		return aye(m_NativeCaltanorOglShaderParameter, v1, v2, v3, v4);
 	}
 
-	protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+	protected virtual unsafe void Dispose(bool disposing)
 	{
 		if (disposing)
 		{

@@ -144,14 +144,13 @@ namespace GarraTro
             {
                 return NativeMethods.CaltanorUiButtonObjectActivatedF(this.m_NativeCaltanorUiButtonObject);
             }
-            [param: MarshalAs(UnmanagedType.U1)]
             set
             {
                 NativeMethods.CaltanorUiButtonObjectSetActivatedF(this.m_NativeCaltanorUiButtonObject, value);
             }
         }
 
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        protected override void Dispose(bool disposing)
         {
             if (disposing)
             {

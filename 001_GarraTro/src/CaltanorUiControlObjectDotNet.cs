@@ -178,7 +178,7 @@ namespace GarraTro
             boundaryCenterPoint.Z = pPointStructTmp->Z;
         }
 
-        protected override unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        protected override unsafe void Dispose(bool disposing)
         {
             if (disposing)
             {

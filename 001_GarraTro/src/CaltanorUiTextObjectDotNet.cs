@@ -126,7 +126,7 @@ namespace GarraTro
             NativeMethods.CaltanorUiControlObjectDeleteOpenGLRessourcesF((CaltanorUiControlObject*)this.m_NativeCaltanorUiTextObject);
         }
 
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        protected override void Dispose(bool disposing)
         {
             if (disposing)
             {
