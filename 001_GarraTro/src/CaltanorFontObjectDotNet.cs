@@ -73,7 +73,7 @@ public unsafe Double Depth
 public unsafe Int32 PrepareRendering(string text)
 {
     Int32 retval;
-    if(text  == null) {        return ((Int32)3628u);
+    if(text  == null) {        return (int)ResultCodeDotNet.MissingArgument;
     }
 
     IntPtr textPtr = Marshal.StringToHGlobalUni(text);
@@ -84,7 +84,7 @@ retval = m_NativeCaltanorFontObject -> PrepareRendering(charText);
     
     } else {
         
-retval = ((Int32)(3628u));
+retval = (int)ResultCodeDotNet.MissingArgument;
 
     }
     Marshal.FreeHGlobal(textPtr);
