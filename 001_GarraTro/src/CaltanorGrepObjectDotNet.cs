@@ -305,9 +305,9 @@ namespace GarraTro
 
         public unsafe float[] RetrieveTextureArray()
         {
-            float* xgrep = this.m_NativeCaltanorGrepObject->RetrieveTextureHandleOGL();
+            float* pTexcoords = this.m_NativeCaltanorGrepObject->RetrieveTextureHandleOGL();
             uint getNrTextures = this.m_NativeCaltanorGrepObject->NrOfTexcoords();
-            if ((xgrep != null) && (getNrTextures != 0))
+            if ((pTexcoords != null) && (getNrTextures != 0))
             {
                 float[] texcoords = new float[((int) getNrTextures) << 1];
                 uint nIndex = 0;
@@ -316,8 +316,8 @@ namespace GarraTro
                     do
                     {
                         int nPos = (int) (nIndex * 2);
-                        texcoords[nPos] = xgrep[nPos];
-                        texcoords[nPos + 1] = xgrep[nPos + 1];
+                        texcoords[nPos] = pTexcoords[nPos];
+                        texcoords[nPos + 1] = pTexcoords[nPos + 1];
                         nIndex += 1;
                     }
                     while (nIndex < getNrTextures);
@@ -337,10 +337,10 @@ namespace GarraTro
                 uint nIndex = 0;
                 if (0 < getNrTriang)
                 {
-                    CaltanorTriangRec* pcrIndexHits = pTriang;
+                    CaltanorTriangRec* pCurrentTriang = pTriang;
                     do
                     {
-                        int* pnValues = (int*) pcrIndexHits;
+                        int* pnValues = (int*) pCurrentTriang;
                         CaltanorTriangStructDotNet triangle = new CaltanorTriangStructDotNet();
                         triangle.Indices[0] = (uint) pnValues[0];
                         triangle.Indices[1] = (uint) pnValues[1];
@@ -348,7 +348,7 @@ namespace GarraTro
                         triangle.FacetNormalIndex = (uint) pnValues[3];
                         triang[((int) nIndex)] = triangle;
                         nIndex += 1;
-                        pcrIndexHits = (CaltanorTriangRec*) (((byte*) pcrIndexHits) + 0x10);
+                        pCurrentTriang = (CaltanorTriangRec*) (((byte*) pCurrentTriang) + 0x10);
                     }
                     while (nIndex < getNrTriang);
                 }

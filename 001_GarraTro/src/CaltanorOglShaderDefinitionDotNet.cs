@@ -110,19 +110,19 @@ namespace GarraTro
 
         private unsafe void CaltanorOglShaderDefinitionDestruct2()
         {
-            foreach (CaltanorOglShaderParameterDotNet item in parameterContainer)
+            foreach (CaltanorOglShaderParameterDotNet parameter in parameterContainer)
             {
-                if (item != null)
+                if (parameter != null)
                 {
-                    item.m_NativeCaltanorOglShaderParameter = null;
+                    parameter.m_NativeCaltanorOglShaderParameter = null;
                 }
             }
 
-            foreach (CaltanorOglShaderDotNet item in shaderContainer)
+            foreach (CaltanorOglShaderDotNet shader in shaderContainer)
             {
-                if (item != null)
+                if (shader != null)
                 {
-                    item.m_NativeCaltanorOglShader = null;
+                    shader.m_NativeCaltanorOglShader = null;
                 }
             }
             
@@ -156,11 +156,11 @@ namespace GarraTro
                 // First clear the parameter container
                 //
                 CaltanorContainerObject* pCaltanorContainerObject = NativeMethods.CaltanorOglShaderDefinitionParametersF(this.m_NativeCaltanorOglShaderDefinition);
-                foreach (CaltanorOglShaderParameterDotNet item in parameterContainer)
+                foreach (CaltanorOglShaderParameterDotNet parameter in parameterContainer)
                 {
-                    if (item != null)
+                    if (parameter != null)
                     {
-                        item.m_NativeCaltanorOglShaderParameter = null;
+                        parameter.m_NativeCaltanorOglShaderParameter = null;
                     }
                 }
                 parameterContainer.Clear();

@@ -106,18 +106,18 @@ public class CaltanorOglShaderDotNet : IDisposable
 
 	private unsafe void ReleaseNativeObject()
 	{
-		foreach (CaltanorOglShaderParameterDotNet item in parameterContainer)
+		foreach (CaltanorOglShaderParameterDotNet parameter in parameterContainer)
 		{
-			if (item != null)
+			if (parameter != null)
 			{
-				item.m_NativeCaltanorOglShaderParameter = null;
+				parameter.m_NativeCaltanorOglShaderParameter = null;
 			}
 		}
-		foreach (CaltanorOglShaderParameterDotNet item2 in dynamicParameterContainer)
+		foreach (CaltanorOglShaderParameterDotNet parameter in dynamicParameterContainer)
 		{
-			if (item2 != null)
+			if (parameter != null)
 			{
-				item2.m_NativeCaltanorOglShaderParameter = null;
+				parameter.m_NativeCaltanorOglShaderParameter = null;
 			}
 		}
 		IEnumerator enumerator = drawnObjectsContainer.GetEnumerator();
@@ -166,31 +166,31 @@ public class CaltanorOglShaderDotNet : IDisposable
 	{
 		get
 		{
-			CaltanorContainerObject* ptr = aww(m_NativeCaltanorOglShader);
-			foreach (CaltanorOglShaderParameterDotNet item in parameterContainer)
+			CaltanorContainerObject* container = aww(m_NativeCaltanorOglShader);
+			foreach (CaltanorOglShaderParameterDotNet parameter in parameterContainer)
 			{
-				if (item != null)
+				if (parameter != null)
 				{
-					item.m_NativeCaltanorOglShaderParameter = null;
+					parameter.m_NativeCaltanorOglShaderParameter = null;
 				}
 			}
 			parameterContainer.Clear();
-			aeg(ptr);
-			int num = 0;
-			if (0 < (int)aef(ptr))
+			aeg(container);
+			int n = 0;
+			if (0 < (int)aef(container))
 			{
 				do
 				{
-					CaltanorOglShaderParameter* arbParam = (CaltanorOglShaderParameter*)aei(ptr);
+					CaltanorOglShaderParameter* arbParam = (CaltanorOglShaderParameter*)aei(container);
 					if (arbParam != null)
 					{
 						CaltanorOglShaderParameterDotNet item2 = new CaltanorOglShaderParameterDotNet(arbParam);
 						parameterContainer.Add(item2);
 					}
-					aeh(ptr);
-					num++;
+					aeh(container);
+					n++;
 				}
-				while (num < (int)aef(ptr));
+				while (n < (int)aef(container));
 			}
 			return parameterContainer;
 		}
@@ -200,7 +200,7 @@ public class CaltanorOglShaderDotNet : IDisposable
 	{
 		get
 		{
-			CaltanorContainerObject* ptr = awx(m_NativeCaltanorOglShader);
+			CaltanorContainerObject* container = awx(m_NativeCaltanorOglShader);
 			foreach (CaltanorOglShaderParameterDotNet parameter in dynamicParameterContainer)
 			{
 				if (parameter != null)
@@ -209,22 +209,22 @@ public class CaltanorOglShaderDotNet : IDisposable
 				}
 			}
 			dynamicParameterContainer.Clear();
-			aeg(ptr);
-			int num = 0;
-			if (0 < (int)aef(ptr))
+			aeg(container);
+			int n = 0;
+			if (0 < (int)aef(container))
 			{
 				do
 				{
-					CaltanorOglShaderParameter* arbParam = (CaltanorOglShaderParameter*)aei(ptr);
+					CaltanorOglShaderParameter* arbParam = (CaltanorOglShaderParameter*)aei(container);
 					if (arbParam != null)
 					{
 						CaltanorOglShaderParameterDotNet item = new CaltanorOglShaderParameterDotNet(arbParam);
 						dynamicParameterContainer.Add(item);
 					}
-					aeh(ptr);
-					num++;
+					aeh(container);
+					n++;
 				}
-				while (num < (int)aef(ptr));
+				while (n < (int)aef(container));
 			}
 			return dynamicParameterContainer;
 		}
@@ -234,7 +234,7 @@ public class CaltanorOglShaderDotNet : IDisposable
 	{
 		get
 		{
-			CaltanorContainerObject* ptr = awy(m_NativeCaltanorOglShader);
+			CaltanorContainerObject* container = awy(m_NativeCaltanorOglShader);
 			IEnumerator enumerator = drawnObjectsContainer.GetEnumerator();
 			try
 			{
@@ -263,34 +263,34 @@ public class CaltanorOglShaderDotNet : IDisposable
 				}
 			}
 			drawnObjectsContainer.Clear();
-			aeg(ptr);
-			int num = 0;
-			if (0 < (int)aef(ptr))
+			aeg(container);
+			int n = 0;
+			if (0 < (int)aef(container))
 			{
 				do
 				{
-					if (aej(ptr) == 6)
+					if (aej(container) == 6)
 					{
-						CaltanorSolidObject* ptr2 = (CaltanorSolidObject*)aei(ptr);
-						if (ptr2 != null)
+						CaltanorSolidObject* nativeSolid = (CaltanorSolidObject*)aei(container);
+						if (nativeSolid != null)
 						{
-							CaltanorSolidObjectDotNet value = new CaltanorSolidObjectDotNet(ptr2);
+							CaltanorSolidObjectDotNet value = new CaltanorSolidObjectDotNet(nativeSolid);
 							drawnObjectsContainer.Add(value);
 						}
 					}
-					else if (aej(ptr) == 19)
+					else if (aej(container) == 19)
 					{
-						CaltanorGrepObject* ptr3 = (CaltanorGrepObject*)aei(ptr);
-						if (ptr3 != null)
+						CaltanorGrepObject* nativeGrep = (CaltanorGrepObject*)aei(container);
+						if (nativeGrep != null)
 						{
-							CaltanorGrepObjectDotNet value2 = new CaltanorGrepObjectDotNet(ptr3);
+							CaltanorGrepObjectDotNet value2 = new CaltanorGrepObjectDotNet(nativeGrep);
 							drawnObjectsContainer.Add(value2);
 						}
 					}
-					aeh(ptr);
-					num++;
+					aeh(container);
+					n++;
 				}
-				while (num < (int)aef(ptr));
+				while (n < (int)aef(container));
 			}
 			return drawnObjectsContainer;
 		}

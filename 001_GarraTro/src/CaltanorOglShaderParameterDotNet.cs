@@ -276,13 +276,13 @@ public class CaltanorOglShaderParameterDotNet : IDisposable
 				return null;
 			}
 			float[] array = new float[16];
-			uint num = 0u;
+			uint n = 0u;
 			do
 			{
-				array[num] = ptr[num];
-				num++;
+				array[n] = ptr[n];
+				n++;
 			}
-			while (num < 16);
+			while (n < 16);
 			return array;
 		}
 	}
