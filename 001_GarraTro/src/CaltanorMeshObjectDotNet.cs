@@ -119,13 +119,13 @@ namespace GarraTro
         {
             get
             {
-                CaltanorPointStructDotNet tmpWmin = new CaltanorPointStructDotNet();
-                CALTANOR_POINT_STRUCT_REC* tmpWminPointer = NativeMethods.GetCaltanorMeshWmax(m_NativeCaltanorMeshObject);
-                tmpWmin.X = tmpWminPointer->X;
-                tmpWmin.Y = tmpWminPointer->Y;
-                tmpWmin.Z = tmpWminPointer->Z;
+                CaltanorPointStructDotNet tmpWmax = new CaltanorPointStructDotNet();
+                CALTANOR_POINT_STRUCT_REC* tmpWmaxPointer = NativeMethods.GetCaltanorMeshWmax(m_NativeCaltanorMeshObject);
+                tmpWmax.X = tmpWmaxPointer->X;
+                tmpWmax.Y = tmpWmaxPointer->Y;
+                tmpWmax.Z = tmpWmaxPointer->Z;
 
-                return tmpWmin;
+                return tmpWmax;
             }
         }
 
@@ -219,35 +219,35 @@ namespace GarraTro
 
         public unsafe List<CaltanorMeshFacetObjectDotNet> RetrieveMeshFacetObjects()
         {
-            CaltanorContainerObject* tmpVertices = NativeMethods.GetCaltanorMeshFacets(m_NativeCaltanorMeshObject);
+            CaltanorContainerObject* tmpFacets = NativeMethods.GetCaltanorMeshFacets(m_NativeCaltanorMeshObject);
 
-            if (tmpVertices == null)
+            if (tmpFacets == null)
             {
                 return null;
             }
 
-            List<CaltanorMeshFacetObjectDotNet> tmpVertexList = new List<CaltanorMeshFacetObjectDotNet>();
+            List<CaltanorMeshFacetObjectDotNet> tmpFacetList = new List<CaltanorMeshFacetObjectDotNet>();
 
-            NativeMethods.FirstMemberCaltanorContainer(tmpVertices);
+            NativeMethods.FirstMemberCaltanorContainer(tmpFacets);
 
             int i = 0;
-            if (0 < (int)NativeMethods.GetNoOfMembers(tmpVertices))
+            if (0 < (int)NativeMethods.GetNoOfMembers(tmpFacets))
             {
                 do
                 {
-                    CaltanorMeshFacetObject* tmpGeoPointer = (CaltanorMeshFacetObject*)NativeMethods.GetPointerCurrentMember(tmpVertices);
+                    CaltanorMeshFacetObject* tmpGeoPointer = (CaltanorMeshFacetObject*)NativeMethods.GetPointerCurrentMember(tmpFacets);
                     if (tmpGeoPointer != null)
                     {
                         CaltanorMeshFacetObjectDotNet tmpGeoObject = new CaltanorMeshFacetObjectDotNet(this, tmpGeoPointer);
-                        tmpVertexList.Add(tmpGeoObject);
+                        tmpFacetList.Add(tmpGeoObject);
                     }
-                    NativeMethods.NextMemberCaltanorContainer(tmpVertices);
+                    NativeMethods.NextMemberCaltanorContainer(tmpFacets);
 
                     i++;
                 }
-                while (i < (int)NativeMethods.GetNoOfMembers(tmpVertices));
+                while (i < (int)NativeMethods.GetNoOfMembers(tmpFacets));
             }
-            return tmpVertexList;
+            return tmpFacetList;
         }
 
         public unsafe int Transform(CaltanorUcsObjectDotNet cs, CaltanorMeshObjectDotNet result, EnumTransformDirectionDotNet dir)
