@@ -9,7 +9,7 @@ namespace GarraTro{
 		/// <summary>
 		/// Rückgabewert für einen ungültigen Handle.
 		/// </summary>
-		private const int InvalideHandle = 3628;
+		private const int InvalideHandle = (int)ResultCodeDotNet.MissingArgument;
 
 		/// <summary>
 		/// Native CaltanorArvObject

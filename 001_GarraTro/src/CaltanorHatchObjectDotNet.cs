@@ -375,7 +375,7 @@ public unsafe Int32 Transform(CaltanorUcsObjectDotNet cs,CaltanorHatchObjectDotN
 {
     Int32 retval;
     if(result  == null) {
-        return 3628;
+        return (int)ResultCodeDotNet.MissingArgument;
     }
     
     if(cs  == null) {
@@ -395,7 +395,7 @@ unsafe public Int32 Transform(CaltanorUcsObjectDotNet cs,EnumTransformDirectionD
 {
     Int32 retval;
     if(cs  == null) {
-        return 3628;
+        return (int)ResultCodeDotNet.MissingArgument;
     }
 
     retval = m_NativeCaltanorHatchObject->Transform(cs.m_NativeCaltanorUcsObject,((EnumTransformDirection)dir));
@@ -406,11 +406,11 @@ public unsafe Int32 DefineAsCrossHatch(CaltanorUcsObjectDotNet  currentCs,System
 {
     Int32 retval;
     if(geoObjects  == null) {
-        return ((Int32)3628u);
+        return (int)ResultCodeDotNet.MissingArgument;
     }
     
     if(geoObjects.Count  == 0) {
-        return ((Int32)3630u);
+        return (int)ResultCodeDotNet.InvalidArguments;
     }
     
     CaltanorContainerObject *list;
@@ -432,7 +432,7 @@ public unsafe Int32 DefineAsCrossHatch(CaltanorUcsObjectDotNet  currentCs,System
         }
     }
     if(list  == null) {
-        return ((Int32)3628u);
+        return (int)ResultCodeDotNet.MissingArgument;
     }
     
     System.Collections.IEnumerator enumerator;
@@ -488,11 +488,11 @@ unsafe public Int32 DefineAsBlendFill(CaltanorUcsObjectDotNet  currentCs,System.
 {
     Int32 retval;
     if(geoObjects  == null) {
-        return ((Int32)3628u);
+        return (int)ResultCodeDotNet.MissingArgument;
     }
     
     if(geoObjects.Count  == 0) {
-        return ((Int32)3630u);
+        return (int)ResultCodeDotNet.InvalidArguments;
     }
     
     CaltanorContainerObject *list;
@@ -514,7 +514,7 @@ unsafe public Int32 DefineAsBlendFill(CaltanorUcsObjectDotNet  currentCs,System.
         }
     }
     if(list  == null) {
-        return ((Int32)3628u);
+        return (int)ResultCodeDotNet.MissingArgument;
     }
     
     System.Collections.IEnumerator enumerator;

@@ -251,7 +251,7 @@ public Byte RGBBlue
 public Int32 CreateCopy(CaltanorLayerObjectDotNet  copy)
 {
     Int32 retval;
-    if(copy  == null) {        return ((Int32)3628u);
+    if(copy  == null) {        return (int)ResultCodeDotNet.MissingArgument;
     }
 
     retval = m_NativeCaltanorLayerObject->CreateCopy(copy.m_NativeCaltanorLayerObject);

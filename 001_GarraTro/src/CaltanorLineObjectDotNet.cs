@@ -229,7 +229,7 @@ namespace GarraTro
                 }
                 return Module1.ate(this.m_NativeCaltanorLineObject, null, pnt1.m_NativeCaltanorPointObject, pnt2.m_NativeCaltanorPointObject);
             }
-            return 0xe2c;
+            return (int)ResultCodeDotNet.MissingArgument;
         }
 
         public unsafe int DefineAsLinePntPnt3D(CaltanorPointObjectDotNet pnt1, CaltanorPointObjectDotNet pnt2)
@@ -238,14 +238,14 @@ namespace GarraTro
             {
                 return Module1.atf(this.m_NativeCaltanorLineObject, pnt1.m_NativeCaltanorPointObject, pnt2.m_NativeCaltanorPointObject);
             }
-            return 0xe2c;
+            return (int)ResultCodeDotNet.MissingArgument;
         }
 
         public unsafe int DefineAsLinePara(CaltanorUcsObjectDotNet currentCs, CaltanorLineObjectDotNet lin, EnumEntPositionLRDotNet pos, double dist)
         {
             if (lin == null)
             {
-                return 0xe2c;
+                return (int)ResultCodeDotNet.MissingArgument;
             }
             if (currentCs != null)
             {
@@ -258,7 +258,7 @@ namespace GarraTro
         {
             if (pnt == null)
             {
-                return 0xe2c;
+                return (int)ResultCodeDotNet.MissingArgument;
             }
             if (currentCs != null)
             {
@@ -277,7 +277,7 @@ namespace GarraTro
                 }
                 return Module1.ati(this.m_NativeCaltanorLineObject, null, arc1.m_NativeCaltanorArcObject, (EnumCoordPosition) pos1, arc2.m_NativeCaltanorArcObject, (EnumCoordPosition) pos2);
             }
-            return 0xe2c;
+            return (int)ResultCodeDotNet.MissingArgument;
         }
 
         public unsafe int DefineAsLineTanPnt(CaltanorUcsObjectDotNet currentCs, CaltanorPointObjectDotNet pnt, CaltanorArcObjectDotNet arc, EnumCoordPositionDotNet pos)
@@ -290,14 +290,14 @@ namespace GarraTro
                 }
                 return Module1.atj(this.m_NativeCaltanorLineObject, null, pnt.m_NativeCaltanorPointObject, arc.m_NativeCaltanorArcObject, (EnumCoordPosition) pos);
             }
-            return 0xe2c;
+            return (int)ResultCodeDotNet.MissingArgument;
         }
 
         public unsafe int DefineAsLineTanArc(CaltanorUcsObjectDotNet currentCs, CaltanorArcObjectDotNet arc, double ang, double dist, EnumCoordPositionDotNet pos)
         {
             if (arc == null)
             {
-                return 0xe2c;
+                return (int)ResultCodeDotNet.MissingArgument;
             }
             if (currentCs != null)
             {
@@ -316,7 +316,7 @@ namespace GarraTro
                 }
                 return Module1.atl(this.m_NativeCaltanorLineObject, null, lin1.m_NativeCaltanorLineObject, dist1, (EnumEntPositionLR) pos1, lin2.m_NativeCaltanorLineObject, dist2, (EnumEntPositionLR) pos2, (EnumTrim) trim);
             }
-            return 0xe2c;
+            return (int)ResultCodeDotNet.MissingArgument;
         }
 
         public unsafe int DefineAsLineChamferDistAng(CaltanorUcsObjectDotNet currentCs, CaltanorLineObjectDotNet lin1, double dist1, EnumEntPositionLRDotNet pos1, CaltanorLineObjectDotNet lin2, double ang, EnumTrimDotNet trim)
@@ -329,14 +329,14 @@ namespace GarraTro
                 }
                 return Module1.atm(this.m_NativeCaltanorLineObject, null, lin1.m_NativeCaltanorLineObject, dist1, (EnumEntPositionLR) pos1, lin2.m_NativeCaltanorLineObject, ang, (EnumTrim) trim);
             }
-            return 0xe2c;
+            return (int)ResultCodeDotNet.MissingArgument;
         }
 
         public unsafe int Convert2LineStruct(CaltanorLineStructDotNet target)
         {
             if (target == null)
             {
-                return 0xe2c;
+                return (int)ResultCodeDotNet.MissingArgument;
             }
             target.SX = Module1.asl(this.m_NativeCaltanorLineObject);
             target.SY = Module1.asn(this.m_NativeCaltanorLineObject);

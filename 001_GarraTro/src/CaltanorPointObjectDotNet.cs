@@ -148,7 +148,7 @@ namespace GarraTro {
 
 		public int DefineAsPntRel(CaltanorUcsObjectDotNet currentCs, CaltanorPointObjectDotNet pnt, double x, double y) {
 			if (pnt == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 
 			if (currentCs == null) {
 				return cs.P_DefineAsPntRel(this.m_NativeCaltanorPointObject, (CaltanorUcsObject*)null, pnt.m_NativeCaltanorPointObject, x, y);
@@ -165,13 +165,13 @@ namespace GarraTro {
 					return cs.P_DefineAsPntBetween(this.m_NativeCaltanorPointObject, currentCs.m_NativeCaltanorUcsObject, pnt1.m_NativeCaltanorPointObject, pnt2.m_NativeCaltanorPointObject);
 				}
 			} else {
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			}
 		}
 
 		public int DefineAsPntHor(CaltanorUcsObjectDotNet currentCs, CaltanorPointObjectDotNet pnt, double dist) {
 			if (pnt == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 
 			if (currentCs == null) {
 				return cs.P_DefineAsPntHor(this.m_NativeCaltanorPointObject, (CaltanorUcsObject*)null, pnt.m_NativeCaltanorPointObject, dist);
@@ -182,7 +182,7 @@ namespace GarraTro {
 
 		public int DefineAsPntVer(CaltanorUcsObjectDotNet currentCs, CaltanorPointObjectDotNet pnt, double dist) {
 			if (pnt == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 
 			if (currentCs == null) {
 				return cs.P_DefineAsPntVer(this.m_NativeCaltanorPointObject, (CaltanorUcsObject*)null, pnt.m_NativeCaltanorPointObject, dist);
@@ -199,13 +199,13 @@ namespace GarraTro {
 					return cs.P_DefineAsPntInt(this.m_NativeCaltanorPointObject, currentCs.m_NativeCaltanorUcsObject, obj1.m_NativeCaltanorGeoObject, obj2.m_NativeCaltanorGeoObject, (CsObjectsEnum.EnumCoordPosition)pos);
 				}
 			} else {
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			}
 		}
 
 		public int DefineAsPntEnd(CaltanorUcsObjectDotNet currentCs, CaltanorGeoObjectDotNet obj, EnumCoordPositionDotNet pos) {
 			if (obj == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			
 			if (currentCs == null) {
 				return cs.P_DefineAsPntEnd(this.m_NativeCaltanorPointObject, (CaltanorUcsObject*)null, obj.m_NativeCaltanorGeoObject, (CsObjectsEnum.EnumCoordPosition)pos);
@@ -216,7 +216,7 @@ namespace GarraTro {
 
 		public int DefineAsPntMid(CaltanorUcsObjectDotNet currentCs, CaltanorGeoObjectDotNet obj) {
 			if (obj == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 
 			if (currentCs == null) {
 				return cs.P_DefineAsPntMid(this.m_NativeCaltanorPointObject, (CaltanorUcsObject*)null, obj.m_NativeCaltanorGeoObject);
@@ -227,7 +227,7 @@ namespace GarraTro {
 
 		public int DefineAsPntPolar(CaltanorUcsObjectDotNet currentCs, CaltanorPointObjectDotNet pnt, double ang, double dist) {
 			if (pnt == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 
 			if (currentCs == null) {
 				return cs.P_DefineAsPntPolar(this.m_NativeCaltanorPointObject, (CaltanorUcsObject*)null, pnt.m_NativeCaltanorPointObject, ang, dist);
@@ -238,7 +238,7 @@ namespace GarraTro {
 
 		public int DefineAsPntOnArc(CaltanorUcsObjectDotNet currentCs, CaltanorArcObjectDotNet arc, double ang) {
 			if (arc == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 
 			if (currentCs == null) {
 				return cs.P_DefineAsPntOnArc(this.m_NativeCaltanorPointObject, (CaltanorUcsObject*)null, arc.m_NativeCaltanorArcObject, ang);
@@ -249,7 +249,7 @@ namespace GarraTro {
 
 		public int DefineAsPntOnLine(CaltanorUcsObjectDotNet currentCs, CaltanorLineObjectDotNet lin, EnumCoordPositionDotNet pos, double dist) {
 			if (lin == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 
 			if (currentCs == null) {
 				return cs.P_DefineAsPntOnLine(this.m_NativeCaltanorPointObject, (CaltanorUcsObject*)null, lin.m_NativeCaltanorLineObject, (CsObjectsEnum.EnumCoordPosition)pos, dist);
@@ -266,7 +266,7 @@ namespace GarraTro {
 					return cs.P_DefineAsPntProjected(this.m_NativeCaltanorPointObject, currentCs.m_NativeCaltanorUcsObject, pnt.m_NativeCaltanorPointObject, lin.m_NativeCaltanorLineObject);
 				}
 			} else {
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			}
 		}
 
@@ -278,16 +278,16 @@ namespace GarraTro {
 					return cs.P_DefineAsPntRelXY(this.m_NativeCaltanorPointObject, currentCs.m_NativeCaltanorUcsObject, pnt1.m_NativeCaltanorPointObject, pnt2.m_NativeCaltanorPointObject);
 				}
 			} else {
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			}
 		}
 
 		public int DefineAsPntCGravity(CaltanorUcsObjectDotNet currentCs, ArrayList geoObjectContainer) {
 			if (geoObjectContainer == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 
 			if (geoObjectContainer.Count == 0)
-				return 3630;
+				return (int)ResultCodeDotNet.InvalidArguments;
 			
 			// build container
 			CaltanorContainerObject* newContainer = (CaltanorContainerObject*)Modul.New(8u);
@@ -323,7 +323,7 @@ namespace GarraTro {
 
 		public int Convert2PointStruct(CaltanorPointStructDotNet target) {
 		  if (target == null) 
-		    return 3628;
+		    return (int)ResultCodeDotNet.MissingArgument;
 
 		  target.X = cs.P_X(this.m_NativeCaltanorPointObject);
 			target.Y = cs.P_Y(this.m_NativeCaltanorPointObject);

@@ -217,7 +217,7 @@ namespace GarraTro {
 
 		public int DefineAsUcsOnPoint(CaltanorUcsObjectDotNet currentCs, CaltanorPointObjectDotNet point) {
 			if (point == null)
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 
 			if (currentCs == null) {
 				return cs.U_DefineAsUcsOnPoint(this.m_NativeCaltanorUcsObject, (CaltanorUcsObject*)null, point.m_NativeCaltanorPointObject);
@@ -230,7 +230,7 @@ namespace GarraTro {
 			if (point1 != null && point2 != null && point3 != null) {
 				return cs.U_DefineAsUcsOn3Points(this.m_NativeCaltanorUcsObject, point1.m_NativeCaltanorPointObject, point2.m_NativeCaltanorPointObject, point3.m_NativeCaltanorPointObject);
 			} else {
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			}
 		}
 
@@ -238,7 +238,7 @@ namespace GarraTro {
 			if (line1 != null && line2 != null) {
 				return cs.U_DefineAsUcsOn2Lines(this.m_NativeCaltanorUcsObject, line1.m_NativeCaltanorLineObject, (CsObjectsEnum.EnumEntPosition)pos1, line2.m_NativeCaltanorLineObject, (CsObjectsEnum.EnumEntPosition)pos2);
 			} else {
-				return 3628;
+				return (int)ResultCodeDotNet.MissingArgument;
 			}
 		}
 
