@@ -847,7 +847,7 @@ namespace GarraTro{
 		/// Gibt alle unmanaged ressourcen wieder frei.
 		/// </summary>
 		/// <param name="disposing">true, wenn explizit freigegeben wird; false beim Finalisieren</param>
-		protected override void Dispose([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing){
+		protected override void Dispose(bool disposing){
 			if (disposing){
 				try{
 					ReleaseUnmanagedMemory();

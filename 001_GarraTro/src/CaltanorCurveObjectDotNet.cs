@@ -249,7 +249,7 @@ namespace GarraTro
             return CaltanorCurveObjectDllWrapper.CaltanorCurveObject_Transform(m_NativeCaltanorCurveObject, cs.m_NativeCaltanorUcsObject, (CaltanorCurveObjectDllWrapper.EnumTransformDirection)dir);
         }
         
-        public unsafe int DefineFromPointObjects(CaltanorUcsObjectDotNet currentCs, List<CaltanorPointObjectDotNet> points, [MarshalAs(UnmanagedType.U1)] bool append)
+        public unsafe int DefineFromPointObjects(CaltanorUcsObjectDotNet currentCs, List<CaltanorPointObjectDotNet> points, bool append)
         {
             if (points == null)
             {
@@ -527,7 +527,7 @@ namespace GarraTro
             return CaltanorCurveObjectDllWrapper.CaltanorCurveObject_DefineAsPolygonCurve(m_NativeCaltanorCurveObject, currentCs.m_NativeCaltanorUcsObject, centerPnt.m_NativeCaltanorPointObject, nrOfEdges, circRad, startAngle);
         }
         
-        public unsafe int DefineAsPolygonFromPointObjects(CaltanorUcsObjectDotNet currentCs, List<CaltanorPointObjectDotNet> points, [MarshalAs(UnmanagedType.U1)] bool create3DCurve)
+        public unsafe int DefineAsPolygonFromPointObjects(CaltanorUcsObjectDotNet currentCs, List<CaltanorPointObjectDotNet> points, bool create3DCurve)
         {
             if (points == null)
             {
@@ -605,7 +605,7 @@ namespace GarraTro
             return CaltanorCurveObjectDllWrapper.CaltanorCurveObject_DefineAsEllipticCurve(m_NativeCaltanorCurveObject, currentCs.m_NativeCaltanorUcsObject, centerPnt.m_NativeCaltanorPointObject, width, height, angle);
         }                        
                
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)]bool disposing)
+        protected override void Dispose(bool disposing)
         {
             if (disposing)
             {

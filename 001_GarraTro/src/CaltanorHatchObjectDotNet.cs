@@ -576,7 +576,7 @@ public unsafe Int32 ClearAllDisplayLists()
 
 #endregion
 
-protected override void Dispose([MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] Boolean disposing)
+protected override void Dispose(Boolean disposing)
 {
 if(disposing) {
     try

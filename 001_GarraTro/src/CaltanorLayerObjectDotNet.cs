@@ -100,11 +100,9 @@ set
 
 public Boolean Visible
 {
-    [return:MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
     get
     {return ((*(Byte*)((nint)m_NativeCaltanorLayerObject + 40u)) != 0);
 }
-[param:MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
 set
 {(*(Byte*)((nint)m_NativeCaltanorLayerObject + 40u)) = (Byte)(value ? 1 : 0);
 }    
@@ -112,11 +110,9 @@ set
 
 public Boolean Selectable
 {
-    [return:MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
     get
     {return ((*(Byte*)((nint)m_NativeCaltanorLayerObject + 41u)) != 0);
 }
-[param:MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
 set
 {(*(Byte*)((nint)m_NativeCaltanorLayerObject + 41u)) = (Byte)(value ? 1 : 0);
 }    
@@ -132,11 +128,9 @@ public UInt32 EntCount
 
 public Boolean OverrideEntitySettings
 {
-    [return:MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
     get
     {return ((*(Byte*)((nint)m_NativeCaltanorLayerObject + 48u)) != 0);
 }
-[param:MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
 set
 {(*(Byte*)((nint)m_NativeCaltanorLayerObject + 48u)) = (Byte)(value ? 1 : 0);
 }    
@@ -261,7 +255,7 @@ public Int32 CreateCopy(CaltanorLayerObjectDotNet  copy)
 
 #endregion 
 
-protected virtual void Dispose([MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] Boolean disposing)
+protected virtual void Dispose(Boolean disposing)
 {
 if(disposing) {
     if( m_NativeObjectIsReferenced == false) {

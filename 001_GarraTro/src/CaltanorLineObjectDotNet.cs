@@ -347,7 +347,7 @@ namespace GarraTro
             return 0;
         }
 
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool t)
+        protected override void Dispose(bool t)
         {
             if (!t)
             {
