@@ -48,15 +48,15 @@ namespace GarraTro{
 		public unsafe CaltanorArcObjectDotNet() {
 			try{
 				//Objekt anlegen und initialisieren
-				CaltanorArcObject* memory = (CaltanorArcObject*) CaltanorInterfaceBase.@new(752u);
-				CaltanorArcObject* nativeObject;
+				CaltanorArcObject* newObject = (CaltanorArcObject*) CaltanorInterfaceBase.@new(752u);
+				CaltanorArcObject* constructedObject;
 				try{
-					nativeObject = (memory != null) ? CaltanorInterfaceBase.aem(memory) : null;
+					constructedObject = (newObject != null) ? CaltanorInterfaceBase.aem(newObject) : null;
 				}catch{
-					CaltanorInterfaceBase.delete(memory);
+					CaltanorInterfaceBase.delete(newObject);
 					throw;
 				}
-				m_NativeCaltanorArcObject = nativeObject;
+				m_NativeCaltanorArcObject = constructedObject;
 				m_NativeObjectIsReferenced = false;
 				//Interne Schnittstelle initialisieren
 				this.InitGeoObject((CaltanorGeoObject*) this.m_NativeCaltanorArcObject);

@@ -9,18 +9,18 @@ namespace GarraTro
     {
         public unsafe CaltanorCurveObjectDotNet(CaltanorCurveObjectDllWrapper.CaltanorCurveObject* nativeCurveObject)
         {
-            bool flag = false;
+            bool noException = false;
             try
             {              
                 m_NativeCaltanorCurveObject = nativeCurveObject;
                 m_NativeObjectIsReferenced = true;
 
                 InitGeoObject((CaltanorGeoObject*)(CaltanorCurveObjectDllWrapper.CaltanorGeoObject*)nativeCurveObject);
-                flag = true;
+                noException = true;
             }
             finally
             {
-                if (!flag)
+                if (!noException)
                 {
                     base.Dispose(true);
                 }
@@ -29,43 +29,43 @@ namespace GarraTro
                         
         public unsafe CaltanorCurveObjectDotNet()
         {
-            bool flag = false;
+            bool noException = false;
             try
             {
-                CaltanorCurveObjectDllWrapper.CaltanorCurveObject* num2;
-                CaltanorCurveObjectDllWrapper.CaltanorCurveObject* num = (CaltanorCurveObjectDllWrapper.CaltanorCurveObject*)CaltanorMathAndGeomDllWrapper.new_(0x1e0);
+                CaltanorCurveObjectDllWrapper.CaltanorCurveObject* constructedObject;
+                CaltanorCurveObjectDllWrapper.CaltanorCurveObject* newObject = (CaltanorCurveObjectDllWrapper.CaltanorCurveObject*)CaltanorMathAndGeomDllWrapper.new_(0x1e0);
 
-                bool flag2 = false;
+                bool constructed = false;
                 try
                 {
-                    if (num != null)
+                    if (newObject != null)
                     {
-                        num2 = CaltanorCurveObjectDllWrapper.CaltanorCurveObject_CaltanorCurveObject(num);
-                        flag2 = true;
+                        constructedObject = CaltanorCurveObjectDllWrapper.CaltanorCurveObject_CaltanorCurveObject(newObject);
+                        constructed = true;
                     }
                     else
                     {
-                        num2 = null;
-                        flag2 = true;
+                        constructedObject = null;
+                        constructed = true;
                     }
                 }
                 finally
                 {
-                    if (!flag2)
+                    if (!constructed)
                     {
-                        CaltanorMathAndGeomDllWrapper.delete(num);
+                        CaltanorMathAndGeomDllWrapper.delete(newObject);
                     }
                 }
 
-                m_NativeCaltanorCurveObject = num2;
+                m_NativeCaltanorCurveObject = constructedObject;
                 m_NativeObjectIsReferenced = false;
 
-                InitGeoObject((CaltanorGeoObject*)(CaltanorCurveObjectDllWrapper.CaltanorGeoObject*)num2);
-                flag = true;
+                InitGeoObject((CaltanorGeoObject*)(CaltanorCurveObjectDllWrapper.CaltanorGeoObject*)constructedObject);
+                noException = true;
             }
             finally
             {
-                if (!flag)
+                if (!noException)
                 {
                     base.Dispose(true);
                 }
@@ -262,34 +262,34 @@ namespace GarraTro
             }
 
             CaltanorCurveObjectDllWrapper.CaltanorContainerObject* listPtr;
-            CaltanorCurveObjectDllWrapper.CaltanorContainerObject* num = (CaltanorCurveObjectDllWrapper.CaltanorContainerObject*)CaltanorMathAndGeomDllWrapper.new_(8);
-            bool flag = false;
+            CaltanorCurveObjectDllWrapper.CaltanorContainerObject* newObject = (CaltanorCurveObjectDllWrapper.CaltanorContainerObject*)CaltanorMathAndGeomDllWrapper.new_(8);
+            bool constructed = false;
             try
             {
-                if (num != null)
+                if (newObject != null)
                 {
-                    listPtr = CaltanorCurveObjectDllWrapper.CaltanorContainerObject_CaltanorContainerObject(num);
-                    flag = true;
+                    listPtr = CaltanorCurveObjectDllWrapper.CaltanorContainerObject_CaltanorContainerObject(newObject);
+                    constructed = true;
                 }
                 else
                 {
                     listPtr = null;
-                    flag = true;
+                    constructed = true;
                 }
             }
             finally
             {
-                if (!flag)
+                if (!constructed)
                 {
-                    CaltanorMathAndGeomDllWrapper.delete(num);
+                    CaltanorMathAndGeomDllWrapper.delete(newObject);
                 }
             }                        
-            foreach (CaltanorPointObjectDotNet obj2 in points)
+            foreach (CaltanorPointObjectDotNet point in points)
             {
 
-                if (obj2 != null)
+                if (point != null)
                 {
-                    CaltanorCurveObjectDllWrapper.CaltanorContainerObject_addObject(listPtr, obj2.m_NativeCaltanorPointObject, 0u, CaltanorCurveObjectDllWrapper.EnumContainerPosition.CaltanorTo);
+                    CaltanorCurveObjectDllWrapper.CaltanorContainerObject_addObject(listPtr, point.m_NativeCaltanorPointObject, 0u, CaltanorCurveObjectDllWrapper.EnumContainerPosition.CaltanorTo);
                 }
             }
 
@@ -336,40 +336,40 @@ namespace GarraTro
             }
 
             CaltanorCurveObjectDllWrapper.CaltanorContainerObject* listPtr;
-            CaltanorCurveObjectDllWrapper.CaltanorContainerObject* num = (CaltanorCurveObjectDllWrapper.CaltanorContainerObject*)CaltanorMathAndGeomDllWrapper.new_(8);
-            bool flag = false;
+            CaltanorCurveObjectDllWrapper.CaltanorContainerObject* newObject = (CaltanorCurveObjectDllWrapper.CaltanorContainerObject*)CaltanorMathAndGeomDllWrapper.new_(8);
+            bool constructed = false;
             try
             {
-                if (num != null)
+                if (newObject != null)
                 {
-                    listPtr = CaltanorCurveObjectDllWrapper.CaltanorContainerObject_CaltanorContainerObject(num);
-                    flag = true;
+                    listPtr = CaltanorCurveObjectDllWrapper.CaltanorContainerObject_CaltanorContainerObject(newObject);
+                    constructed = true;
                 }
                 else
                 {
                     listPtr = null;
-                    flag = true;
+                    constructed = true;
                 }
             }
             finally
             {
-                if (!flag)
+                if (!constructed)
                 {
-                    CaltanorMathAndGeomDllWrapper.delete(num);
+                    CaltanorMathAndGeomDllWrapper.delete(newObject);
                 }
             }            
-            foreach(object obj2 in facesAndEdges)
+            foreach(object faceOrEdge in facesAndEdges)
             {
-                if (obj2 != null)
+                if (faceOrEdge != null)
                 {
-                    if (obj2.GetType() == typeof(CaltanorFaceObjectDotNet))
+                    if (faceOrEdge.GetType() == typeof(CaltanorFaceObjectDotNet))
                     {
-                        CaltanorFaceObjectDotNet faceObj = (CaltanorFaceObjectDotNet)obj2;
+                        CaltanorFaceObjectDotNet faceObj = (CaltanorFaceObjectDotNet)faceOrEdge;
                         CaltanorCurveObjectDllWrapper.CaltanorContainerObject_addObject(listPtr, faceObj.m_NativeCaltanorFaceObject, 8u, CaltanorCurveObjectDllWrapper.EnumContainerPosition.CaltanorTo);
                     }
-                    else if (obj2.GetType() == typeof(CaltanorEdgeObjectDotNet))
+                    else if (faceOrEdge.GetType() == typeof(CaltanorEdgeObjectDotNet))
                     {
-                        CaltanorEdgeObjectDotNet edgeObj = (CaltanorEdgeObjectDotNet)obj2;
+                        CaltanorEdgeObjectDotNet edgeObj = (CaltanorEdgeObjectDotNet)faceOrEdge;
                         CaltanorCurveObjectDllWrapper.CaltanorContainerObject_addObject(listPtr, edgeObj.m_NativeCaltanorEdgeObject, 7u, CaltanorCurveObjectDllWrapper.EnumContainerPosition.CaltanorTo);
                     }
                 }                
@@ -438,40 +438,40 @@ namespace GarraTro
             }
 
             CaltanorCurveObjectDllWrapper.CaltanorContainerObject* listPtr;
-            CaltanorCurveObjectDllWrapper.CaltanorContainerObject* num = (CaltanorCurveObjectDllWrapper.CaltanorContainerObject*)CaltanorMathAndGeomDllWrapper.new_(8);
-            bool flag = false;
+            CaltanorCurveObjectDllWrapper.CaltanorContainerObject* newObject = (CaltanorCurveObjectDllWrapper.CaltanorContainerObject*)CaltanorMathAndGeomDllWrapper.new_(8);
+            bool constructed = false;
             try
             {
-                if (num != null)
+                if (newObject != null)
                 {
-                    listPtr = CaltanorCurveObjectDllWrapper.CaltanorContainerObject_CaltanorContainerObject(num);
-                    flag = true;
+                    listPtr = CaltanorCurveObjectDllWrapper.CaltanorContainerObject_CaltanorContainerObject(newObject);
+                    constructed = true;
                 }
                 else
                 {
                     listPtr = null;
-                    flag = true;
+                    constructed = true;
                 }
             }
             finally
             {
-                if (!flag)
+                if (!constructed)
                 {
-                    CaltanorMathAndGeomDllWrapper.delete(num);
+                    CaltanorMathAndGeomDllWrapper.delete(newObject);
                 }
             }            
-            foreach (object obj2 in geoObjects)
+            foreach (object geoObject in geoObjects)
             {
-                if (obj2 != null)
+                if (geoObject != null)
                 {
-                    if (obj2.GetType() == typeof(CaltanorLineObjectDotNet))
+                    if (geoObject.GetType() == typeof(CaltanorLineObjectDotNet))
                     {
-                        CaltanorLineObjectDotNet lineObj = (CaltanorLineObjectDotNet)obj2;
+                        CaltanorLineObjectDotNet lineObj = (CaltanorLineObjectDotNet)geoObject;
                         CaltanorCurveObjectDllWrapper.CaltanorContainerObject_addObject(listPtr, lineObj.m_NativeCaltanorLineObject, 1u, CaltanorCurveObjectDllWrapper.EnumContainerPosition.CaltanorTo);
                     }
-                    else if (obj2.GetType() == typeof(CaltanorArcObjectDotNet))
+                    else if (geoObject.GetType() == typeof(CaltanorArcObjectDotNet))
                     {
-                        CaltanorArcObjectDotNet arcObj = (CaltanorArcObjectDotNet)obj2;
+                        CaltanorArcObjectDotNet arcObj = (CaltanorArcObjectDotNet)geoObject;
                         CaltanorCurveObjectDllWrapper.CaltanorContainerObject_addObject(listPtr, arcObj.m_NativeCaltanorArcObject, 2u, CaltanorCurveObjectDllWrapper.EnumContainerPosition.CaltanorTo);
                     }
                 }
@@ -540,33 +540,33 @@ namespace GarraTro
             }
 
             CaltanorCurveObjectDllWrapper.CaltanorContainerObject* listPtr;
-            CaltanorCurveObjectDllWrapper.CaltanorContainerObject* num = (CaltanorCurveObjectDllWrapper.CaltanorContainerObject*)CaltanorMathAndGeomDllWrapper.new_(8);
-            bool flag = false;
+            CaltanorCurveObjectDllWrapper.CaltanorContainerObject* newObject = (CaltanorCurveObjectDllWrapper.CaltanorContainerObject*)CaltanorMathAndGeomDllWrapper.new_(8);
+            bool constructed = false;
             try
             {
-                if (num != null)
+                if (newObject != null)
                 {
-                    listPtr = CaltanorCurveObjectDllWrapper.CaltanorContainerObject_CaltanorContainerObject(num);
-                    flag = true;
+                    listPtr = CaltanorCurveObjectDllWrapper.CaltanorContainerObject_CaltanorContainerObject(newObject);
+                    constructed = true;
                 }
                 else
                 {
                     listPtr = null;
-                    flag = true;
+                    constructed = true;
                 }
             }
             finally
             {
-                if (!flag)
+                if (!constructed)
                 {
-                    CaltanorMathAndGeomDllWrapper.delete(num);
+                    CaltanorMathAndGeomDllWrapper.delete(newObject);
                 }
             }            
-            foreach (CaltanorPointObjectDotNet obj2 in points)
+            foreach (CaltanorPointObjectDotNet point in points)
             {
-                if (obj2 != null)
+                if (point != null)
                 {
-                    CaltanorCurveObjectDllWrapper.CaltanorContainerObject_addObject(listPtr, obj2.m_NativeCaltanorPointObject, 0u, CaltanorCurveObjectDllWrapper.EnumContainerPosition.CaltanorTo);
+                    CaltanorCurveObjectDllWrapper.CaltanorContainerObject_addObject(listPtr, point.m_NativeCaltanorPointObject, 0u, CaltanorCurveObjectDllWrapper.EnumContainerPosition.CaltanorTo);
                 }
             }
 

@@ -21,16 +21,16 @@ m_NativeObjectIsReferenced = true;
 
        public CaltanorLayerObjectDotNet()
         {
-            CaltanorLayerObject* nativeLayerObject;
+            CaltanorLayerObject* newObject;
             CaltanorLayerObject* constructedLayerObject;
             bool constructed = false;
            
-nativeLayerObject = (CaltanorLayerObject*)OperatorDelete.operatornew(
+newObject = (CaltanorLayerObject*)OperatorDelete.operatornew(
                 (UInt32)( 52u ));
             try
             {                
-                if( (CaltanorLayerObject*)nativeLayerObject  != null ) {
-constructedLayerObject = (CaltanorLayerObject*)nativeLayerObject -> _CaltanorLayerObject();
+                if( newObject  != null ) {
+constructedLayerObject = newObject -> _CaltanorLayerObject();
                 } else {
 constructedLayerObject = null;                    
                 }
@@ -38,7 +38,7 @@ constructedLayerObject = null;
 constructed = true;
             } finally { 
                 if(constructed == false) {
-                    OperatorDelete.operatordelete((void*)nativeLayerObject);
+                    OperatorDelete.operatordelete(newObject);
                 }
             }           
 m_NativeCaltanorLayerObject = constructedLayerObject;

@@ -9,17 +9,17 @@ namespace GarraTro
 
         public unsafe CaltanorLineObjectDotNet(CaltanorLineObject* nativeLineObject)
         {
-            bool flag = false;
+            bool noException = false;
             try
             {
                 this.m_NativeCaltanorLineObject = nativeLineObject;
                 this.m_NativeObjectIsReferenced = true;
                 base.InitGeoObject((CaltanorGeoObject*) nativeLineObject);
-                flag = true;
+                noException = true;
             }
             finally
             {
-                if (!flag)
+                if (!noException)
                 {
                     base.Dispose(true);
                 }
@@ -28,40 +28,40 @@ namespace GarraTro
 
         public unsafe CaltanorLineObjectDotNet()
         {
-            CaltanorLineObject* objPtr1;
-            bool flag = false;
+            CaltanorLineObject* constructedObject;
+            bool noException = false;
             try
             {
-                CaltanorLineObject* objPtr2 = (CaltanorLineObject*) Module1.@new(0x238);
-                bool flag2 = false;
+                CaltanorLineObject* newObject = (CaltanorLineObject*) Module1.@new(0x238);
+                bool constructed = false;
                 try
                 {
-                    if (objPtr2 != null)
+                    if (newObject != null)
                     {
-                        objPtr1 = Module1.asj(objPtr2);
-                        flag2 = true;
+                        constructedObject = Module1.asj(newObject);
+                        constructed = true;
                     }
                     else
                     {
-                        objPtr1 = null;
-                        flag2 = true;
+                        constructedObject = null;
+                        constructed = true;
                     }
                 }
                 finally
                 {
-                    if (!flag2)
+                    if (!constructed)
                     {
-                        Module1.delete((void*) objPtr2);
+                        Module1.delete(newObject);
                     }
                 }
-                this.m_NativeCaltanorLineObject = objPtr1;
+                this.m_NativeCaltanorLineObject = constructedObject;
                 this.m_NativeObjectIsReferenced = false;
-                base.InitGeoObject((CaltanorGeoObject*) objPtr1);
-                flag = true;
+                base.InitGeoObject((CaltanorGeoObject*) constructedObject);
+                noException = true;
             }
             finally
             {
-                if (!flag)
+                if (!noException)
                 {
                     base.Dispose(true);
                 }
@@ -347,9 +347,9 @@ namespace GarraTro
             return 0;
         }
 
-        protected override void Dispose(bool t)
+        protected override void Dispose(bool disposing)
         {
-            if (!t)
+            if (!disposing)
             {
                 try
                 {

@@ -21,22 +21,22 @@ namespace GarraTro
 
         public unsafe CaltanorMatrixObjectDotNet()
         {
-            CaltanorMatrixObject* tmpObjectPointer = (CaltanorMatrixObject*)NativeMethods.New(160u);
-            CaltanorMatrixObject* tmpNativeObject = null;
+            CaltanorMatrixObject* newObject = (CaltanorMatrixObject*)NativeMethods.New(160u);
+            CaltanorMatrixObject* constructedObject = null;
             bool created = false;
             try
             {
-                if (tmpObjectPointer != null)
-                    tmpNativeObject = NativeMethods.CreateCaltanorMatrixObject(tmpObjectPointer);
+                if (newObject != null)
+                    constructedObject = NativeMethods.CreateCaltanorMatrixObject(newObject);
                 created = true;
             }
             finally
             {
                 if (!created)
-                    NativeMethods.DeleteCaltanorMatrixObject(tmpObjectPointer);
+                    NativeMethods.DeleteCaltanorMatrixObject(newObject);
             }
 
-            m_NativeCaltanorMatrixObject = tmpNativeObject;
+            m_NativeCaltanorMatrixObject = constructedObject;
 
             m_NativeObjectIsReferenced = false;
         }
