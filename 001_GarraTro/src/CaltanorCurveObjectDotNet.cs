@@ -84,9 +84,8 @@ namespace GarraTro
                 CaltanorCurveObjectDllWrapper.CaltanorCurveObject* nativeCaltanorCurveObject = m_NativeCaltanorCurveObject;
                 if (nativeCaltanorCurveObject != null)
                 {
-                    CaltanorCurveObjectDllWrapper.CaltanorCurveObject* ptr2 = nativeCaltanorCurveObject;
-                    CaltanorCurveObjectDllWrapper.CaltanorCurveObject_destructor(ptr2);
-                    CaltanorMathAndGeomDllWrapper.delete(ptr2);
+                    CaltanorCurveObjectDllWrapper.CaltanorCurveObject_destructor(nativeCaltanorCurveObject);
+                    CaltanorMathAndGeomDllWrapper.delete(nativeCaltanorCurveObject);
                 }
             }
             m_NativeCaltanorCurveObject = null;
@@ -306,9 +305,8 @@ namespace GarraTro
 
             if (listPtr != null)
             {
-                CaltanorCurveObjectDllWrapper.CaltanorContainerObject* ptr7 = listPtr;
-                CaltanorCurveObjectDllWrapper.CaltanorContainerObject_emptyContainer(ptr7);
-                CaltanorMathAndGeomDllWrapper.delete(ptr7);
+                CaltanorCurveObjectDllWrapper.CaltanorContainerObject_emptyContainer(listPtr);
+                CaltanorMathAndGeomDllWrapper.delete(listPtr);
             }
             return retVal;
         }
@@ -388,9 +386,8 @@ namespace GarraTro
 
             if (listPtr != null)
             {
-                CaltanorCurveObjectDllWrapper.CaltanorContainerObject* ptr9 = listPtr;
-                CaltanorCurveObjectDllWrapper.CaltanorContainerObject_emptyContainer(ptr9);
-                CaltanorMathAndGeomDllWrapper.delete(ptr9);
+                CaltanorCurveObjectDllWrapper.CaltanorContainerObject_emptyContainer(listPtr);
+                CaltanorMathAndGeomDllWrapper.delete(listPtr);
             }
             return retVal;
         }
@@ -489,9 +486,8 @@ namespace GarraTro
             }
             if (listPtr != null)
             {
-                CaltanorCurveObjectDllWrapper.CaltanorContainerObject* ptr7 = listPtr;
-                CaltanorCurveObjectDllWrapper.CaltanorContainerObject_emptyContainer(ptr7);
-                CaltanorMathAndGeomDllWrapper.delete(ptr7);
+                CaltanorCurveObjectDllWrapper.CaltanorContainerObject_emptyContainer(listPtr);
+                CaltanorMathAndGeomDllWrapper.delete(listPtr);
             }
             return retVal;
         }
@@ -583,9 +579,8 @@ namespace GarraTro
 
             if (listPtr != null)
             {
-                CaltanorCurveObjectDllWrapper.CaltanorContainerObject* ptr7 = listPtr;
-                CaltanorCurveObjectDllWrapper.CaltanorContainerObject_emptyContainer(ptr7);
-                CaltanorMathAndGeomDllWrapper.delete(ptr7);
+                CaltanorCurveObjectDllWrapper.CaltanorContainerObject_emptyContainer(listPtr);
+                CaltanorMathAndGeomDllWrapper.delete(listPtr);
             }
             return retVal;
         }

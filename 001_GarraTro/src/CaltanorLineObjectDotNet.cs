@@ -77,12 +77,11 @@ namespace GarraTro
         {
             if (!this.m_NativeObjectIsReferenced)
             {
-                CaltanorLineObject* objPtr1 = this.m_NativeCaltanorLineObject;
-                if (objPtr1 != null)
+                CaltanorLineObject* nativeObject = this.m_NativeCaltanorLineObject;
+                if (nativeObject != null)
                 {
-                    CaltanorLineObject* objPtr = objPtr1;
-                    Module1.ask(objPtr);
-                    Module1.delete((void*) objPtr);
+                    Module1.ask(nativeObject);
+                    Module1.delete(nativeObject);
                 }
             }
             this.m_NativeCaltanorLineObject = null;
