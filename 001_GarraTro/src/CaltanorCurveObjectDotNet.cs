@@ -232,8 +232,7 @@ namespace GarraTro
 
             if (cs == null)
             {
-                CaltanorCurveObjectDllWrapper.CaltanorUcsObject* ptr2 = null;
-                return CaltanorCurveObjectDllWrapper.CaltanorCurveObject_Transform(m_NativeCaltanorCurveObject, ptr2, result.m_NativeCaltanorCurveObject, (CaltanorCurveObjectDllWrapper.EnumTransformDirection)dir);
+                return CaltanorCurveObjectDllWrapper.CaltanorCurveObject_Transform(m_NativeCaltanorCurveObject, null, result.m_NativeCaltanorCurveObject, (CaltanorCurveObjectDllWrapper.EnumTransformDirection)dir);
             }
             return CaltanorCurveObjectDllWrapper.CaltanorCurveObject_Transform(m_NativeCaltanorCurveObject, cs.m_NativeCaltanorUcsObject, result.m_NativeCaltanorCurveObject, (CaltanorCurveObjectDllWrapper.EnumTransformDirection)dir);
         }
@@ -295,8 +294,7 @@ namespace GarraTro
             int retVal;
             if (currentCs == null)
             {
-                CaltanorCurveObjectDllWrapper.CaltanorUcsObject* ptr2 = null;
-                retVal = CaltanorCurveObjectDllWrapper.CaltanorCurveObject_DefineFromPointObjects(m_NativeCaltanorCurveObject, ptr2, listPtr, append ? ((sbyte)1) : ((sbyte)0));
+                retVal = CaltanorCurveObjectDllWrapper.CaltanorCurveObject_DefineFromPointObjects(m_NativeCaltanorCurveObject, null, listPtr, append ? ((sbyte)1) : ((sbyte)0));
             }                        
             else
             {
@@ -376,8 +374,7 @@ namespace GarraTro
             int retVal;
             if (currentCs == null)
             {
-                CaltanorCurveObjectDllWrapper.CaltanorUcsObject* ptr2 = null;
-                retVal = CaltanorCurveObjectDllWrapper.CaltanorCurveObject_DefineFromSolidEdges(m_NativeCaltanorCurveObject, modeller.m_NativeCaltanorModellerInterface, ptr2, solid.m_NativeCaltanorSolidObject, listPtr);
+                retVal = CaltanorCurveObjectDllWrapper.CaltanorCurveObject_DefineFromSolidEdges(m_NativeCaltanorCurveObject, modeller.m_NativeCaltanorModellerInterface, null, solid.m_NativeCaltanorSolidObject, listPtr);
             }
             else
             {
@@ -412,8 +409,7 @@ namespace GarraTro
             int retVal;
             if (currentCs == null)
             {
-                CaltanorCurveObjectDllWrapper.CaltanorUcsObject* ptr2 = null;
-                retVal = CaltanorCurveObjectDllWrapper.CaltanorCurveObject_DefineFromUcsSection(m_NativeCaltanorCurveObject, modeller.m_NativeCaltanorModellerInterface, ptr2, solidOrFace.m_NativeCaltanorGeoObject, sectCs.m_NativeCaltanorUcsObject);
+                retVal = CaltanorCurveObjectDllWrapper.CaltanorCurveObject_DefineFromUcsSection(m_NativeCaltanorCurveObject, modeller.m_NativeCaltanorModellerInterface, null, solidOrFace.m_NativeCaltanorGeoObject, sectCs.m_NativeCaltanorUcsObject);
             }
             else
             {
@@ -477,8 +473,7 @@ namespace GarraTro
             int retVal;
             if (currentCs == null)
             {
-                CaltanorCurveObjectDllWrapper.CaltanorUcsObject* ptr2 = null;
-                retVal = CaltanorCurveObjectDllWrapper.CaltanorCurveObject_DefineAsOffsetCurve(m_NativeCaltanorCurveObject, ptr2, listPtr, distance);
+                retVal = CaltanorCurveObjectDllWrapper.CaltanorCurveObject_DefineAsOffsetCurve(m_NativeCaltanorCurveObject, null, listPtr, distance);
             }                        
             else
             {
@@ -498,8 +493,7 @@ namespace GarraTro
             {
                 if (currentCs == null)
                 {
-                    CaltanorCurveObjectDllWrapper.CaltanorUcsObject* ptr2 = null;
-                    return CaltanorCurveObjectDllWrapper.CaltanorCurveObject_DefineAsRectangleCurve(m_NativeCaltanorCurveObject, ptr2, pnt1.m_NativeCaltanorPointObject, pnt2.m_NativeCaltanorPointObject, radius, unchecked((sbyte)1));
+                    return CaltanorCurveObjectDllWrapper.CaltanorCurveObject_DefineAsRectangleCurve(m_NativeCaltanorCurveObject, null, pnt1.m_NativeCaltanorPointObject, pnt2.m_NativeCaltanorPointObject, radius, unchecked((sbyte)1));
                 }
                 return CaltanorCurveObjectDllWrapper.CaltanorCurveObject_DefineAsRectangleCurve(m_NativeCaltanorCurveObject, currentCs.m_NativeCaltanorUcsObject, pnt1.m_NativeCaltanorPointObject, pnt2.m_NativeCaltanorPointObject, radius, unchecked((sbyte)1));
             }
@@ -517,8 +511,7 @@ namespace GarraTro
 
             if (currentCs == null)
             {
-                CaltanorCurveObjectDllWrapper.CaltanorUcsObject* ptr2 = null;
-                return CaltanorCurveObjectDllWrapper.CaltanorCurveObject_DefineAsPolygonCurve(m_NativeCaltanorCurveObject, ptr2, centerPnt.m_NativeCaltanorPointObject, nrOfEdges, circRad, startAngle);
+                return CaltanorCurveObjectDllWrapper.CaltanorCurveObject_DefineAsPolygonCurve(m_NativeCaltanorCurveObject, null, centerPnt.m_NativeCaltanorPointObject, nrOfEdges, circRad, startAngle);
             }
             return CaltanorCurveObjectDllWrapper.CaltanorCurveObject_DefineAsPolygonCurve(m_NativeCaltanorCurveObject, currentCs.m_NativeCaltanorUcsObject, centerPnt.m_NativeCaltanorPointObject, nrOfEdges, circRad, startAngle);
         }
@@ -569,8 +562,7 @@ namespace GarraTro
             int retVal;
             if (currentCs == null)
             {
-                CaltanorCurveObjectDllWrapper.CaltanorUcsObject* ptr2 = null;
-                retVal = CaltanorCurveObjectDllWrapper.CaltanorCurveObject_DefineAsPolygonFromPointObjects(m_NativeCaltanorCurveObject, ptr2, listPtr, create3DCurve ? ((sbyte)1) : ((sbyte)0));
+                retVal = CaltanorCurveObjectDllWrapper.CaltanorCurveObject_DefineAsPolygonFromPointObjects(m_NativeCaltanorCurveObject, null, listPtr, create3DCurve ? ((sbyte)1) : ((sbyte)0));
             }                        
             else
             {
@@ -594,8 +586,7 @@ namespace GarraTro
 
             if (currentCs == null)
             {
-                CaltanorCurveObjectDllWrapper.CaltanorUcsObject* ptr2 = null;
-                return CaltanorCurveObjectDllWrapper.CaltanorCurveObject_DefineAsEllipticCurve(m_NativeCaltanorCurveObject, ptr2, centerPnt.m_NativeCaltanorPointObject, width, height, angle);
+                return CaltanorCurveObjectDllWrapper.CaltanorCurveObject_DefineAsEllipticCurve(m_NativeCaltanorCurveObject, null, centerPnt.m_NativeCaltanorPointObject, width, height, angle);
             }
             return CaltanorCurveObjectDllWrapper.CaltanorCurveObject_DefineAsEllipticCurve(m_NativeCaltanorCurveObject, currentCs.m_NativeCaltanorUcsObject, centerPnt.m_NativeCaltanorPointObject, width, height, angle);
         }                        
