@@ -159,15 +159,15 @@ namespace GarraTro
                         if (type == CaltanorCurveObjectDllWrapper.EnumCurveEntityType.CurveLine)
                         {
                             CaltanorLineStructDotNet item = new CaltanorLineStructDotNet();
-                            CaltanorCurveObjectDllWrapper.CALTANOR_LINE_STRUCT_REC* recPtr2 = (CaltanorCurveObjectDllWrapper.CALTANOR_LINE_STRUCT_REC*)CaltanorCurveObjectDllWrapper.CaltanorContainerObject_getNext(containerPtr);
-                            if (recPtr2 != null)
+                            CaltanorCurveObjectDllWrapper.CALTANOR_LINE_STRUCT_REC* lineRecPtr = (CaltanorCurveObjectDllWrapper.CALTANOR_LINE_STRUCT_REC*)CaltanorCurveObjectDllWrapper.CaltanorContainerObject_getNext(containerPtr);
+                            if (lineRecPtr != null)
                             {
-                                item.SX = recPtr2->sx;
-                                item.EX = recPtr2->ex;
-                                item.SY = recPtr2->sy;
-                                item.EY = recPtr2->ey;
-                                item.SZ = recPtr2->sz;
-                                item.EZ = recPtr2->ez;
+                                item.SX = lineRecPtr->sx;
+                                item.EX = lineRecPtr->ex;
+                                item.SY = lineRecPtr->sy;
+                                item.EY = lineRecPtr->ey;
+                                item.SZ = lineRecPtr->sz;
+                                item.EZ = lineRecPtr->ez;
                                 list.Add(item);
                             }
                         }

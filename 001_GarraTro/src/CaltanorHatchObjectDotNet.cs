@@ -43,14 +43,14 @@ InitGeoObject((CaltanorGeoObject*)nativeHatchObject);
         {
  
         if( m_NativeObjectIsReferenced == false) {
-            CaltanorHatchObject* pt;
-            pt = m_NativeCaltanorHatchObject;
-            if( (CaltanorHatchObject*)pt  != null )
+            CaltanorHatchObject* nativeObject;
+            nativeObject = m_NativeCaltanorHatchObject;
+            if( nativeObject  != null )
             {
                 
-                pt->ResetData();
+                nativeObject->ResetData();
                 
-                OperatorDelete.operatordelete(((void*)pt ));
+                OperatorDelete.operatordelete(nativeObject);
 
             }
         }
@@ -307,17 +307,17 @@ public unsafe Int32 RetrieveBoundingPolygons(System.Collections.Generic.List< Ca
     LinkedListRec *PointsList;
 
     
-    int i = ((*(int*)((nint)BoundariesList + 12u)));
+    int boundariesLeft = ((*(int*)((nint)BoundariesList + 12u)));
     BoundariesList->PositionInList(ListPosition.POS_FIRST);
 
-    while(0 < i) {
+    while(0 < boundariesLeft) {
     CaltanorPolygonStructDotNet polygon = new CaltanorPolygonStructDotNet();
     polygon.Closed = true; 
     PointsList = (LinkedListRec *)BoundariesList->GetListItemData();
 
     PointsList->PositionInList(ListPosition.POS_FIRST);
-              int j = ((*(int*)((nint)PointsList + 12u)));
-              while(0 < j) {
+              int pointsLeft = ((*(int*)((nint)PointsList + 12u)));
+              while(0 < pointsLeft) {
               POLY_3D_record *pt;
               pt   = (POLY_3D_record*)(PointsList->GetListItemData());
               if( (POLY_3D_record*)pt  != null) {
@@ -334,13 +334,13 @@ public unsafe Int32 RetrieveBoundingPolygons(System.Collections.Generic.List< Ca
               }
 
 PointsList->PositionInList(ListPosition.POS_NEXT);
-       j--;
+       pointsLeft--;
         }
 
     tempboundaries.Add(polygon);
 
     BoundariesList->PositionInList(ListPosition.POS_NEXT);
-    i--;
+    boundariesLeft--;
     }
 
     if(boundaries != null) {

@@ -41,10 +41,10 @@ namespace GarraTro {
 
 			// release native object if required
 			if (!this.m_NativeObjectIsReferenced) {
-				CaltanorPointObject* o = this.m_NativeCaltanorPointObject;
-				if (o != null) {
-					cs.P_Destruct(o);
-					Modul.Delete(o);
+				CaltanorPointObject* nativeObject = this.m_NativeCaltanorPointObject;
+				if (nativeObject != null) {
+					cs.P_Destruct(nativeObject);
+					Modul.Delete(nativeObject);
 				}
 			}
 			this.m_NativeCaltanorPointObject = null;

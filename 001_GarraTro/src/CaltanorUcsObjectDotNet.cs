@@ -40,10 +40,10 @@ namespace GarraTro {
 
 			// release native object if required
 			if (!this.m_NativeObjectIsReferenced) {
-				CaltanorUcsObject* o = this.m_NativeCaltanorUcsObject;
-				if (o != null) {
-					cs.U_Destruct(o);
-					Modul.Delete(o);
+				CaltanorUcsObject* nativeObject = this.m_NativeCaltanorUcsObject;
+				if (nativeObject != null) {
+					cs.U_Destruct(nativeObject);
+					Modul.Delete(nativeObject);
 				}
 			}
 			this.m_NativeCaltanorUcsObject = null;
