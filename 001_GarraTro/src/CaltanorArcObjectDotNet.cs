@@ -94,7 +94,7 @@ namespace GarraTro{
 		/// </summary>
 		public unsafe float ArcPrecision {
 			get{
-				return (float ) m_NativeCaltanorArcObject->m_CircleApproximationAccuracy;	
+				return m_NativeCaltanorArcObject->m_CircleApproximationAccuracy;	
 			}
 			set{
 				m_NativeCaltanorArcObject->m_CircleApproximationAccuracy = value;

@@ -470,12 +470,12 @@ if(currentCs  == null) {
     retval = m_NativeCaltanorHatchObject->DefineAsCrossHatch((CaltanorUcsObject*)null, list, ((EnumCrosshatchType)ctype), hatchAngle, hatchDistance);
 
 } else {
-    retval = m_NativeCaltanorHatchObject->DefineAsCrossHatch((CaltanorUcsObject*)currentCs.m_NativeCaltanorUcsObject, list, ((EnumCrosshatchType)ctype), hatchAngle, hatchDistance);
+    retval = m_NativeCaltanorHatchObject->DefineAsCrossHatch(currentCs.m_NativeCaltanorUcsObject, list, ((EnumCrosshatchType)ctype), hatchAngle, hatchDistance);
 
 }
     
 
-    if( (CaltanorContainerObject*)list  != null) {
+    if( list  != null) {
         
     list->Destroy();
          OperatorDelete.operatordelete(((void*)list ));
@@ -554,10 +554,10 @@ if(currentCs  == null) {
 
 } else {
 
-    retval = m_NativeCaltanorHatchObject->DefineAsBlendFill((CaltanorUcsObject*)currentCs.m_NativeCaltanorUcsObject, list);
+    retval = m_NativeCaltanorHatchObject->DefineAsBlendFill(currentCs.m_NativeCaltanorUcsObject, list);
 
 }
-    if( (CaltanorContainerObject*)list  != null) {
+    if( list  != null) {
         
     list->Destroy();
          OperatorDelete.operatordelete(((void*)list ));

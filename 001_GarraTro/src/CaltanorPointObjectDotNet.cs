@@ -132,7 +132,7 @@ namespace GarraTro {
 
 		public int DefineAsPnt2D(CaltanorUcsObjectDotNet currentCs, double x, double y) {
 			if (currentCs == null) {
-				return cs.P_DefineAsPnt2D((CaltanorPointObject*)this.m_NativeCaltanorPointObject, (CaltanorUcsObject*)null, x, y);
+				return cs.P_DefineAsPnt2D(this.m_NativeCaltanorPointObject, (CaltanorUcsObject*)null, x, y);
 			} else {
 				return cs.P_DefineAsPnt2D(this.m_NativeCaltanorPointObject, currentCs.m_NativeCaltanorUcsObject, x, y);
 			}
