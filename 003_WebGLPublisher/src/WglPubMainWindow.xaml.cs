@@ -17,7 +17,7 @@ using System.Globalization;
 namespace WebGL_Publisher
 {
     /// <summary>
-    /// Interaction logic for Window1.xaml
+    /// Interaction logic for WglPubMainWindow.xaml
     /// </summary>
     public partial class WglPubMainWindow : System.Windows.Controls.Ribbon.RibbonWindow
     {
