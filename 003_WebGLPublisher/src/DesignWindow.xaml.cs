@@ -82,11 +82,11 @@ namespace WebGL_Publisher
             // InitializeComponent must run first because every later step touches the XAML
             // controls.
             this.InitializeComponent();
-            // m_MainWindow must be set before transtateUI, which reads the main window's language,
+            // m_MainWindow must be set before translateUI, which reads the main window's language,
             // and before m_CaltanorWindow is taken from it.
             m_MainWindow = mainWindow;
             m_CaltanorWindow = m_MainWindow.CaltanorWindow;
-            transtateUI();
+            translateUI();
             // Both combo fills end by selecting item 0, which raises their SelectionChanged
             // handlers once during construction; no project is needed for that, as none is set
             // yet.
@@ -1750,7 +1750,7 @@ namespace WebGL_Publisher
         /// repeated here. Controls with no entry, such as the 0 and 1 marks under the transparency
         /// slider, keep their XAML text.
         /// </summary>
-        private void transtateUI()
+        private void translateUI()
         {
             if (m_MainWindow.m_CurrLanguage.Culture.EnglishName.ToLower().Contains("german"))
             {

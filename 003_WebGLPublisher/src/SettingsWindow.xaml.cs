@@ -39,11 +39,11 @@ namespace WebGL_Publisher
             m_EnCult = new CultureInfo("en-US");
 
             m_MainWindow = mainWindow;
-            // The list is emptied before transtateUI adds the six background type items for the
+            // The list is emptied before translateUI adds the six background type items for the
             // current language. SelectedIndex is set from BgType further down, so this order must
             // stay.
             comboBoxBgSelection.Items.Clear();
-            transtateUI();
+            translateUI();
 
             //if no background or projection settings are registered the window has default values
 
@@ -811,7 +811,7 @@ namespace WebGL_Publisher
         /// Each branch also fills the background type list and returns, so the list gets exactly
         /// one set of six items.
         /// </summary>
-        private void transtateUI()
+        private void translateUI()
         {
             if (m_MainWindow.m_CurrLanguage.Culture.EnglishName.ToLower().Contains("german"))  // German
             {

@@ -127,7 +127,7 @@ namespace WebGL_Publisher
     public WglPubMainWindow()
     {
       InitializeComponent();
-      transtateUI();
+      translateUI();
       try
       {
         MRUList.ItemsSource = new MostRecentFiles();
@@ -1347,7 +1347,7 @@ namespace WebGL_Publisher
 
 
 
-    private void transtateUI()
+    private void translateUI()
     {
       if (m_CurrLanguage.Culture.EnglishName.ToLower().Contains("german"))
       {
