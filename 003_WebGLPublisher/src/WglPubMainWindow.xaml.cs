@@ -39,11 +39,11 @@ namespace WebGL_Publisher
         set { m_IniFileName = value; }
       }
 
-      private DesignWindow m_DesingWindow = null;
+      private DesignWindow m_DesignWindow = null;
       public DesignWindow DesingWindow
       {
-        get { return m_DesingWindow; }
-        set { m_DesingWindow = value; }
+        get { return m_DesignWindow; }
+        set { m_DesignWindow = value; }
       }
 
       private SplashWindow m_SplashWindow = null;
@@ -221,12 +221,12 @@ namespace WebGL_Publisher
             RotateButton.IsChecked = false;
           break;
         case CaltanorWindowNotificationType.EntitiySelected:
-          m_DesingWindow.SetSelection(m_CaltanorAppData.ResultString);
-          m_DesingWindow.Show();
+          m_DesignWindow.SetSelection(m_CaltanorAppData.ResultString);
+          m_DesignWindow.Show();
           break;
         case CaltanorWindowNotificationType.SelectionCanceled:
-          m_DesingWindow.SetSelection("");
-          m_DesingWindow.Show();
+          m_DesignWindow.SetSelection("");
+          m_DesignWindow.Show();
           break;
      }
     }
@@ -637,14 +637,14 @@ namespace WebGL_Publisher
 
     private void DesignButton_Click(object sender, RoutedEventArgs e)
     {
-      if (m_DesingWindow == null)
+      if (m_DesignWindow == null)
       {
-        m_DesingWindow = new DesignWindow(this);
-        m_DesingWindow.Owner = this;
+        m_DesignWindow = new DesignWindow(this);
+        m_DesignWindow.Owner = this;
       }
-      m_DesingWindow.Init(m_CurrentProject);
+      m_DesignWindow.Init(m_CurrentProject);
       CaltanorRibbon.IsEnabled = false;
-      m_DesingWindow.Show();
+      m_DesignWindow.Show();
     }
 
     private void MenuExit_Click(object sender, RoutedEventArgs e)
