@@ -1064,9 +1064,9 @@ namespace WebGL_Publisher
                 return;
             StackPanel stackp = (StackPanel)comboBoxShaderSelection.SelectedItem;
             TextBlock tbName = (TextBlock)stackp.Children[2];
-            string textureName = tbName.Text;
+            string shaderName = tbName.Text;
             Assembly assembly = Assembly.GetExecutingAssembly();
-            Stream myStream = assembly.GetManifestResourceStream("WebGL_Publisher.Images.Shaders." + textureName + ".png");
+            Stream myStream = assembly.GetManifestResourceStream("WebGL_Publisher.Images.Shaders." + shaderName + ".png");
             var image = new BitmapImage();
             image.BeginInit();
             image.StreamSource = myStream;

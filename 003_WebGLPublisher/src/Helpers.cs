@@ -37,25 +37,25 @@ namespace WebGL_Publisher
             // the scan below always finds an end. A value that fills the offer (the API then
             // returns its size less one) is read again into an array twice as large; the first
             // offer is 100 bytes.
-            int size = 50, l;
+            int size = 50, copied;
             byte[] arr;
             do
             {
                 size *= 2;
                 arr = new byte[size + 1];
-                l = GetPrivateProfileByteArray(lpAppName, lpKeyName, lpDefault, arr, size, lpFilename);
+                copied = GetPrivateProfileByteArray(lpAppName, lpKeyName, lpDefault, arr, size, lpFilename);
             }
-            while (l == size - 1);
+            while (copied == size - 1);
             int i;
             for (i = 0; i < arr.Length; i++)
             {
                 if(arr[i] == 0)
                     break;
             }
-            // Only the bytes before the first zero are decoded, and l is returned as the API
+            // Only the bytes before the first zero are decoded, and copied is returned as the API
             // reported it.
             lpReturnString= Encoding.UTF8.GetString(arr, 0, i);
-            return l;
+            return copied;
         }
 
         internal static int WritePrivateProfileUtf8String(String lpAppName, String lpKeyName, String lpString, string lpFilename)

@@ -726,8 +726,8 @@ namespace WebGL_Publisher
         /// </summary>
         private void buttonUpdateGraphics_Click(object sender, RoutedEventArgs e)
         {
-            // get main window to access CAdmaiCommand methods
-            CaltanorWindowDotNet.CaltanorSdiWindowDotNet myMainWindow = m_MainWindow.CaltanorWindow;
+            // get the main window's Caltanor window to access CAdmaiCommand methods
+            CaltanorWindowDotNet.CaltanorSdiWindowDotNet caltanorWindow = m_MainWindow.CaltanorWindow;
 
             ProjectSettings currProject = m_MainWindow.CurrentProject;
 
@@ -740,7 +740,7 @@ namespace WebGL_Publisher
         
 
             // remove all actions
-            myMainWindow.SendRalrenixCommandString("delete_actions_from(" + (currProject.NativeActionCount + 1).ToString() + ")");
+            caltanorWindow.SendRalrenixCommandString("delete_actions_from(" + (currProject.NativeActionCount + 1).ToString() + ")");
 
             
 
@@ -762,10 +762,10 @@ namespace WebGL_Publisher
                 // The coordinates use en-US formatting, so the command reads, for example,
                 // set_textureprojection(0,0.5,1). Points are decimal separators and commas only
                 // separate arguments.
-                myMainWindow.SendRalrenixCommandString(commandString);
+                caltanorWindow.SendRalrenixCommandString(commandString);
 
                 commandString = "set_shader_texturescale(" + System.Convert.ToString(currProject.ShaderTextureScale, m_EnCult) + ")";
-                myMainWindow.SendRalrenixCommandString(commandString);
+                caltanorWindow.SendRalrenixCommandString(commandString);
 
 
                 // recreate all color, transparency, texture, shader, generic shader and selection actions
@@ -774,33 +774,33 @@ namespace WebGL_Publisher
                     // The replay order is fixed: color, then transparency, texture, shader,
                     // generic shader and selection actions, each list in its stored order. All of them come after the
                     // projection and scale commands.
-                    myMainWindow.SendRalrenixCommandString(colorAction);
+                    caltanorWindow.SendRalrenixCommandString(colorAction);
                 }
                         
                 foreach(String transparencyAction in currProject.TransparencyActions)
                 {
-                    myMainWindow.SendRalrenixCommandString(transparencyAction);
+                    caltanorWindow.SendRalrenixCommandString(transparencyAction);
                 } 
 
                 foreach(String textureAction in currProject.TextureActions)
                 { 
-                    myMainWindow.SendRalrenixCommandString(textureAction);
+                    caltanorWindow.SendRalrenixCommandString(textureAction);
                 } 
 
                 foreach(String shaderAction in currProject.ShaderActions)
                 {
-                    myMainWindow.SendRalrenixCommandString(shaderAction);
+                    caltanorWindow.SendRalrenixCommandString(shaderAction);
                 } 
 
                 foreach(String genericShaderAction in currProject.GenericShaderActions)
-                    myMainWindow.SendRalrenixCommandString(genericShaderAction);
+                    caltanorWindow.SendRalrenixCommandString(genericShaderAction);
 
                 foreach(String selectionAction in currProject.SelectionActions)
-                    myMainWindow.SendRalrenixCommandString(selectionAction);
+                    caltanorWindow.SendRalrenixCommandString(selectionAction);
             }
             
             // finally update the graphics
-            myMainWindow.SendRalrenixCommandId(CaltanorWindowDotNet.CaltanorWindowCommandType.Redraw);
+            caltanorWindow.SendRalrenixCommandId(CaltanorWindowDotNet.CaltanorWindowCommandType.Redraw);
         }
 
 

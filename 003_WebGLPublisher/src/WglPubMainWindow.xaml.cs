@@ -146,8 +146,8 @@ namespace WebGL_Publisher
       Thread UpdateThreadSilent = new Thread(new ThreadStart(StartSilent));
       UpdateThreadSilent.Start();
 
-      System.Reflection.Module[] ma = System.Reflection.Assembly.GetExecutingAssembly().GetModules();         //get all loaded modules
-      m_Hinst = System.Runtime.InteropServices.Marshal.GetHINSTANCE(ma[0]).ToInt64();                    //get hinstance from this first loaded module
+      System.Reflection.Module[] modules = System.Reflection.Assembly.GetExecutingAssembly().GetModules();         //get all loaded modules
+      m_Hinst = System.Runtime.InteropServices.Marshal.GetHINSTANCE(modules[0]).ToInt64();                    //get hinstance from this first loaded module
 
       // Create Caltanor application data
       m_CaltanorAppData = new CaltanorApplicationDataDotNet(m_Hinst, "", 7, false);
@@ -158,11 +158,11 @@ namespace WebGL_Publisher
         //Fill Out
         System.Text.StringBuilder sb = new System.Text.StringBuilder(101);
         Helpers.GetPrivateProfileString("webgl-publisher", "BackgroundColor", "87;97;117;", sb, 100, m_IniFileName);
-        string[] sa= sb.ToString().Split(new char[] { ';' });
+        string[] rgbParts= sb.ToString().Split(new char[] { ';' });
         m_BgColor.A = 255;
-        m_BgColor.R = Convert.ToByte(sa[0]);
-        m_BgColor.G = Convert.ToByte(sa[1]);
-        m_BgColor.B = Convert.ToByte(sa[2]);
+        m_BgColor.R = Convert.ToByte(rgbParts[0]);
+        m_BgColor.G = Convert.ToByte(rgbParts[1]);
+        m_BgColor.B = Convert.ToByte(rgbParts[2]);
         Helpers.GetPrivateProfileUtf8String("webgl-publisher", "BackgroundText", "WebGL-Publisher", out m_BgText, m_IniFileName);
         Helpers.GetPrivateProfileString("webgl-publisher", "xmin_ini", "-10.0", sb, 100, m_IniFileName);
         m_ViewportMinX = Convert.ToSingle(sb.ToString(), m_EnCult.NumberFormat);
@@ -278,10 +278,10 @@ namespace WebGL_Publisher
           int sum = m_CurrentProject.ColorActions.Count + m_CurrentProject.TransparencyActions.Count + m_CurrentProject.TextureActions.Count + m_CurrentProject.ShaderActions.Count + m_CurrentProject.GenericShaderActions.Count + m_CurrentProject.SelectionActions.Count;
           if (sum > 0)
           {
-            string caltanor1 = "set_textureprojection(" + Convert.ToString(m_CurrentProject.TextureProjectionX, m_EnCult) + "," + Convert.ToString(m_CurrentProject.TextureProjectionY, m_EnCult) + "," + Convert.ToString(m_CurrentProject.TextureProjectionZ, m_EnCult) + ")";
-            m_CaltanorWindow.SendRalrenixCommandString(caltanor1);
-            caltanor1 = "set_shader_texturescale(" + Convert.ToString(m_CurrentProject.ShaderTextureScale, m_EnCult) + ")";
-            m_CaltanorWindow.SendRalrenixCommandString(caltanor1);
+            string command = "set_textureprojection(" + Convert.ToString(m_CurrentProject.TextureProjectionX, m_EnCult) + "," + Convert.ToString(m_CurrentProject.TextureProjectionY, m_EnCult) + "," + Convert.ToString(m_CurrentProject.TextureProjectionZ, m_EnCult) + ")";
+            m_CaltanorWindow.SendRalrenixCommandString(command);
+            command = "set_shader_texturescale(" + Convert.ToString(m_CurrentProject.ShaderTextureScale, m_EnCult) + ")";
+            m_CaltanorWindow.SendRalrenixCommandString(command);
             foreach (string act in m_CurrentProject.ColorActions)
             {
               m_CaltanorWindow.SendRalrenixCommandString(act);
@@ -593,18 +593,18 @@ namespace WebGL_Publisher
             MessageBox.Show("Background file " + fi.ToString() + " not found");
         }
       }
-      foreach (String s in m_CurrentProject.TextureActions)
+      foreach (String textureAction in m_CurrentProject.TextureActions)
       {
-        if (s.ToLower().Contains(".jpg") || s.ToLower().Contains(".jpeg"))
+        if (textureAction.ToLower().Contains(".jpg") || textureAction.ToLower().Contains(".jpeg"))
         {
-          String s1 = s.Replace("edit_eltexture(", "");
-          s1 = s1.Replace(")", "");
-          String s2 = s1.Substring(0, s1.IndexOf('}') + 1);
-          String s3 = s1.Substring(s1.IndexOf('}') + 1);
-          string[] as1 = s3.Split(new char[] { ',' });
+          String record = textureAction.Replace("edit_eltexture(", "");
+          record = record.Replace(")", "");
+          String selString = record.Substring(0, record.IndexOf('}') + 1);
+          String valueString = record.Substring(record.IndexOf('}') + 1);
+          string[] valSplitArr = valueString.Split(new char[] { ',' });
 
-          s3 = as1[1].Replace("\"", "");
-          System.IO.FileInfo fi = new System.IO.FileInfo(s3);
+          valueString = valSplitArr[1].Replace("\"", "");
+          System.IO.FileInfo fi = new System.IO.FileInfo(valueString);
           String temppath = System.IO.Path.Combine(exportTargetDir + @"\CaltanorBitmaps\", fi.Name);
           if (fi.Exists)
             fi.CopyTo(temppath, true);
