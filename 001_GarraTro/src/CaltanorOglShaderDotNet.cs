@@ -269,22 +269,22 @@ public class CaltanorOglShaderDotNet : IDisposable
 			{
 				do
 				{
-					if (aej(container) == 6)
+					if (aej(container) == (int)EnumTypeDotNet.Solid)
 					{
 						CaltanorSolidObject* nativeSolid = (CaltanorSolidObject*)aei(container);
 						if (nativeSolid != null)
 						{
-							CaltanorSolidObjectDotNet value = new CaltanorSolidObjectDotNet(nativeSolid);
-							drawnObjectsContainer.Add(value);
+							CaltanorSolidObjectDotNet solid = new CaltanorSolidObjectDotNet(nativeSolid);
+							drawnObjectsContainer.Add(solid);
 						}
 					}
-					else if (aej(container) == 19)
+					else if (aej(container) == (int)EnumTypeDotNet.Grep)
 					{
 						CaltanorGrepObject* nativeGrep = (CaltanorGrepObject*)aei(container);
 						if (nativeGrep != null)
 						{
-							CaltanorGrepObjectDotNet value2 = new CaltanorGrepObjectDotNet(nativeGrep);
-							drawnObjectsContainer.Add(value2);
+							CaltanorGrepObjectDotNet grep = new CaltanorGrepObjectDotNet(nativeGrep);
+							drawnObjectsContainer.Add(grep);
 						}
 					}
 					aeh(container);
