@@ -7,11 +7,6 @@ namespace GarraTro{
 	public class CaltanorArcObjectDotNet : CaltanorGeoObjectDotNet{
 		
 		/// <summary>
-		/// Rückgabewert für einen ungültigen Handle.
-		/// </summary>
-		private const int InvalideHandle = (int)ResultCodeDotNet.MissingArgument;
-
-		/// <summary>
 		/// Native CaltanorArvObject
 		/// </summary>
 		internal unsafe CaltanorArcObject* m_NativeCaltanorArcObject;
@@ -301,7 +296,7 @@ namespace GarraTro{
 			double radius, double startAngle, double endAngle){
 
 			if (pnt == null){
-				return InvalideHandle;
+				return (int)ResultCodeDotNet.MissingArgument;
 			}else{
 				if (currentCs == null){
 					return CaltanorInterfaceBase.afm(this.m_NativeCaltanorArcObject, null, 
@@ -336,7 +331,7 @@ namespace GarraTro{
 						pnt2.m_NativeCaltanorPointObject, pnt3.m_NativeCaltanorPointObject);
 				}
 			}else{
-				return InvalideHandle;
+				return (int)ResultCodeDotNet.MissingArgument;
 			}//if			
 		}//DefineAsArc3Points
 
@@ -355,7 +350,7 @@ namespace GarraTro{
 			
 			//Zeigerliste prüfen
 			if (arc == null){
-				return InvalideHandle;
+				return (int)ResultCodeDotNet.MissingArgument;
 			}else{
 				if (currentCs == null){
 					return CaltanorInterfaceBase.afo(this.m_NativeCaltanorArcObject, null, 
@@ -388,7 +383,7 @@ namespace GarraTro{
 					pnt2.m_NativeCaltanorPointObject, pnt3.m_NativeCaltanorPointObject);
 			}else{
 				//Ungültiger Handle
-				return InvalideHandle;
+				return (int)ResultCodeDotNet.MissingArgument;
 			}//if			
 		}//DefineAsArc3Points3D
 
@@ -426,7 +421,7 @@ namespace GarraTro{
 						radius, (EnumTrim) trim);
 				}
 			}else{
-				return InvalideHandle;
+				return (int)ResultCodeDotNet.MissingArgument;
 			}//if
 		}//DefineAsArcFillet
 
@@ -450,7 +445,7 @@ namespace GarraTro{
 				return CaltanorInterfaceBase.afr(this.m_NativeCaltanorArcObject, lin1.m_NativeCaltanorLineObject, 
 					lin2.m_NativeCaltanorLineObject, radius, (EnumTrim) trim);
 			}else{
-				return InvalideHandle;
+				return (int)ResultCodeDotNet.MissingArgument;
 			}//if
 			
 		}//DefineAsArcFillet3D
@@ -479,7 +474,7 @@ namespace GarraTro{
 						pnt2.m_NativeCaltanorPointObject, angle);					
 				}//if
 			}else{
-				return InvalideHandle;
+				return (int)ResultCodeDotNet.MissingArgument;
 			}//if	
 		}//DefineAsArcCpSpAng
 
@@ -507,7 +502,7 @@ namespace GarraTro{
 						pnt2.m_NativeCaltanorPointObject, pnt3.m_NativeCaltanorPointObject);
 				}//if
 			}else{
-				return InvalideHandle;
+				return (int)ResultCodeDotNet.MissingArgument;
 			}//if	
 		}//DefineAsArcCpSpEp
 
@@ -539,7 +534,7 @@ namespace GarraTro{
 						pnt2.m_NativeCaltanorPointObject, radius);
 				}//if
 			}else{
-				return InvalideHandle;
+				return (int)ResultCodeDotNet.MissingArgument;
 			}//if	
 		}//DefineAsArcSpEpRad
 
@@ -573,7 +568,7 @@ namespace GarraTro{
 						pnt2.m_NativeCaltanorPointObject, segmentHeight);
 				}//if
 			}else{
-				return InvalideHandle;
+				return (int)ResultCodeDotNet.MissingArgument;
 			}//if	
 		}//DefineAsArcSpEpSegh
 
@@ -604,7 +599,7 @@ namespace GarraTro{
 						pnt2.m_NativeCaltanorPointObject, chordLength);
 				}//if
 			}else{
-				return InvalideHandle;
+				return (int)ResultCodeDotNet.MissingArgument;
 			}//if	
 		}//DefineAsArcCpSpChlen
 
@@ -638,7 +633,7 @@ namespace GarraTro{
 						startAngle, endAngle);
 				}//if
 			}else{
-				return InvalideHandle;	
+				return (int)ResultCodeDotNet.MissingArgument;	
 			}//if
 		}//DefineAsArcTanPntPnt
 
@@ -673,7 +668,7 @@ namespace GarraTro{
 						(EnumEntPositionLR) pos2, radius, startAngle, endAngle);
 				}
 			}else{
-				return InvalideHandle;	
+				return (int)ResultCodeDotNet.MissingArgument;	
 			}//if
 		}//DefineAsArcTanLineLine
 
@@ -719,7 +714,7 @@ namespace GarraTro{
 						(EnumInsideOutside) inOut);
 				}//if
 			}else{
-				return InvalideHandle;
+				return (int)ResultCodeDotNet.MissingArgument;
 			}//if	
 		}//DefineAsArcTanArcArc
 
@@ -757,7 +752,7 @@ namespace GarraTro{
 						(EnumInsideOutside) inOut);
 				}//if
 			}else{
-				return InvalideHandle;
+				return (int)ResultCodeDotNet.MissingArgument;
 			}//if	
 		}//DefineAsArcTanLineArc
 
@@ -791,7 +786,7 @@ namespace GarraTro{
 						radius, startAngle, endAngle);
 				}//if
 			}else{
-				return InvalideHandle;
+				return (int)ResultCodeDotNet.MissingArgument;
 			}//if	
 		}//DefineAsArcTanPntLine
 
@@ -827,7 +822,7 @@ namespace GarraTro{
 						radius, startAngle, endAngle, (EnumInsideOutside) inOut);
 				}//if
 			}else{
-				return InvalideHandle;
+				return (int)ResultCodeDotNet.MissingArgument;
 			}//if	
 		}//DefineAsArcTanPntArc
 			
