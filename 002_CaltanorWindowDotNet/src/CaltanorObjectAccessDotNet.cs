@@ -11,25 +11,25 @@ namespace CaltanorWindowDotNet
 
 		public unsafe CaltanorObjectAccessDotNet()
 		{
-			CaltanorObjectAccess* allocatedObjectAccess = (CaltanorObjectAccess*)NativeMethods.NativeNew((uint)sizeof(CaltanorObjectAccess));
-			CaltanorObjectAccess* constructedObjectAccess = null;
-			bool isConstructed = false;
+			CaltanorObjectAccess* newObject = (CaltanorObjectAccess*)NativeMethods.NativeNew((uint)sizeof(CaltanorObjectAccess));
+			CaltanorObjectAccess* constructedObject = null;
+			bool constructed = false;
 			try
 			{
-				if (allocatedObjectAccess != null)
+				if (newObject != null)
 				{
-					constructedObjectAccess = NativeMethods.ConstructCaltanorObjectAccess(allocatedObjectAccess);
+					constructedObject = NativeMethods.ConstructCaltanorObjectAccess(newObject);
 				}
-				isConstructed = true;
+				constructed = true;
 			}
 			finally
 			{
-				if (!isConstructed)
+				if (!constructed)
 				{
-					NativeMethods.NativeDelete(allocatedObjectAccess);
+					NativeMethods.NativeDelete(newObject);
 				}
 			}
-			m_NativeCaltanorObjectAccess = constructedObjectAccess;
+			m_NativeCaltanorObjectAccess = constructedObject;
 		}
 
 		private unsafe void ReleaseNativeObjectAccess()
@@ -51,7 +51,7 @@ namespace CaltanorWindowDotNet
 				var managedObjectReferenceList = new List<CaltanorObjectReferenceDotNet>();
 				objectReferencesContainer->initIteration();
 
-				for (int counter = 0; counter < (int)objectReferencesContainer->count(); ++counter)
+				for (int n = 0; n < (int)objectReferencesContainer->count(); ++n)
 				{
 					var objectReferenceObject = (CaltanorObjectReference*)objectReferencesContainer->current();
 					if (objectReferenceObject != null)
@@ -85,26 +85,26 @@ namespace CaltanorWindowDotNet
 
 		public unsafe CaltanorObjectReferenceDotNet ExtractCurrentObjectReference()
 		{
-			CaltanorObjectReference* allocatedObjectReference = (CaltanorObjectReference*)NativeMethods.NativeNew((uint)sizeof(CaltanorObjectReference));
-			CaltanorObjectReference* newObjectReference = null;
-			bool isConstructed = false;
+			CaltanorObjectReference* newObject = (CaltanorObjectReference*)NativeMethods.NativeNew((uint)sizeof(CaltanorObjectReference));
+			CaltanorObjectReference* constructedObject = null;
+			bool constructed = false;
 			try
 			{
-				if (allocatedObjectReference != null)
+				if (newObject != null)
 				{
-					newObjectReference = NativeMethods.ConstructCaltanorObjectReference(allocatedObjectReference);
+					constructedObject = NativeMethods.ConstructCaltanorObjectReference(newObject);
 				}
-				isConstructed = true;
+				constructed = true;
 			}
 			finally
 			{
-				if (!isConstructed)
+				if (!constructed)
 				{
-					NativeMethods.NativeDelete(allocatedObjectReference);
+					NativeMethods.NativeDelete(newObject);
 				}
 			}
-			this.m_NativeCaltanorObjectAccess->CaltanorExtractCurrentObjectReference(newObjectReference);
-			return new CaltanorObjectReferenceDotNet(newObjectReference);
+			this.m_NativeCaltanorObjectAccess->CaltanorExtractCurrentObjectReference(constructedObject);
+			return new CaltanorObjectReferenceDotNet(constructedObject);
 		}
 
 		public unsafe int CollectAllObjects()
