@@ -115,11 +115,11 @@ namespace CaltanorWindowDotNet
         /// </summary>
         public event CaltanorWindowNotificationEventHandler CaltanorNotification;
 
-        protected void raise_CaltanorNotification(object value0, CaltanorWindowNotificationEventArgs value1)
+        protected void raise_CaltanorNotification(object sender, CaltanorWindowNotificationEventArgs e)
         {
             CaltanorWindowNotificationEventHandler handler = CaltanorNotification;
             if ((handler != null))
-                handler(value0, value1);
+                handler(sender, e);
         }
         protected void OnCaltanorNotification(CaltanorWindowNotificationEventArgs e)
         {
