@@ -59,8 +59,7 @@ namespace CaltanorWindowDotNet
         [System.Security.Permissions.PermissionSetAttribute(System.Security.Permissions.SecurityAction.Demand, Name = "FullTrust")]
         protected unsafe override void OnHandleChange()
         {
-            IntPtr h = this.Handle;
-            m_WindowHandle = (HWND__*)h.ToPointer();
+            m_WindowHandle = (HWND__*)this.Handle.ToPointer();
         }
 
         /// <summary>
@@ -114,8 +113,7 @@ namespace CaltanorWindowDotNet
 
         public unsafe int SetActive()
         {
-            HWND__* hWindow = m_WindowHandle;
-            NativeMethods.SendMessageW(hWindow, 6, 1U, (int)hWindow);
+            NativeMethods.SendMessageW(m_WindowHandle, 6, 1U, (int)m_WindowHandle);
             return 0;
         }
 

@@ -16,8 +16,7 @@ namespace CaltanorWindowDotNet
         [System.Security.Permissions.PermissionSetAttribute(System.Security.Permissions.SecurityAction.Demand, Name = "FullTrust")]
         protected unsafe override void OnHandleChange()
         {
-            IntPtr h = this.Handle;
-            m_WindowHandle = (HWND__*)h.ToPointer();
+            m_WindowHandle = (HWND__*)this.Handle.ToPointer();
         }
 
         [System.Security.Permissions.PermissionSetAttribute(System.Security.Permissions.SecurityAction.Demand, Name = "FullTrust")]
