@@ -112,7 +112,7 @@ namespace CaltanorWindowDotNet
 			return this.m_NativeCaltanorObjectAccess->CaltanorCollectAllObjects();
 		}
 
-		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		protected virtual void Dispose(bool disposing)
 		{
 			ReleaseNativeObjectAccess();
 		}

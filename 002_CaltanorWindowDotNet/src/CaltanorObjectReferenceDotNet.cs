@@ -56,7 +56,7 @@ public class CaltanorObjectReferenceDotNet : IDisposable
         m_NativeCaltanorObjectReference = null;
     }
 
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+    protected virtual void Dispose(bool disposing)
     {
         if (disposing)
         {

@@ -29,7 +29,7 @@ public class CaltanorWinHelpersDotNet
 
         return 0;
     }
-    public static unsafe int HandleLogFileOutput(CaltanorApplicationDataDotNet appData, [MarshalAs(UnmanagedType.U1)] bool useLogFile)
+    public static unsafe int HandleLogFileOutput(CaltanorApplicationDataDotNet appData, bool useLogFile)
     {
         CaltanorApplicationDataTypeRec* nativeCaltanorAppData = appData.m_CaltanorAppData;
 
