@@ -8,7 +8,7 @@ namespace CaltanorWindowDotNet
         [DllImport("USER32.DLL", ExactSpelling = true)]
         public static extern unsafe int SendMessageW(HWND__* hWnd, uint msg, uint wParam, int lParam);
 		[DllImport("USER32.DLL", ExactSpelling=true)]
-		public static extern unsafe int UpdateWindow(HWND__* param0);
+		public static extern unsafe int UpdateWindow(HWND__* hWnd);
 
         [DllImport("USER32.DLL", ExactSpelling = true)]
         public static extern unsafe int MoveWindow(HWND__* hWnd, int X, int Y, int nWidth, int nHeight, int bRepaint);
