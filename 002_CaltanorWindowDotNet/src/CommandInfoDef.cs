@@ -18,10 +18,9 @@ namespace CaltanorWindowDotNet
         public CommandInfoDef()
         {
             CommandID = 0;
-            string emptyText = "";
-            CommandName = emptyText;
-            CommandTitle = emptyText;
-            MenuContext = emptyText;
+            CommandName = "";
+            CommandTitle = "";
+            MenuContext = "";
             Type = EnumCaltanorEntityTypesDotNet.CaltanorCommandDef0EnumType;
         }
 
