@@ -993,12 +993,12 @@ namespace CaltanorWindowDotNet
             }
         }
 
-        public unsafe string InstPath { get { return new string((sbyte*)&(m_CaltanorAppData->InstPath[0])); } }
+        public unsafe string InstPath { get { return new string(&(m_CaltanorAppData->InstPath[0])); } }
         public unsafe string LibPath
         {
             get
             {
-                return new string((sbyte*)&(m_CaltanorAppData->LibPath[0]));
+                return new string(&(m_CaltanorAppData->LibPath[0]));
             }
         }
 
@@ -1284,7 +1284,7 @@ namespace CaltanorWindowDotNet
         {
             get
             {
-                return (short)(m_CaltanorAppData->PosStaticWcs);
+                return m_CaltanorAppData->PosStaticWcs;
             }
             set
             {
@@ -1332,7 +1332,7 @@ namespace CaltanorWindowDotNet
         {
             get
             {
-                return (short)(m_CaltanorAppData->AllowIndirectDynamicPositions);
+                return m_CaltanorAppData->AllowIndirectDynamicPositions;
             }
             set
             {
@@ -1380,7 +1380,7 @@ namespace CaltanorWindowDotNet
         {
             get
             {
-                return (short)(m_CaltanorAppData->ArcPrecisionMinIni);
+                return m_CaltanorAppData->ArcPrecisionMinIni;
             }
             set
             {
@@ -1404,7 +1404,7 @@ namespace CaltanorWindowDotNet
         {
             get
             {
-                return (short)(m_CaltanorAppData->AutoSaveIni);
+                return m_CaltanorAppData->AutoSaveIni;
             }
             set
             {
@@ -1428,7 +1428,7 @@ namespace CaltanorWindowDotNet
         {
             get
             {
-                return new string((sbyte*)&(m_CaltanorAppData->CurrColIni[0]));
+                return new string(&(m_CaltanorAppData->CurrColIni[0]));
             }
         }
 
@@ -1436,7 +1436,7 @@ namespace CaltanorWindowDotNet
         {
             get
             {
-                return new string((sbyte*)&(m_CaltanorAppData->ActLayerIni[0]));
+                return new string(&(m_CaltanorAppData->ActLayerIni[0]));
             }
         }
 
@@ -1444,7 +1444,7 @@ namespace CaltanorWindowDotNet
         {
             get
             {
-                return new string((sbyte*)&(m_CaltanorAppData->ActStyleIni[0]));
+                return new string(&(m_CaltanorAppData->ActStyleIni[0]));
             }
         }
 
@@ -1464,7 +1464,7 @@ namespace CaltanorWindowDotNet
         {
             get
             {
-                return new string((sbyte*)&(m_CaltanorAppData->FontStyle1Ini[0]));
+                return new string(&(m_CaltanorAppData->FontStyle1Ini[0]));
             }
         }
 
@@ -1688,7 +1688,7 @@ namespace CaltanorWindowDotNet
         {
             get
             {
-                return (short)(m_CaltanorAppData->DimPrecisionIni);
+                return m_CaltanorAppData->DimPrecisionIni;
             }
             set
             {
@@ -1700,7 +1700,7 @@ namespace CaltanorWindowDotNet
         {
             get
             {
-                return new string((sbyte*)m_CaltanorAppData->DimVposIni);
+                return new string(m_CaltanorAppData->DimVposIni);
             }
         }
 
@@ -1708,7 +1708,7 @@ namespace CaltanorWindowDotNet
         {
             get
             {
-                return new string((sbyte*)m_CaltanorAppData->DimLeaderLinesIni);
+                return new string(m_CaltanorAppData->DimLeaderLinesIni);
             }
         }
 
@@ -1716,7 +1716,7 @@ namespace CaltanorWindowDotNet
         {
             get
             {
-                return new string((sbyte*)m_CaltanorAppData->DimHposIni);
+                return new string(m_CaltanorAppData->DimHposIni);
             }
         }
 
@@ -1724,7 +1724,7 @@ namespace CaltanorWindowDotNet
         {
             get
             {
-                return new string((sbyte*)m_CaltanorAppData->DimTolTypeIni);
+                return new string(m_CaltanorAppData->DimTolTypeIni);
             }
         }
 
@@ -1732,7 +1732,7 @@ namespace CaltanorWindowDotNet
         {
             get
             {
-                return new string((sbyte*)m_CaltanorAppData->DimAttributeIni);
+                return new string(m_CaltanorAppData->DimAttributeIni);
             }
         }
 
@@ -1764,7 +1764,7 @@ namespace CaltanorWindowDotNet
         {
             get
             {
-                return new string((sbyte*)&(m_CaltanorAppData->V2dGeoOutputIni[0]));
+                return new string(&(m_CaltanorAppData->V2dGeoOutputIni[0]));
             }
         }
 
@@ -1772,7 +1772,7 @@ namespace CaltanorWindowDotNet
         {
             get
             {
-                return new string((sbyte*)&(m_CaltanorAppData->V2dLinestyleHiddenIni[0]));
+                return new string(&(m_CaltanorAppData->V2dLinestyleHiddenIni[0]));
             }
         }
 
@@ -1792,7 +1792,7 @@ namespace CaltanorWindowDotNet
         {
             get
             {
-                return new string((sbyte*)&(m_CaltanorAppData->V2dColHiddenIni[0]));
+                return new string(&(m_CaltanorAppData->V2dColHiddenIni[0]));
             }
         }
 
@@ -1800,7 +1800,7 @@ namespace CaltanorWindowDotNet
         {
             get
             {
-                return new string((sbyte*)&(m_CaltanorAppData->V2dLineStyleHatchIni[0]));
+                return new string(&(m_CaltanorAppData->V2dLineStyleHatchIni[0]));
             }
         }
 
@@ -1820,7 +1820,7 @@ namespace CaltanorWindowDotNet
         {
             get
             {
-                return new string((sbyte*)&(m_CaltanorAppData->V2dColHatchIni[0]));
+                return new string(&(m_CaltanorAppData->V2dColHatchIni[0]));
             }
         }
 
@@ -1828,7 +1828,7 @@ namespace CaltanorWindowDotNet
         {
             get
             {
-                return new string((sbyte*)&(m_CaltanorAppData->V2dHatchAngleSeqIni[0]));
+                return new string(&(m_CaltanorAppData->V2dHatchAngleSeqIni[0]));
             }
         }
 
@@ -1836,7 +1836,7 @@ namespace CaltanorWindowDotNet
         {
             get
             {
-                return new string((sbyte*)&(m_CaltanorAppData->V2dHatchDistSeqIni[0]));
+                return new string(&(m_CaltanorAppData->V2dHatchDistSeqIni[0]));
             }
         }
 
@@ -1868,7 +1868,7 @@ namespace CaltanorWindowDotNet
         {
             get
             {
-                return (byte)(m_CaltanorAppData->ListLevel);
+                return m_CaltanorAppData->ListLevel;
             }
             set
             {
@@ -1910,7 +1910,7 @@ namespace CaltanorWindowDotNet
         {
             get
             {
-                return new string((sbyte*)&(m_CaltanorAppData->Language[0]));
+                return new string(&(m_CaltanorAppData->Language[0]));
             }
             set
             {
@@ -1922,7 +1922,7 @@ namespace CaltanorWindowDotNet
         {
             get
             {
-                return new string((sbyte*)&(m_CaltanorAppData->ColorScheme[0]));
+                return new string(&(m_CaltanorAppData->ColorScheme[0]));
             }
             set
             {
@@ -2006,7 +2006,7 @@ namespace CaltanorWindowDotNet
         {
             get
             {
-                return new string((sbyte*)&(m_CaltanorAppData->BackgroundImageName[0]));
+                return new string(&(m_CaltanorAppData->BackgroundImageName[0]));
             }
         }
 
@@ -2229,7 +2229,7 @@ namespace CaltanorWindowDotNet
         {
             get
             {
-                return new string((sbyte*)&(m_CaltanorAppData->ApplicationIniFileName[0]));
+                return new string(&(m_CaltanorAppData->ApplicationIniFileName[0]));
             }
         }
 
@@ -2237,7 +2237,7 @@ namespace CaltanorWindowDotNet
         {
             get
             {
-                return new string((sbyte*)m_CaltanorAppData->ApplicationName);
+                return new string(m_CaltanorAppData->ApplicationName);
             }
         }
 
@@ -2245,7 +2245,7 @@ namespace CaltanorWindowDotNet
         {
             get
             {
-                return new string((sbyte*)&(m_CaltanorAppData->ApplicationExtension[0]));
+                return new string(&(m_CaltanorAppData->ApplicationExtension[0]));
             }
         }
 
@@ -2253,7 +2253,7 @@ namespace CaltanorWindowDotNet
         {
             get
             {
-                return new string((sbyte*)&(m_CaltanorAppData->ApplicationUrl[0]));
+                return new string(&(m_CaltanorAppData->ApplicationUrl[0]));
             }
         }
 
@@ -2273,7 +2273,7 @@ namespace CaltanorWindowDotNet
         {
             get
             {
-                return new string((sbyte*)&(m_CaltanorAppData->HelpFile[0]));
+                return new string(&(m_CaltanorAppData->HelpFile[0]));
             }
         }
 

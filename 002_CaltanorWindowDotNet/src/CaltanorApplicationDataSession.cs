@@ -77,7 +77,7 @@ namespace CaltanorWindowDotNet
         {
             get
             {
-                return new string((sbyte*)&(m_CaltanorAppData->AppDataPath[0]));
+                return new string(&(m_CaltanorAppData->AppDataPath[0]));
             }
         }
 
