@@ -34,11 +34,10 @@ namespace CaltanorWindowDotNet
 
 		private unsafe void ReleaseNativeObjectAccess()
 		{
-			CaltanorObjectAccess* nativeObjectAccess = m_NativeCaltanorObjectAccess;
-			if (nativeObjectAccess != null)
+			if (m_NativeCaltanorObjectAccess != null)
 			{
-				NativeMethods.DestructCaltanorObjectAccess(nativeObjectAccess);
-				NativeMethods.NativeDelete(nativeObjectAccess);
+				NativeMethods.DestructCaltanorObjectAccess(m_NativeCaltanorObjectAccess);
+				NativeMethods.NativeDelete(m_NativeCaltanorObjectAccess);
 			}
 			m_NativeCaltanorObjectAccess = null;
 		}
