@@ -146,7 +146,7 @@ namespace GarraTro
             return CaltanorArrowObjectDllWrapper.CaltanorArrowObject_Transform(m_NativeCaltanorArrowObject, cs.m_NativeCaltanorUcsObject, (CaltanorArrowObjectDllWrapper.EnumTransformDirection)dir);
         }
 
-        public unsafe int DefineAsArrowOn2Points(CaltanorUcsObjectDotNet currentCs, CaltanorPointObjectDotNet pnt1, CaltanorPointObjectDotNet pnt2, double ht, [MarshalAs(UnmanagedType.U1)] bool doubleSided)
+        public unsafe int DefineAsArrowOn2Points(CaltanorUcsObjectDotNet currentCs, CaltanorPointObjectDotNet pnt1, CaltanorPointObjectDotNet pnt2, double ht, bool doubleSided)
         {
             if ((pnt1 != null) && (pnt2 != null))
             {
@@ -161,7 +161,7 @@ namespace GarraTro
             return 0x0e3c;
         }
                         
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        protected override void Dispose(bool disposing)
         {
             if (disposing)
             {

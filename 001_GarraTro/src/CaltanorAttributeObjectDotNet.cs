@@ -82,7 +82,7 @@ namespace GarraTro
             return CaltanorAttributeObjectDllWrapper.CaltanorAttributeObject_CreateCopy(m_NativeCaltanorAttributeObject, copy.m_NativeCaltanorAttributeObject);
         }
                 
-        protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        protected virtual unsafe void Dispose(bool disposing)
         {
             if (disposing)
             {

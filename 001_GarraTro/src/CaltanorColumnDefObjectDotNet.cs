@@ -83,7 +83,7 @@ namespace GarraTro
             }
         }                                                
 
-        protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)]bool disposing)
+        protected virtual unsafe void Dispose(bool disposing)
         {
             if (disposing)
             {

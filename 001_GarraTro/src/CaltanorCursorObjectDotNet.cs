@@ -173,7 +173,7 @@ namespace GarraTro
             return CaltanorCursorObjectDllWrapper.CaltanorCursorObject_GetRowNumber(m_NativeCaltanorCursorObject);
         }
                 
-        protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        protected virtual unsafe void Dispose(bool disposing)
         {
             if (disposing)
             {

@@ -41,7 +41,7 @@ namespace GarraTro
 			GC.SuppressFinalize(this);
 		}
 
-		protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool t)
+		protected virtual unsafe void Dispose(bool t)
 		{
 			if (t)
 			{

@@ -286,7 +286,7 @@ namespace GarraTro
             return num;
         }
 
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool Disposing)
+        protected override void Dispose(bool Disposing)
         {
             if (Disposing)
             {

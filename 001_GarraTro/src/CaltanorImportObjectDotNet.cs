@@ -189,7 +189,7 @@ public class CaltanorImportObjectDotNet : IDisposable
 
 	public ArrayList ImportedCaltanorObjects { get { ClearDotNetImportList(); BuildDotNetImportList(); return m_ImportedCaltanorObjects; } }
 
-	protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+	protected virtual unsafe void Dispose(bool disposing)
 	{
 		if (disposing)
 		{

@@ -130,7 +130,7 @@ namespace GarraTro
         #endregion
 
         #region IDisposable Members
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool fromDisposeMethod)
+        protected override void Dispose(bool fromDisposeMethod)
         {
             if (fromDisposeMethod)
             {

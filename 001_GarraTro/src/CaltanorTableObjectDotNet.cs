@@ -220,7 +220,7 @@ namespace GarraTro
         #endregion
 
         #region IDisposable Members
-        protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool fromDisposeMethod)
+        protected virtual unsafe void Dispose(bool fromDisposeMethod)
         {
             if (fromDisposeMethod)
             {

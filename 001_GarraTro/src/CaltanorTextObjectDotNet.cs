@@ -219,7 +219,7 @@ unsafe public Int32 Transform(CaltanorUcsObjectDotNet cs,EnumTransformDirectionD
 }
 #endregion
 
-protected override void Dispose([MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] Boolean disposing)
+protected override void Dispose(Boolean disposing)
 {
 if(disposing) {
     try
