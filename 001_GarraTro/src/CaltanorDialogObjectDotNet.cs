@@ -41,9 +41,9 @@ namespace GarraTro
 			GC.SuppressFinalize(this);
 		}
 
-		protected virtual unsafe void Dispose(bool t)
+		protected virtual unsafe void Dispose(bool disposing)
 		{
-			if (t)
+			if (disposing)
 			{
 				if (!this.m_NativeObjectIsReferenced)
 				{

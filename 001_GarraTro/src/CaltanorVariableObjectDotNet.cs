@@ -161,9 +161,9 @@ namespace GarraTro
 			GC.SuppressFinalize(this);
 		}
 
-		protected virtual unsafe void Dispose(bool t)
+		protected virtual unsafe void Dispose(bool disposing)
 		{
-			if (t)
+			if (disposing)
 			{
 				if (!this.m_NativeObjectIsReferenced)
 				{
