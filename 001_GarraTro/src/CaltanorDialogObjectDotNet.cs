@@ -68,7 +68,7 @@ namespace GarraTro
 		{
 			if (copy == null)
 			{
-				return 0xe2c;
+				return (int)ResultCodeDotNet.MissingArgument;
 			}
 			return Module1.ais(this.m_NativeCaltanorDialogObject, copy.m_NativeCaltanorDialogObject);
 		}

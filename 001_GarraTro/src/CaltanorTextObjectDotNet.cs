@@ -193,7 +193,7 @@ public unsafe Int32 Transform(CaltanorUcsObjectDotNet cs,CaltanorTextObjectDotNe
 {
   Int32 retval;
     if(result  == null) {
-        return 3628;
+        return (int)ResultCodeDotNet.MissingArgument;
     }
     
     if(cs  == null) {
@@ -211,7 +211,7 @@ unsafe public Int32 Transform(CaltanorUcsObjectDotNet cs,EnumTransformDirectionD
 {
     Int32 retval;
     if(cs  == null) {
-        return 3628;
+        return (int)ResultCodeDotNet.MissingArgument;
     }
 
     retval = m_NativeCaltanorTextObject->Transform(cs.m_NativeCaltanorUcsObject,((EnumTransformDirection)dir));

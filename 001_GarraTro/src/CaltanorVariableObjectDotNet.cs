@@ -150,7 +150,7 @@ namespace GarraTro
 		{
 			if (copy == null)
 			{
-				return 0xe2c;
+				return (int)ResultCodeDotNet.MissingArgument;
 			}
 			return Module1.bik(this.m_NativeCaltanorVariableObject, copy.m_NativeCaltanorVariableObject);
 		}
