@@ -82,9 +82,8 @@ namespace GarraTro
                 CaltanorArrowObjectDllWrapper.CaltanorArrowObject* nativeCaltanorArrowObject = m_NativeCaltanorArrowObject;
                 if (nativeCaltanorArrowObject != null)
                 {
-                    CaltanorArrowObjectDllWrapper.CaltanorArrowObject* ptr2 = nativeCaltanorArrowObject;
-                    CaltanorArrowObjectDllWrapper.CaltanorArrowObject_destructor(ptr2);
-                    CaltanorMathAndGeomDllWrapper.delete(ptr2);
+                    CaltanorArrowObjectDllWrapper.CaltanorArrowObject_destructor(nativeCaltanorArrowObject);
+                    CaltanorMathAndGeomDllWrapper.delete(nativeCaltanorArrowObject);
                 }
             }
 
@@ -130,8 +129,7 @@ namespace GarraTro
 
             if (cs == null)
             {
-                CaltanorArrowObjectDllWrapper.CaltanorUcsObject* ptr2 = null;
-                return CaltanorArrowObjectDllWrapper.CaltanorArrowObject_Transform(m_NativeCaltanorArrowObject, ptr2, result.m_NativeCaltanorArrowObject, (CaltanorArrowObjectDllWrapper.EnumTransformDirection)dir);
+                return CaltanorArrowObjectDllWrapper.CaltanorArrowObject_Transform(m_NativeCaltanorArrowObject, null, result.m_NativeCaltanorArrowObject, (CaltanorArrowObjectDllWrapper.EnumTransformDirection)dir);
             }
             return CaltanorArrowObjectDllWrapper.CaltanorArrowObject_Transform(m_NativeCaltanorArrowObject, cs.m_NativeCaltanorUcsObject, result.m_NativeCaltanorArrowObject, (CaltanorArrowObjectDllWrapper.EnumTransformDirection)dir);
         }
@@ -152,8 +150,7 @@ namespace GarraTro
             {
                 if (currentCs == null)
                 {
-                    CaltanorArrowObjectDllWrapper.CaltanorUcsObject* ptr2 = null;
-                    return CaltanorArrowObjectDllWrapper.CaltanorArrowObject_DefineAsArrowOn2Points(m_NativeCaltanorArrowObject, ptr2, pnt1.m_NativeCaltanorPointObject, pnt2.m_NativeCaltanorPointObject, ht, doubleSided ? ((sbyte)1) : ((sbyte)0));
+                    return CaltanorArrowObjectDllWrapper.CaltanorArrowObject_DefineAsArrowOn2Points(m_NativeCaltanorArrowObject, null, pnt1.m_NativeCaltanorPointObject, pnt2.m_NativeCaltanorPointObject, ht, doubleSided ? ((sbyte)1) : ((sbyte)0));
                 }
                 return CaltanorArrowObjectDllWrapper.CaltanorArrowObject_DefineAsArrowOn2Points(m_NativeCaltanorArrowObject, currentCs.m_NativeCaltanorUcsObject, pnt1.m_NativeCaltanorPointObject, pnt2.m_NativeCaltanorPointObject, ht, doubleSided ? ((sbyte)1) : ((sbyte)0));
             }

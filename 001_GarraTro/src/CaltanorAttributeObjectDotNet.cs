@@ -49,9 +49,8 @@ namespace GarraTro
                 CaltanorAttributeObjectDllWrapper.CaltanorAttributeObject* nativeCaltanorAttributeObject = m_NativeCaltanorAttributeObject;
                 if (nativeCaltanorAttributeObject != null)
                 {
-                    CaltanorAttributeObjectDllWrapper.CaltanorAttributeObject* ptr2 = nativeCaltanorAttributeObject;
-                    CaltanorAttributeObjectDllWrapper.CaltanorAttributeObject_destructor(ptr2);
-                    CaltanorMathAndGeomDllWrapper.delete(ptr2);
+                    CaltanorAttributeObjectDllWrapper.CaltanorAttributeObject_destructor(nativeCaltanorAttributeObject);
+                    CaltanorMathAndGeomDllWrapper.delete(nativeCaltanorAttributeObject);
                 }
             }
             m_NativeCaltanorAttributeObject = null;
@@ -64,9 +63,8 @@ namespace GarraTro
                 CaltanorAttributeObjectDllWrapper.CaltanorAttributeObject* nativeCaltanorAttributeObject = m_NativeCaltanorAttributeObject;
                 if (nativeCaltanorAttributeObject != null)
                 {
-                    CaltanorAttributeObjectDllWrapper.CaltanorAttributeObject* ptr2 = nativeCaltanorAttributeObject;
-                    CaltanorAttributeObjectDllWrapper.CaltanorAttributeObject_destructor(ptr2);
-                    CaltanorMathAndGeomDllWrapper.delete(ptr2);
+                    CaltanorAttributeObjectDllWrapper.CaltanorAttributeObject_destructor(nativeCaltanorAttributeObject);
+                    CaltanorMathAndGeomDllWrapper.delete(nativeCaltanorAttributeObject);
                 }
             }
             m_NativeCaltanorAttributeObject = null;
@@ -91,9 +89,8 @@ namespace GarraTro
                     CaltanorAttributeObjectDllWrapper.CaltanorAttributeObject* nativeCaltanorAttributeObject = m_NativeCaltanorAttributeObject;
                     if (nativeCaltanorAttributeObject != null)
                     {
-                        CaltanorAttributeObjectDllWrapper.CaltanorAttributeObject* ptr2 = nativeCaltanorAttributeObject;
-                        CaltanorAttributeObjectDllWrapper.CaltanorAttributeObject_destructor(ptr2);
-                        CaltanorMathAndGeomDllWrapper.delete(ptr2);
+                        CaltanorAttributeObjectDllWrapper.CaltanorAttributeObject_destructor(nativeCaltanorAttributeObject);
+                        CaltanorMathAndGeomDllWrapper.delete(nativeCaltanorAttributeObject);
                     }
                 }
                 m_NativeCaltanorAttributeObject = null;

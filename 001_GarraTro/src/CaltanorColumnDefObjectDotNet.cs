@@ -48,9 +48,8 @@ namespace GarraTro
                 CaltanorColumnDefObjectDllWrapper.CaltanorColumnDefObject* nativeCaltanorColumnDefObject = m_NativeCaltanorColumnDefObject;
                 if (nativeCaltanorColumnDefObject != null)
                 {
-                    CaltanorColumnDefObjectDllWrapper.CaltanorColumnDefObject* ptr2 = nativeCaltanorColumnDefObject;
-                    CaltanorColumnDefObjectDllWrapper.CaltanorColumnDefObject_destructor(ptr2);
-                    CaltanorMathAndGeomDllWrapper.delete(ptr2);
+                    CaltanorColumnDefObjectDllWrapper.CaltanorColumnDefObject_destructor(nativeCaltanorColumnDefObject);
+                    CaltanorMathAndGeomDllWrapper.delete(nativeCaltanorColumnDefObject);
                 }
             }
             m_NativeCaltanorColumnDefObject = null;
@@ -63,9 +62,8 @@ namespace GarraTro
                 CaltanorColumnDefObjectDllWrapper.CaltanorColumnDefObject* nativeCaltanorColumnDefObject = m_NativeCaltanorColumnDefObject;
                 if (nativeCaltanorColumnDefObject != null)
                 {
-                    CaltanorColumnDefObjectDllWrapper.CaltanorColumnDefObject* ptr2 = nativeCaltanorColumnDefObject;
-                    CaltanorColumnDefObjectDllWrapper.CaltanorColumnDefObject_destructor(ptr2);
-                    CaltanorMathAndGeomDllWrapper.delete(ptr2);
+                    CaltanorColumnDefObjectDllWrapper.CaltanorColumnDefObject_destructor(nativeCaltanorColumnDefObject);
+                    CaltanorMathAndGeomDllWrapper.delete(nativeCaltanorColumnDefObject);
                 }
             }
             m_NativeCaltanorColumnDefObject = null;
@@ -92,9 +90,8 @@ namespace GarraTro
                     CaltanorColumnDefObjectDllWrapper.CaltanorColumnDefObject* nativeCaltanorColumnDefObject = m_NativeCaltanorColumnDefObject;
                     if (nativeCaltanorColumnDefObject != null)
                     {
-                        CaltanorColumnDefObjectDllWrapper.CaltanorColumnDefObject* ptr2 = nativeCaltanorColumnDefObject;
-                        CaltanorColumnDefObjectDllWrapper.CaltanorColumnDefObject_destructor(ptr2);
-                        CaltanorMathAndGeomDllWrapper.delete(ptr2);
+                        CaltanorColumnDefObjectDllWrapper.CaltanorColumnDefObject_destructor(nativeCaltanorColumnDefObject);
+                        CaltanorMathAndGeomDllWrapper.delete(nativeCaltanorColumnDefObject);
                     }
                 }
                 m_NativeCaltanorColumnDefObject = null;

@@ -108,9 +108,8 @@ namespace GarraTro
                 CaltanorCursorObjectDllWrapper.CaltanorCursorObject* nativeCaltanorCursorObject = m_NativeCaltanorCursorObject;
                 if (nativeCaltanorCursorObject != null)
                 {
-                    CaltanorCursorObjectDllWrapper.CaltanorCursorObject* ptr2 = nativeCaltanorCursorObject;
-                    CaltanorCursorObjectDllWrapper.CaltanorCursorObject_destructor(ptr2);
-                    CaltanorMathAndGeomDllWrapper.delete(ptr2);
+                    CaltanorCursorObjectDllWrapper.CaltanorCursorObject_destructor(nativeCaltanorCursorObject);
+                    CaltanorMathAndGeomDllWrapper.delete(nativeCaltanorCursorObject);
                 }
             }
             m_NativeCaltanorCursorObject = null;
@@ -123,9 +122,8 @@ namespace GarraTro
                 CaltanorCursorObjectDllWrapper.CaltanorCursorObject* nativeCaltanorCursorObject = m_NativeCaltanorCursorObject;
                 if (nativeCaltanorCursorObject != null)
                 {
-                    CaltanorCursorObjectDllWrapper.CaltanorCursorObject* ptr2 = nativeCaltanorCursorObject;
-                    CaltanorCursorObjectDllWrapper.CaltanorCursorObject_destructor(ptr2);
-                    CaltanorMathAndGeomDllWrapper.delete(ptr2);
+                    CaltanorCursorObjectDllWrapper.CaltanorCursorObject_destructor(nativeCaltanorCursorObject);
+                    CaltanorMathAndGeomDllWrapper.delete(nativeCaltanorCursorObject);
                 }
             }
             m_NativeCaltanorCursorObject = null;
@@ -182,9 +180,8 @@ namespace GarraTro
                     CaltanorCursorObjectDllWrapper.CaltanorCursorObject* nativeCaltanorCursorObject = m_NativeCaltanorCursorObject;
                     if (nativeCaltanorCursorObject != null)
                     {
-                        CaltanorCursorObjectDllWrapper.CaltanorCursorObject* ptr2 = nativeCaltanorCursorObject;
-                        CaltanorCursorObjectDllWrapper.CaltanorCursorObject_destructor(ptr2);
-                        CaltanorMathAndGeomDllWrapper.delete(ptr2);
+                        CaltanorCursorObjectDllWrapper.CaltanorCursorObject_destructor(nativeCaltanorCursorObject);
+                        CaltanorMathAndGeomDllWrapper.delete(nativeCaltanorCursorObject);
                     }
                 }
                 m_NativeCaltanorCursorObject = null;

@@ -23,13 +23,11 @@ namespace GarraTro
 		{
 			if (!this.m_NativeObjectIsReferenced)
 			{
-				CaltanorDialogObject* target;
 				CaltanorDialogObject* current = this.m_NativeCaltanorDialogObject;
 				if (current != null)
 				{
-					target = current;
-					Module1.ail(target);
-					Module1.delete((void*)target);
+					Module1.ail(current);
+					Module1.delete(current);
 				}
 			}
 			this.m_NativeCaltanorDialogObject = null;
@@ -47,13 +45,11 @@ namespace GarraTro
 			{
 				if (!this.m_NativeObjectIsReferenced)
 				{
-					CaltanorDialogObject* target;
 					CaltanorDialogObject* current = this.m_NativeCaltanorDialogObject;
 					if (current != null)
 					{
-						target = current;
-						Module1.ail(target);
-						Module1.delete((void*)target);
+						Module1.ail(current);
+						Module1.delete(current);
 					}
 				}
 				this.m_NativeCaltanorDialogObject = null;

@@ -168,9 +168,8 @@ public class CaltanorImportObjectDotNet : IDisposable
 		CaltanorImportObject* ptr = m_NativeCaltanorImportObject;
 		if (ptr != null)
 		{
-			CaltanorImportObject* ptr2 = ptr;
-			aqy(ptr2);
-			CaltanorBase.delete(ptr2);
+			aqy(ptr);
+			CaltanorBase.delete(ptr);
 		}
 		m_NativeCaltanorImportObject = null;
 	}
@@ -180,9 +179,8 @@ public class CaltanorImportObjectDotNet : IDisposable
 		CaltanorImportObject* ptr = m_NativeCaltanorImportObject;
 		if (ptr != null)
 		{
-			CaltanorImportObject* ptr2 = ptr;
-			aqy(ptr2);
-			CaltanorBase.delete(ptr2);
+			aqy(ptr);
+			CaltanorBase.delete(ptr);
 		}
 		m_NativeCaltanorImportObject = null;
 	}
@@ -196,9 +194,8 @@ public class CaltanorImportObjectDotNet : IDisposable
 			CaltanorImportObject* ptr = m_NativeCaltanorImportObject;
 			if (ptr != null)
 			{
-				CaltanorImportObject* ptr2 = ptr;
-				aqy(ptr2);
-				CaltanorBase.delete(ptr2);
+				aqy(ptr);
+				CaltanorBase.delete(ptr);
 			}
 			m_NativeCaltanorImportObject = null;
 			return;

@@ -110,13 +110,11 @@ namespace GarraTro
 		{
 			if (!this.m_NativeObjectIsReferenced)
 			{
-				CaltanorVariableObject* target;
 				CaltanorVariableObject* current = this.m_NativeCaltanorVariableObject;
 				if (current != null)
 				{
-					target = current;
-					Module1.big(target);
-					Module1.delete((void*)target);
+					Module1.big(current);
+					Module1.delete(current);
 				}
 			}
 			this.m_NativeCaltanorVariableObject = null;
@@ -167,13 +165,11 @@ namespace GarraTro
 			{
 				if (!this.m_NativeObjectIsReferenced)
 				{
-					CaltanorVariableObject* target;
 					CaltanorVariableObject* current = this.m_NativeCaltanorVariableObject;
 					if (current != null)
 					{
-						target = current;
-						Module1.big(target);
-						Module1.delete((void*)target);
+						Module1.big(current);
+						Module1.delete(current);
 					}
 				}
 				this.m_NativeCaltanorVariableObject = null;
