@@ -7,18 +7,18 @@ namespace GarraTro
     {
         public unsafe CaltanorArrowObjectDotNet(CaltanorArrowObjectDllWrapper.CaltanorArrowObject* nativeArrowObject)
         {
-            bool flag = false;
+            bool noException = false;
             try
             {
                 m_NativeCaltanorArrowObject = nativeArrowObject;
                 m_NativeObjectIsReferenced = true;
 
                 InitGeoObject((CaltanorGeoObject*)(CaltanorArrowObjectDllWrapper.CaltanorGeoObject*)nativeArrowObject);
-                flag = true;
+                noException = true;
             }
             finally
             {
-                if (!flag)
+                if (!noException)
                 {
                     base.Dispose(true);
                 }
@@ -27,43 +27,43 @@ namespace GarraTro
 
         public unsafe CaltanorArrowObjectDotNet()
         {
-            bool flag = false;
+            bool noException = false;
             try
             {
-                CaltanorArrowObjectDllWrapper.CaltanorArrowObject* num2;
-                CaltanorArrowObjectDllWrapper.CaltanorArrowObject* num = (CaltanorArrowObjectDllWrapper.CaltanorArrowObject*)CaltanorMathAndGeomDllWrapper.new_(504);
+                CaltanorArrowObjectDllWrapper.CaltanorArrowObject* constructedObject;
+                CaltanorArrowObjectDllWrapper.CaltanorArrowObject* newObject = (CaltanorArrowObjectDllWrapper.CaltanorArrowObject*)CaltanorMathAndGeomDllWrapper.new_(504);
 
-                bool flag2 = false;
+                bool constructed = false;
                 try
                 {
-                    if (num != null)
+                    if (newObject != null)
                     {
-                        num2 = CaltanorArrowObjectDllWrapper.CaltanorArrowObject_CaltanorArrowObject(num);
-                        flag2 = true;
+                        constructedObject = CaltanorArrowObjectDllWrapper.CaltanorArrowObject_CaltanorArrowObject(newObject);
+                        constructed = true;
                     }
                     else
                     {
-                        num2 = null;
-                        flag2 = true;
+                        constructedObject = null;
+                        constructed = true;
                     }
                 }
                 finally
                 {
-                    if (!flag2)
+                    if (!constructed)
                     {
-                        CaltanorMathAndGeomDllWrapper.delete(num);
+                        CaltanorMathAndGeomDllWrapper.delete(newObject);
                     }
                 }
 
-                m_NativeCaltanorArrowObject = num2;
+                m_NativeCaltanorArrowObject = constructedObject;
                 m_NativeObjectIsReferenced = false;
 
-                InitGeoObject((CaltanorGeoObject*)(CaltanorArrowObjectDllWrapper.CaltanorGeoObject*)num2);
-                flag = true;
+                InitGeoObject((CaltanorGeoObject*)(CaltanorArrowObjectDllWrapper.CaltanorGeoObject*)constructedObject);
+                noException = true;
             }
             finally
             {
-                if (!flag)
+                if (!noException)
                 {
                     base.Dispose(true);
                 }

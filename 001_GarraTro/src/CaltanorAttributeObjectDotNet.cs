@@ -15,30 +15,30 @@ namespace GarraTro
 
         public unsafe CaltanorAttributeObjectDotNet()
         {
-            CaltanorAttributeObjectDllWrapper.CaltanorAttributeObject* num = (CaltanorAttributeObjectDllWrapper.CaltanorAttributeObject*)CaltanorMathAndGeomDllWrapper.new_(40);
-            bool flag = false;
-            CaltanorAttributeObjectDllWrapper.CaltanorAttributeObject* objPtr1;
+            CaltanorAttributeObjectDllWrapper.CaltanorAttributeObject* newObject = (CaltanorAttributeObjectDllWrapper.CaltanorAttributeObject*)CaltanorMathAndGeomDllWrapper.new_(40);
+            bool constructed = false;
+            CaltanorAttributeObjectDllWrapper.CaltanorAttributeObject* constructedObject;
             try
             {
-                if (num != null)
+                if (newObject != null)
                 {
-                    objPtr1 = CaltanorAttributeObjectDllWrapper.CaltanorAttributeObject_CaltanorAttributeObject(num);
-                    flag = true;
+                    constructedObject = CaltanorAttributeObjectDllWrapper.CaltanorAttributeObject_CaltanorAttributeObject(newObject);
+                    constructed = true;
                 }
                 else
                 {
-                    objPtr1 = null;
-                    flag = true;
+                    constructedObject = null;
+                    constructed = true;
                 }
             }
             finally
             {
-                if (!flag)
+                if (!constructed)
                 {
-                    CaltanorMathAndGeomDllWrapper.delete(num);
+                    CaltanorMathAndGeomDllWrapper.delete(newObject);
                 }
             }
-            m_NativeCaltanorAttributeObject = objPtr1;
+            m_NativeCaltanorAttributeObject = constructedObject;
             m_NativeObjectIsReferenced = false;
         }       
         

@@ -14,30 +14,30 @@ namespace GarraTro
                         
         public unsafe CaltanorColumnDefObjectDotNet()
         {
-            CaltanorColumnDefObjectDllWrapper.CaltanorColumnDefObject* num = (CaltanorColumnDefObjectDllWrapper.CaltanorColumnDefObject*)CaltanorMathAndGeomDllWrapper.new_(0x10);
-            bool flag = false;
-            CaltanorColumnDefObjectDllWrapper.CaltanorColumnDefObject* objPtr1;
+            CaltanorColumnDefObjectDllWrapper.CaltanorColumnDefObject* newObject = (CaltanorColumnDefObjectDllWrapper.CaltanorColumnDefObject*)CaltanorMathAndGeomDllWrapper.new_(0x10);
+            bool constructed = false;
+            CaltanorColumnDefObjectDllWrapper.CaltanorColumnDefObject* constructedObject;
             try
             {
-                if (num != null)
+                if (newObject != null)
                 {
-                    objPtr1 = CaltanorColumnDefObjectDllWrapper.CaltanorColumnDefObject_CaltanorColumnDefObject(num);
-                    flag = true;
+                    constructedObject = CaltanorColumnDefObjectDllWrapper.CaltanorColumnDefObject_CaltanorColumnDefObject(newObject);
+                    constructed = true;
                 }
                 else
                 {
-                    objPtr1 = null;
-                    flag = true;
+                    constructedObject = null;
+                    constructed = true;
                 }
             }
             finally
             {
-                if (!flag)
+                if (!constructed)
                 {
-                    CaltanorMathAndGeomDllWrapper.delete(num);
+                    CaltanorMathAndGeomDllWrapper.delete(newObject);
                 }
             }
-            m_NativeCaltanorColumnDefObject = objPtr1;
+            m_NativeCaltanorColumnDefObject = constructedObject;
             m_NativeObjectIsReferenced = false;
         }
         

@@ -16,88 +16,88 @@ namespace GarraTro
         {
             if (table == null)
             {
-                CaltanorCursorObjectDllWrapper.CaltanorCursorObject* num = (CaltanorCursorObjectDllWrapper.CaltanorCursorObject*)CaltanorMathAndGeomDllWrapper.new_(0x10);
-                bool flag = false;
-                CaltanorCursorObjectDllWrapper.CaltanorCursorObject* num4;
+                CaltanorCursorObjectDllWrapper.CaltanorCursorObject* newObject = (CaltanorCursorObjectDllWrapper.CaltanorCursorObject*)CaltanorMathAndGeomDllWrapper.new_(0x10);
+                bool constructed = false;
+                CaltanorCursorObjectDllWrapper.CaltanorCursorObject* constructedObject;
                 try
                 {
-                    if (num != null)
+                    if (newObject != null)
                     {
-                        num4 = CaltanorCursorObjectDllWrapper.CaltanorCursorObject_CaltanorCursorObject(num);
-                        flag = true;
+                        constructedObject = CaltanorCursorObjectDllWrapper.CaltanorCursorObject_CaltanorCursorObject(newObject);
+                        constructed = true;
                     }
                     else
                     {
-                        num4 = null;
-                        flag = true;
+                        constructedObject = null;
+                        constructed = true;
                     }
                 }
                 finally
                 {
-                    if (!flag)
+                    if (!constructed)
                     {
-                        CaltanorMathAndGeomDllWrapper.delete(num);
+                        CaltanorMathAndGeomDllWrapper.delete(newObject);
                     }
                 }
-                m_NativeCaltanorCursorObject = num4;
+                m_NativeCaltanorCursorObject = constructedObject;
                 m_NativeObjectIsReferenced = false;
             }
             else
             {
-                CaltanorCursorObjectDllWrapper.CaltanorCursorObject* objPtr3 = (CaltanorCursorObjectDllWrapper.CaltanorCursorObject*)CaltanorMathAndGeomDllWrapper.new_(0x10);
-                bool flag2 = false;
-                CaltanorCursorObjectDllWrapper.CaltanorCursorObject* num5;
+                CaltanorCursorObjectDllWrapper.CaltanorCursorObject* newObject = (CaltanorCursorObjectDllWrapper.CaltanorCursorObject*)CaltanorMathAndGeomDllWrapper.new_(0x10);
+                bool constructed = false;
+                CaltanorCursorObjectDllWrapper.CaltanorCursorObject* constructedObject;
                 try
                 {
-                    if (objPtr3 != null)
+                    if (newObject != null)
                     {
-                        num5 = CaltanorCursorObjectDllWrapper.CaltanorCursorObject_CaltanorCursorObject(objPtr3, table.m_NativeCaltanorTableObject, row);
-                        flag2 = true;
+                        constructedObject = CaltanorCursorObjectDllWrapper.CaltanorCursorObject_CaltanorCursorObject(newObject, table.m_NativeCaltanorTableObject, row);
+                        constructed = true;
                     }
                     else
                     {
-                        num5 = null;
-                        flag2 = true;
+                        constructedObject = null;
+                        constructed = true;
                     }
                 }
                 finally
                 {
-                    if (!flag2)
+                    if (!constructed)
                     {
-                        CaltanorMathAndGeomDllWrapper.delete(objPtr3);
+                        CaltanorMathAndGeomDllWrapper.delete(newObject);
                     }
                 }
-                m_NativeCaltanorCursorObject = num5;
+                m_NativeCaltanorCursorObject = constructedObject;
                 m_NativeObjectIsReferenced = false;
             }
         }
 
         public unsafe CaltanorCursorObjectDotNet()
         {
-            CaltanorCursorObjectDllWrapper.CaltanorCursorObject* num = (CaltanorCursorObjectDllWrapper.CaltanorCursorObject*)CaltanorMathAndGeomDllWrapper.new_(0x10);
-            bool flag = false;
-            CaltanorCursorObjectDllWrapper.CaltanorCursorObject* objPtr1;
+            CaltanorCursorObjectDllWrapper.CaltanorCursorObject* newObject = (CaltanorCursorObjectDllWrapper.CaltanorCursorObject*)CaltanorMathAndGeomDllWrapper.new_(0x10);
+            bool constructed = false;
+            CaltanorCursorObjectDllWrapper.CaltanorCursorObject* constructedObject;
             try
             {
-                if (num != null)
+                if (newObject != null)
                 {
-                    objPtr1 = CaltanorCursorObjectDllWrapper.CaltanorCursorObject_CaltanorCursorObject(num);
-                    flag = true;
+                    constructedObject = CaltanorCursorObjectDllWrapper.CaltanorCursorObject_CaltanorCursorObject(newObject);
+                    constructed = true;
                 }
                 else
                 {
-                    objPtr1 = null;
-                    flag = true;
+                    constructedObject = null;
+                    constructed = true;
                 }
             }
             finally
             {
-                if (!flag)
+                if (!constructed)
                 {
-                    CaltanorMathAndGeomDllWrapper.delete(num);
+                    CaltanorMathAndGeomDllWrapper.delete(newObject);
                 }
             }
-            m_NativeCaltanorCursorObject = objPtr1;
+            m_NativeCaltanorCursorObject = constructedObject;
             m_NativeObjectIsReferenced = false;
         }
 
