@@ -10,18 +10,18 @@ namespace GarraTro
 
         public unsafe CaltanorDimensionObjectDotNet(CaltanorDimensionObject* nativeDimensionObject)
         {
-            bool flag = false;
+            bool noException = false;
             try
             {
                 this.m_NativeCaltanorDimensionObject = nativeDimensionObject;
                 this.m_NativeObjectIsReferenced = true;
                 this.InitGeoObject((CaltanorGeoObject*) nativeDimensionObject);
                 this.m_NativeFontInfo = null;
-                flag = true;
+                noException = true;
             }
             finally
             {
-                if (!flag)
+                if (!noException)
                 {
                     base.Dispose(true);
                 }
@@ -30,7 +30,7 @@ namespace GarraTro
 
         public unsafe CaltanorDimensionObjectDotNet(CaltanorFontObjectDotNet font)
         {
-            bool flag = false;
+            bool noException = false;
             try
             {
                 CaltanorDimensionObject* nativeCaltanorDimensionObject;
@@ -59,11 +59,11 @@ namespace GarraTro
                 this.m_NativeObjectIsReferenced = false;
                 this.InitGeoObject((CaltanorGeoObject*) nativeCaltanorDimensionObject);
                 this.m_NativeFontInfo = null;
-                flag = true;
+                noException = true;
             }
             finally
             {
-                if (!flag)
+                if (!noException)
                 {
                     base.Dispose(true);
                 }

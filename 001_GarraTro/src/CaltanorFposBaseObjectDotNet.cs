@@ -10,18 +10,18 @@ namespace GarraTro
 
         public unsafe CaltanorFposBaseObjectDotNet(CaltanorFposBaseObject* nativeFposBaseObject)
         {
-            bool flag = false;
+            bool noException = false;
             try
             {
                 this.m_NativeCaltanorFposBaseObject = nativeFposBaseObject;
                 this.m_NativeObjectIsReferenced = true;
                 this.InitGeoObject((CaltanorGeoObject*) nativeFposBaseObject);
                 this.m_NativeFontInfo = null;
-                flag = true;
+                noException = true;
             }
             finally
             {
-                if (!flag)
+                if (!noException)
                 {
                     base.Dispose(true);
                 }
@@ -30,7 +30,7 @@ namespace GarraTro
 
         public unsafe CaltanorFposBaseObjectDotNet(CaltanorFontObjectDotNet font)
         {
-            bool flag = false;
+            bool noException = false;
             try
             {
                 CaltanorFposBaseObject* nativeCaltanorFposBaseObject;
@@ -59,11 +59,11 @@ namespace GarraTro
                 this.m_NativeObjectIsReferenced = false;
                 this.InitGeoObject((CaltanorGeoObject*) nativeCaltanorFposBaseObject);
                 this.m_NativeFontInfo = null;
-                flag = true;
+                noException = true;
             }
             finally
             {
-                if (!flag)
+                if (!noException)
                 {
                     base.Dispose(true);
                 }

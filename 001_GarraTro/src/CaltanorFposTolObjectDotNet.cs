@@ -11,7 +11,7 @@ namespace GarraTro
 
         public unsafe CaltanorFposTolObjectDotNet(CaltanorFposTolObject* nativeFposTolObject)
         {
-            bool flag = false;
+            bool noException = false;
             try
             {
                 this.m_NativeCaltanorFposTolObject = nativeFposTolObject;
@@ -19,11 +19,11 @@ namespace GarraTro
                 this.InitGeoObject((CaltanorGeoObject*) nativeFposTolObject);
                 this.m_NativeFontInfo = null;
                 this.m_NativeSymbolInfo = null;
-                flag = true;
+                noException = true;
             }
             finally
             {
-                if (!flag)
+                if (!noException)
                 {
                     base.Dispose(true);
                 }

@@ -10,18 +10,18 @@ namespace GarraTro
 
         public unsafe CaltanorLabelObjectDotNet(CaltanorLabelObject* nativeLabelObject)
         {
-            bool flag = false;
+            bool noException = false;
             try
             {
                 this.m_NativeCaltanorLabelObject = nativeLabelObject;
                 this.m_NativeObjectIsReferenced = true;
                 this.InitGeoObject((CaltanorGeoObject*) nativeLabelObject);
                 this.m_NativeFontInfo = null;
-                flag = true;
+                noException = true;
             }
             finally
             {
-                if (!flag)
+                if (!noException)
                 {
                     base.Dispose(true);
                 }
@@ -30,7 +30,7 @@ namespace GarraTro
 
         public unsafe CaltanorLabelObjectDotNet(CaltanorFontObjectDotNet font)
         {
-            bool flag = false;
+            bool noException = false;
             try
             {
                 CaltanorLabelObject* nativeCaltanorLabelObject;
@@ -59,11 +59,11 @@ namespace GarraTro
                 this.m_NativeObjectIsReferenced = false;
                 this.InitGeoObject((CaltanorGeoObject*) nativeCaltanorLabelObject);
                 this.m_NativeFontInfo = null;
-                flag = true;
+                noException = true;
             }
             finally
             {
-                if (!flag)
+                if (!noException)
                 {
                     base.Dispose(true);
                 }
