@@ -38,31 +38,31 @@ public class CaltanorImportObjectDotNet : IDisposable
 
 	private unsafe void BuildDotNetImportList()
 	{
-		CaltanorContainerObject* ptr = (CaltanorContainerObject*)((byte*)m_NativeCaltanorImportObject + 2508);
-		aeg(ptr);
-		int num = 0;
-		if (0 < (int)aef(ptr))
+		CaltanorContainerObject* container = (CaltanorContainerObject*)((byte*)m_NativeCaltanorImportObject + 2508);
+		aeg(container);
+		int index = 0;
+		if (0 < (int)aef(container))
 		{
 			while (true)
 			{
-				switch (aej(ptr))
+				switch (aej(container))
 				{
 				case 0:
 				{
-					CaltanorPointObjectDotNet item = new CaltanorPointObjectDotNet((CaltanorPointObject*)aei(ptr));
-					m_ImportedCaltanorObjects.Add(item);
+					CaltanorPointObjectDotNet point = new CaltanorPointObjectDotNet((CaltanorPointObject*)aei(container));
+					m_ImportedCaltanorObjects.Add(point);
 					break;
 				}
 				case 1:
 				{
-					CaltanorLineObjectDotNet item3 = new CaltanorLineObjectDotNet((CaltanorLineObject*)aei(ptr));
-					m_ImportedCaltanorObjects.Add(item3);
+					CaltanorLineObjectDotNet line = new CaltanorLineObjectDotNet((CaltanorLineObject*)aei(container));
+					m_ImportedCaltanorObjects.Add(line);
 					break;
 				}
 				case 2:
 				{
-					CaltanorArcObjectDotNet item2 = new CaltanorArcObjectDotNet((CaltanorArcObject*)aei(ptr));
-					m_ImportedCaltanorObjects.Add(item2);
+					CaltanorArcObjectDotNet arc = new CaltanorArcObjectDotNet((CaltanorArcObject*)aei(container));
+					m_ImportedCaltanorObjects.Add(arc);
 					break;
 				}
 				case 3:
@@ -71,8 +71,8 @@ public class CaltanorImportObjectDotNet : IDisposable
 					break;
 				case 6:
 				{
-					CaltanorSolidObjectDotNet item6 = new CaltanorSolidObjectDotNet((CaltanorSolidObject*)aei(ptr));
-					m_ImportedCaltanorObjects.Add(item6);
+					CaltanorSolidObjectDotNet solid = new CaltanorSolidObjectDotNet((CaltanorSolidObject*)aei(container));
+					m_ImportedCaltanorObjects.Add(solid);
 					break;
 				}
 				case 7:
@@ -90,8 +90,8 @@ public class CaltanorImportObjectDotNet : IDisposable
 					break;
 				case 19:
 				{
-					CaltanorGrepObjectDotNet item4 = new CaltanorGrepObjectDotNet((CaltanorGrepObject*)aei(ptr));
-					m_ImportedCaltanorObjects.Add(item4);
+					CaltanorGrepObjectDotNet grep = new CaltanorGrepObjectDotNet((CaltanorGrepObject*)aei(container));
+					m_ImportedCaltanorObjects.Add(grep);
 					break;
 				}
 				case 20:
@@ -100,8 +100,8 @@ public class CaltanorImportObjectDotNet : IDisposable
 					break;
 				case 23:
 				{
-					CaltanorMeshObjectDotNet item5 = new CaltanorMeshObjectDotNet((CaltanorMeshObject*)aei(ptr));
-					m_ImportedCaltanorObjects.Add(item5);
+					CaltanorMeshObjectDotNet mesh = new CaltanorMeshObjectDotNet((CaltanorMeshObject*)aei(container));
+					m_ImportedCaltanorObjects.Add(mesh);
 					break;
 				}
 				case 24:
@@ -113,17 +113,17 @@ public class CaltanorImportObjectDotNet : IDisposable
 					break;
 				case 30:
 				{
-					CaltanorLayerObjectDotNet item7 = new CaltanorLayerObjectDotNet((CaltanorLayerObject*)aei(ptr));
-					m_ImportedCaltanorObjects.Add(item7);
+					CaltanorLayerObjectDotNet layer = new CaltanorLayerObjectDotNet((CaltanorLayerObject*)aei(container));
+					m_ImportedCaltanorObjects.Add(layer);
 					break;
 				}
 				}
-				aeh(ptr);
-				if (num + 1 >= (int)aef(ptr))
+				aeh(container);
+				if (index + 1 >= (int)aef(container))
 				{
 					break;
 				}
-				num++;
+				index++;
 			}
 		}
 	}
@@ -132,33 +132,33 @@ public class CaltanorImportObjectDotNet : IDisposable
 	{
 		if (externalUcs != null)
 		{
-			CaltanorImportObject* ptr2 = (CaltanorImportObject*)(void*)CaltanorBase.@new(2516u);
-			CaltanorImportObject* ptr3;
+			CaltanorImportObject* newObject = (CaltanorImportObject*)(void*)CaltanorBase.@new(2516u);
+			CaltanorImportObject* constructedObject;
 			try
 			{
-				ptr3 = ((ptr2 != null) ? aqx(ptr2, (CaltanorUcsObject*)(void*)externalUcs.m_NativeCaltanorUcsObject) : null);
+				constructedObject = ((newObject != null) ? aqx(newObject, (CaltanorUcsObject*)(void*)externalUcs.m_NativeCaltanorUcsObject) : null);
 			}
 			catch
 			{
-				CaltanorBase.delete(ptr2);
+				CaltanorBase.delete(newObject);
 				throw;
 			}
-			m_NativeCaltanorImportObject = ptr3;
+			m_NativeCaltanorImportObject = constructedObject;
 		}
 		else
 		{
-			CaltanorImportObject* ptr = (CaltanorImportObject*)(void*)CaltanorBase.@new(2516u);
-			CaltanorImportObject* ptr3;
+			CaltanorImportObject* newObject = (CaltanorImportObject*)(void*)CaltanorBase.@new(2516u);
+			CaltanorImportObject* constructedObject;
 			try
 			{
-				ptr3 = ((ptr != null) ? aqx(ptr, null) : null);
+				constructedObject = ((newObject != null) ? aqx(newObject, null) : null);
 			}
 			catch
 			{
-				CaltanorBase.delete(ptr);
+				CaltanorBase.delete(newObject);
 				throw;
 			}
-			m_NativeCaltanorImportObject = ptr3;
+			m_NativeCaltanorImportObject = constructedObject;
 		}
 		m_ImportedCaltanorObjects = new ArrayList();
 	}
