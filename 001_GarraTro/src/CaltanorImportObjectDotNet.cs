@@ -132,11 +132,11 @@ public class CaltanorImportObjectDotNet : IDisposable
 	{
 		if (externalUcs != null)
 		{
-			CaltanorImportObject* newObject = (CaltanorImportObject*)(void*)CaltanorBase.@new(2516u);
+			CaltanorImportObject* newObject = (CaltanorImportObject*)CaltanorBase.@new(2516u);
 			CaltanorImportObject* constructedObject;
 			try
 			{
-				constructedObject = ((newObject != null) ? aqx(newObject, (CaltanorUcsObject*)(void*)externalUcs.m_NativeCaltanorUcsObject) : null);
+				constructedObject = ((newObject != null) ? aqx(newObject, externalUcs.m_NativeCaltanorUcsObject) : null);
 			}
 			catch
 			{
@@ -147,7 +147,7 @@ public class CaltanorImportObjectDotNet : IDisposable
 		}
 		else
 		{
-			CaltanorImportObject* newObject = (CaltanorImportObject*)(void*)CaltanorBase.@new(2516u);
+			CaltanorImportObject* newObject = (CaltanorImportObject*)CaltanorBase.@new(2516u);
 			CaltanorImportObject* constructedObject;
 			try
 			{
