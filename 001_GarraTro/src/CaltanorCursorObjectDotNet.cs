@@ -158,10 +158,10 @@ namespace GarraTro
 
         public unsafe string GetCellValue(int col)
         {
-            sbyte* numPtr = CaltanorCursorObjectDllWrapper.CaltanorCursorObject_GetCellValue(m_NativeCaltanorCursorObject, col);
-            if (numPtr != null)
+            sbyte* cellValue = CaltanorCursorObjectDllWrapper.CaltanorCursorObject_GetCellValue(m_NativeCaltanorCursorObject, col);
+            if (cellValue != null)
             {
-                return new string(numPtr);
+                return new string(cellValue);
             }
             return null;
         }

@@ -46,15 +46,15 @@ namespace GarraTro
                     Module1.delete(pTarget);
                 }
             }
-            _GLYPHMETRICSFLOAT* pointer2 = this.m_NativeFontInfo;
-            if (pointer2 != null)
+            _GLYPHMETRICSFLOAT* fontInfo = this.m_NativeFontInfo;
+            if (fontInfo != null)
             {
-                Module1.free(pointer2);
+                Module1.free(fontInfo);
             }
-            _GLYPHMETRICSFLOAT* pointer3 = this.m_NativeSymbolInfo;
-            if (pointer3 != null)
+            _GLYPHMETRICSFLOAT* symbolInfo = this.m_NativeSymbolInfo;
+            if (symbolInfo != null)
             {
-                Module1.free(pointer3);
+                Module1.free(symbolInfo);
             }
             this.m_NativeCaltanorFposTolObject = null;
             this.m_NativeCaltanorGeoObject = null;

@@ -124,11 +124,11 @@ namespace GarraTro
                     int i = noOfCols;
                     do
                     {
-                        CaltanorColumnDefObject* tmpGeoPointer = (CaltanorColumnDefObject*)NativeMethods.GetPointerCurrentMember(tmpCols);
-                        if (tmpGeoPointer != null)
+                        CaltanorColumnDefObject* tmpColumnPointer = (CaltanorColumnDefObject*)NativeMethods.GetPointerCurrentMember(tmpCols);
+                        if (tmpColumnPointer != null)
                         {
-                            CaltanorColumnDefObjectDotNet tmpGeoObject = new CaltanorColumnDefObjectDotNet(tmpGeoPointer);
-                            tmpColumns.Add(tmpGeoObject);
+                            CaltanorColumnDefObjectDotNet tmpColumnObject = new CaltanorColumnDefObjectDotNet(tmpColumnPointer);
+                            tmpColumns.Add(tmpColumnObject);
                         }
                         NativeMethods.NextMemberCaltanorContainer(tmpCols);
 
