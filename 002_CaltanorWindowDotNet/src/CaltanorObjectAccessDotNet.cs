@@ -11,25 +11,25 @@ namespace CaltanorWindowDotNet
 
 		public unsafe CaltanorObjectAccessDotNet()
 		{
-			CaltanorObjectAccess* newObject = (CaltanorObjectAccess*)NativeMethods.NativeNew((uint)sizeof(CaltanorObjectAccess));
-			CaltanorObjectAccess* constructedObject = null;
-			bool constructed = false;
+			CaltanorObjectAccess* allocatedObjectAccess = (CaltanorObjectAccess*)NativeMethods.NativeNew((uint)sizeof(CaltanorObjectAccess));
+			CaltanorObjectAccess* constructedObjectAccess = null;
+			bool isConstructed = false;
 			try
 			{
-				if (newObject != null)
+				if (allocatedObjectAccess != null)
 				{
-					constructedObject = NativeMethods.ConstructCaltanorObjectAccess(newObject);
+					constructedObjectAccess = NativeMethods.ConstructCaltanorObjectAccess(allocatedObjectAccess);
 				}
-				constructed = true;
+				isConstructed = true;
 			}
 			finally
 			{
-				if (!constructed)
+				if (!isConstructed)
 				{
-					NativeMethods.NativeDelete(newObject);
+					NativeMethods.NativeDelete(allocatedObjectAccess);
 				}
 			}
-			m_NativeCaltanorObjectAccess = constructedObject;
+			m_NativeCaltanorObjectAccess = constructedObjectAccess;
 		}
 
 		private unsafe void ReleaseNativeObjectAccess()
@@ -50,7 +50,7 @@ namespace CaltanorWindowDotNet
 				var managedObjectReferenceList = new List<CaltanorObjectReferenceDotNet>();
 				objectReferencesContainer->initIteration();
 
-				for (int n = 0; n < (int)objectReferencesContainer->count(); ++n)
+				for (int counter = 0; counter < (int)objectReferencesContainer->count(); ++counter)
 				{
 					var objectReferenceObject = (CaltanorObjectReference*)objectReferencesContainer->current();
 					if (objectReferenceObject != null)
@@ -84,26 +84,26 @@ namespace CaltanorWindowDotNet
 
 		public unsafe CaltanorObjectReferenceDotNet ExtractCurrentObjectReference()
 		{
-			CaltanorObjectReference* newObject = (CaltanorObjectReference*)NativeMethods.NativeNew((uint)sizeof(CaltanorObjectReference));
-			CaltanorObjectReference* constructedObject = null;
-			bool constructed = false;
+			CaltanorObjectReference* allocatedObjectReference = (CaltanorObjectReference*)NativeMethods.NativeNew((uint)sizeof(CaltanorObjectReference));
+			CaltanorObjectReference* newObjectReference = null;
+			bool isConstructed = false;
 			try
 			{
-				if (newObject != null)
+				if (allocatedObjectReference != null)
 				{
-					constructedObject = NativeMethods.ConstructCaltanorObjectReference(newObject);
+					newObjectReference = NativeMethods.ConstructCaltanorObjectReference(allocatedObjectReference);
 				}
-				constructed = true;
+				isConstructed = true;
 			}
 			finally
 			{
-				if (!constructed)
+				if (!isConstructed)
 				{
-					NativeMethods.NativeDelete(newObject);
+					NativeMethods.NativeDelete(allocatedObjectReference);
 				}
 			}
-			this.m_NativeCaltanorObjectAccess->CaltanorExtractCurrentObjectReference(constructedObject);
-			return new CaltanorObjectReferenceDotNet(constructedObject);
+			this.m_NativeCaltanorObjectAccess->CaltanorExtractCurrentObjectReference(newObjectReference);
+			return new CaltanorObjectReferenceDotNet(newObjectReference);
 		}
 
 		public unsafe int CollectAllObjects()
